@@ -1,0 +1,10 @@
+namespace AlleTec
+{
+      /// <summary>
+      /// Zwischenablage
+      /// </summary>
+      internal class ablage
+      {
+
+      }
+}
