@@ -334,7 +334,7 @@ namespace TortaVo
 
                 var editor = MyVars.CurrentEditors.SelectedEditor;
                 editor.EditMode = TXTextControl.EditMode.Edit;
-                AlleTec.TXTextControl2.TextControl2.Load(editor, TortaVo.Properties.Resources.TemplateDefault12, AlleTec.TXTextControl2.eTextRange.AllContent, TXTextControl.BinaryStreamType.InternalUnicodeFormat);
+                AlleTec.TXTextControl2.TextControl2.Load(editor, TortaVo.Properties.Resources.TemplateDefault12, AlleTec.TXTextControl2.eTextRange.All, TXTextControl.BinaryStreamType.InternalUnicodeFormat);
 
                 string[] parameters = { "" };
 
@@ -373,7 +373,7 @@ namespace TortaVo
                 editor.HeadersAndFooters.GetItem(TXTextControl.HeaderFooterType.FirstPageHeader).Deactivate();
 
                 string fileName = "L:\\PROJEKTE\\TortaVo\\TortaVo.Current\\Resources\\TemplateD-de2.tx";
-                TextControl2.Save(editor, ref fileName, AlleTec.TXTextControl2.eTextRange.AllContent);
+                TextControl2.Save(editor, ref fileName, AlleTec.TXTextControl2.eTextRange.All);
             }
         }
 

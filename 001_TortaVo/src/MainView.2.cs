@@ -1,23 +1,3 @@
-using TortaVo.AccessLogon.AccessLogon;
-using TortaVo.Controls.SmartProperty;
-using TortaVo.Dialogs;
-using TortaVo.Dialogs.DataBaseEditor;
-using TortaVo.Dialogs.EditSupplement;
-using TortaVo.Dialogs.Marker;
-using TortaVo.Dialogs.Producer;
-using TortaVo.Dialogs.ReportEditor;
-using TortaVo.Dialogs.UpdLib;
-using TortaVo.Dialogs.UserManagement;
-using TortaVo.Dialogs.Wizard.ExpertMode;
-using TortaVo.Dialogs.Wizard.FieldList;
-using TortaVo.Dialogs.Wizard.Layout.Text;
-using TortaVo.Dialogs.Wizard.ReportList;
-using TortaVo.Routines;
-using TortaVo.Routines.Dhl;
-using TortaVo.Routines.MRKDatenbank;
-using AlleTec.Icons.Modul;
-using AlleTec.Lib;
-using AlleTec.Objekt;
 
 namespace TortaVo
 {
@@ -31,29 +11,11 @@ namespace TortaVo
   using DevComponents.DotNetBar.SuperGrid;
 
   using System.Collections.Generic;
-  using TXTextControl.DocumentServer;
 
-  using TortaVo.Logon;
-  using TortaVo.Dialogs.AppSteuerung;
-  using TortaVo.Dialogs.Server.TaskManager;
 
-  using TortaVo.Dialogs.Audit;
-  using TortaVo.Dialogs.Optionen;
-  using TortaVo.Routines.Email;
-  using TortaVo.Dialogs.Marker.FAG;
   using System.Diagnostics.CodeAnalysis;
 
-  using TortaVo.Dialogs.DataSource;
-  using TortaVo.Dialogs.DataSource.DSVerzeichnissstruktur;
-  using TortaVo.Dialogs.Wizard;
-  using TortaVo.Dialogs.Server;
-  using TortaVo.Dialogs.Connected_FAG_TAK;
-  using TXTextControl.Footnotes;
-  using TXTextControl.DocumentStructures;
-  using TXTextControl.FieldFunctions;
   using TortaVo.Properties;
-  using TortaVo.Routines.ExtrahierenMRKDatei;
-  using TortaVo.Dialogs.Help;
 
   public partial class MainView : Office2007RibbonForm
   {

@@ -4,7 +4,6 @@ using Microsoft.VisualBasic;
 using DotNetBar = DevComponents.DotNetBar;
 using TXTextControl;
 
-using TortaVo.Dialogs;
 using TortaVo.Properties;
 
 namespace TortaVo {

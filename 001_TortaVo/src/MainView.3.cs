@@ -13,17 +13,7 @@ using DevComponents.DotNetBar.Controls;
 using TXTextControl;
 
 using TortaVo;
-using TortaVo.Factories;
-using TortaVo.Tools;
 
-using Peth;
-using Peth.Logging;
-using Peth.Expressions;
-using Peth.Tools;
-using Peth.Extensions;
-using Peth.Drawing;
-using Peth.FormGenerator;
-using Peth.SqlSchema;
 
 using HtmlAgilityPack;
 

@@ -9,14 +9,9 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Drawing.Printing;
 using HtmlAgilityPack;
-using DevComponents.WinForms.Drawing;
-using TXSpell;
 using Skybound.VisualTips;
 using System.Media;
 using System.Xml.Schema;
-using MexDateTimePicker = AlleTec.Controls.MexDateTimePicker;
-using MexMessageBox = AlleTec.Controls.MexMessageBox;
-using MexTextBox = AlleTec.Controls.MexTextBox;
 
 namespace TortaVo {
     public partial class MainView : Office2007RibbonForm {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.TabStrip;
 using DevComponents.Editors;
 using TortaVo.UserControls;
 using TXTextControl.Proofing;

@@ -8,15 +8,12 @@ using System.Text.RegularExpressions;
 
 using System.Windows.Forms;
 using System.Drawing;
-using TXTextControl.Document;
 using System.IO;
 using AlleTec.System2.Math2;
 
 using AlleTec.WindowsForms2;
 using System.Drawing.Text;
 using TXTextControl;
-using TXTextControl.DocumentObjectModel.Mailings;
-using TXTextControl.DocumentObjectModel;
 using TXTextControl.Proofing;
 using System.Xml.XPath;
 
@@ -26,7 +23,6 @@ using TortaVo.Properties;
 using TortaVo.UserControls;
 using TortaVo.Core;
 using System.Drawing.Printing;
-using TXTextControl.ToolStrip;
 
 namespace TortaVo
 {
@@ -160,6 +156,7 @@ namespace TortaVo
 
             FormClosing += (a, c) =>
             {
+                UserSettings.SaveControlSettings();
             };
 
 			btnShowInsertSymbolDialog.Click += (a, c) =>
@@ -417,7 +414,7 @@ namespace TortaVo
 				if (MyVars.CurrentEditors.SelectedEditor == null) return;
 			    // The layout tab applies only to text frames. Other frame types ignore this
 			    // launcher.
-			    if (MyVars.CurrentEditors.SelectedEditor.Frames.GetItem().GetFrameType() != eFrameType.TextFrame) return;
+			    if (MyVars.CurrentEditors.SelectedEditor.Frames.GetItem().GetFrameType() != eFrameType.Text) return;
 			    MyVars.CurrentEditors.SelectedEditor.TextFrameAttributesDialog(2);
 		    };
 
@@ -436,7 +433,7 @@ namespace TortaVo
 			// Each frame type has its own dialog. Frame types without a case open nothing.
 			switch (editor.Frames.GetItem().GetFrameType())
 			{
-				case eFrameType.TextFrame:
+				case eFrameType.Text:
 					editor.TextFrameAttributesDialog(dialogTab);
 					break;
 

@@ -1,17 +1,10 @@
 #region Imports
 
 using DevComponents.DotNetBar.Layout;
-using welleDex.Catalog.UI;
 using System;
-using CommandHandler;
 using TortaVo.Core;
 using TortaVo.Properties;
-using welleDex.Catalog.Localization;
-using welleDex.Catalog.Exceptions;
-using welleDex.Catalog.Utility;
-using welleDex.Catalog;
 using TXTextControl;
-using TXSpell;
 using DevComponents.DotNetBar;
 using System.ComponentModel;
 using System.Collections.Generic;
@@ -19,10 +12,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.Editors;
 
-using welleDex.Catalog.TextPicture;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.Metro;
 
 #endregion
 

@@ -296,7 +296,7 @@ namespace AlleTec
             /// </summary>
             /// <typeparam name="T"></typeparam>
             /// <param name="obj"></param>
-            public static T GetCopy<T>(T obj)
+            public static T GetCopy<T>(this T obj)
             {
                   try
                   {
@@ -319,7 +319,7 @@ namespace AlleTec
             /// <summary>
             /// erstellt eine Base64-Code aus einem Object
             /// </summary>
-            public static string ObjectToString(object obj)
+            public static string ObjectToString(this object obj)
             {
 
                   try
@@ -341,7 +341,7 @@ namespace AlleTec
             /// <summary>
             /// erstellt aus einem Base64-Code ein Object
             /// </summary>
-            public static object StringToObject(string base64)
+            public static object StringToObject(this string base64)
             {
                   if (string.IsNullOrEmpty(base64)) return null;
                   try
@@ -377,7 +377,7 @@ namespace AlleTec
                                     if (!string.IsNullOrWhiteSpace(password))
                                           s.Password = password;
                                     var streamSize = Convert.ToInt32(s.Read(buffer, 0, buffer.Length));
-                                    sw.WriteLine(Encoding.Default.GetString(buffer, 0, streamSize).ToString());
+                                    sw.Write(Encoding.Default.GetString(buffer, 0, streamSize).ToString());
                                     sw.Close();
                               }
                         }

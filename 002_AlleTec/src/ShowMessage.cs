@@ -29,7 +29,7 @@ namespace AlleTec
             if (owner == null)
                 return MessageBoxEx.Show(text, MyGlobals.Name, buttons, icon, defaultButton);
             else
-                return MessageBoxEx.Show(ownerForm, text, MyGlobals.Name, buttons, icon, defaultButton);
+                return MessageBoxEx.Show(owner, text, MyGlobals.Name, buttons, icon, defaultButton);
         }
 
         private static void markupLinkClick(object sender, MarkupLinkClickEventArgs e)

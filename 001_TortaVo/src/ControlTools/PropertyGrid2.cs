@@ -16,7 +16,7 @@ using AlleTec;
 using Skybound.VisualTips;
 using AlleTec.Extensions;
 using AlleTec.System2.Math2;
-using AlleTec.System2.Math2.UnitsOfMeasurement;
+using static AlleTec.System2.Math2.UnitsOfMeasurement;
 using VisualHint.SmartPropertyGrid;
 using PropertyGrid = VisualHint.SmartPropertyGrid.PropertyGrid;
 

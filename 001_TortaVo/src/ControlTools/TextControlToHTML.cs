@@ -141,11 +141,11 @@ namespace TortaVo.ControlTools
             TextControl tc = MyVars.MainGUI.TempEditor;
             if (output == eOutput.Exercise)
             {
-                tc.Load(exercise.StreamExercise, eTextRange.Part, BinaryStreamType.InternalUnicodeFormat);
+                tc.Load(exercise.StreamExercise, eTextRange.All, BinaryStreamType.InternalUnicodeFormat);
             }
             else if (output == eOutput.Solution)
             {
-                tc.Load(exercise.StreamSolution, eTextRange.Part, BinaryStreamType.InternalUnicodeFormat);
+                tc.Load(exercise.StreamSolution, eTextRange.All, BinaryStreamType.InternalUnicodeFormat);
             }
 
             string rawInstructions = string.Empty;
@@ -355,7 +355,8 @@ namespace TortaVo.ControlTools
 
             System.IO.File.WriteAllText(filename, out_html);    //HTML-Datei mit gesetztem Filter exportieren
 
-            System.Diagnostics.Process.Start(filename);   //Standardbrowser öffnen und Formular anzeigen
+            try { System.Diagnostics.Process.Start(filename); }   //Standardbrowser öffnen und Formular anzeigen
+            catch (System.ComponentModel.Win32Exception) { }      //kein Browser vorhanden: die Datei ist das Ergebnis
         }
     }
 }

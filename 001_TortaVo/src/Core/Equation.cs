@@ -375,8 +375,8 @@ namespace TortaVo.Core
             set
             {
                 _calcDegree = value;
-                // Changing the angle mode always marks the equation dirty. It takes effect only on
-                // the next Init, which copies it into the parser.
+                // Changing the angle mode always marks the equation dirty. It takes effect on the
+                // next Init or exercise calculation, which copy it into the parser.
                 DirtyFlag = true;
             }
         }

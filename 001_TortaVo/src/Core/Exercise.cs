@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using AlleTec;
 using AlleTec.Extensions;
-using AlleTec.IO.Ini;
 using AlleTec.System2.Math2;
 
 using VisualHint.SmartPropertyGrid;
@@ -284,7 +283,7 @@ namespace TortaVo.Core
         /// any equation is calculated because it resets the fixed flags, the error state and the
         /// counters, and builds a fresh parser for each used equation.
         /// </summary>
-        private bool preProcessing()
+        private bool preProcessing(bool withEquations = true)
         {
             if (Enabled == false) return false;
             CalcDurationCumulate = 0;
@@ -301,11 +300,14 @@ namespace TortaVo.Core
 
             // The equation checks come after the variable reset, so a failed check still leaves
             // every variable unfixed.
-            if (!checkEquations()) return false;
+            // Random texts alone need no equations.
+            if (withEquations && !checkEquations()) return false;
 
             foreach (Equation equation in GetUsedEquations())
             {
                 equation.Parser = MathParser.GetParser(equation.EquationTextForParser);
+                equation.Parser.CalcDegree = equation.CalcDegree;
+                equation.Parser.OptimizationOn = false;
                 equation.Error = new Equation.ResultError();
                 equation.CalcCountCumulate = 0;
                 equation.CalcDurationCumulate = 0;
@@ -442,7 +444,7 @@ namespace TortaVo.Core
         /// </summary>
         public void Calculate(eCalcModes calcMode)
         {
-            if (preProcessing() == false) return;
+            if (preProcessing(calcMode.HasFlag(eCalcModes.Variables)) == false) return;
 
             if (calcMode.HasFlag(eCalcModes.TextContents))
             {
@@ -738,7 +740,7 @@ namespace TortaVo.Core
             if (_equation == null)
                 _equations = exercise.GetUsedEquations().OrderBy(e => e.ID);
             else
-                _equations = new List<Equation> { _equation };
+                _equations = new List<Equation> { exercise.Equations.First(e => e.Name == _equation.Name) };
 
             foreach (dynamic item in _equations)
             {

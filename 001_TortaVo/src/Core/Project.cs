@@ -15,10 +15,8 @@ using TortaVo.Properties;
 using AlleTec;
 using AlleTec.System2;
 using AlleTec.Extensions;
-using AlleTec.ExtendedException;
 using AlleTec.TXTextControl2;
 using HtmlAgilityPack;
-using AlleTec.TXTextControl2.TextBlock;
 using TortaVo.Forms;
 
 
@@ -132,7 +130,7 @@ namespace TortaVo.Core
 
             // Vorlage holen
             MyVars.MainGUI.TempEditor.SetPaperSize(ePaperSize.A4);
-            MyVars.MainGUI.TempEditor.SetPageMargins(ePageMargins.Standard);
+            MyVars.MainGUI.TempEditor.SetPageMargins(ePageMargins.Normal);
 
             // Template keeps standard A4 margins. TemplateExercise is taken after the top and
             // bottom margins are set to 10, with the other margins left as they are.
@@ -242,7 +240,7 @@ namespace TortaVo.Core
         }
         private void outputTitle(MyVars.eEditorType editorType, TextControl editor, BasicExercise outputPart)
         {
-            InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.eTitle1).Apply(editor);
+            InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.Title).Apply(editor);
 
             string title = string.Empty;
             if (editorType == MyVars.eEditorType.Exercise)
@@ -253,7 +251,7 @@ namespace TortaVo.Core
             editor.Selection.Text = title.AddLF();
 
             editor.Selection.ListFormat.Type = ListType.None;
-            InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.eStandard).Apply(editor);
+            InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.Standard).Apply(editor);
         }
         private void outputInstructions(TextControl editor, BasicExercise outputPart)
         {
@@ -276,15 +274,15 @@ namespace TortaVo.Core
             }
             catch (Exception)
             {
-                InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.eRemarks).Apply(editor);
+                InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.Remarks).Apply(editor);
             }
             editor.Selection.Text = outputPart.Remarks.AddLF();
             
-            InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.eStandard).Apply(editor);
+            InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.Standard).Apply(editor);
         }
         private void outputPoints(MyVars.eEditorType editorType, TextControl editor, BasicExercise outputPart)
         {
-            InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.ePoints).Apply(editor);
+            InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.Points).Apply(editor);
 
             if (editorType == MyVars.eEditorType.Exercise)
             {
@@ -299,7 +297,7 @@ namespace TortaVo.Core
                 editor.Selection.Text = (outputPart.PointsMax.ToString() + " Punkt" + (outputPart.PointsMax > 1 ? "e" : string.Empty)).AddRoundBrackets().AddLF();
             }
 
-            InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.eStandard).Apply(editor);
+            InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.Standard).Apply(editor);
         }
         #endregion
 
@@ -419,6 +417,7 @@ namespace TortaVo.Core
             // The worksheet gets its own copy of the enabled exercises, so editing values or texts
             // there leaves the project unchanged. Disabled exercises are not carried over.
             workSheet.Exercises = Exercises.Where(e => e.Enabled).ToList().GetCopy<List<Exercise>>();
+            workSheet.RefreshParents();
             workSheet.CheckDisplayName(displayName, true);
             
             
@@ -657,8 +656,8 @@ namespace TortaVo.Core
 
                     // The formatted body is written back into the exercise stream. Later outputs
                     // then start from the numbered version.
-                    if (item.Key == MyVars.eEditorType.Exercise) exercise.StreamExercise = tempEditor.GetBytes(eTextRange.SelectedText);
-                    if (item.Key == MyVars.eEditorType.Solution) exercise.StreamSolution = tempEditor.GetBytes(eTextRange.SelectedText);
+                    if (item.Key == MyVars.eEditorType.Exercise) exercise.StreamExercise = tempEditor.GetBytes(eTextRange.Selection);
+                    if (item.Key == MyVars.eEditorType.Solution) exercise.StreamSolution = tempEditor.GetBytes(eTextRange.Selection);
 
                     // Collapses the selection to the end of the document so remarks and points are
                     // appended after the body.
@@ -674,7 +673,7 @@ namespace TortaVo.Core
                 tempEditor.CorrectFontSizeOfBaselinedText();
 
                 #region Allgemeine Formatierungen
-                InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.eStandard).Apply(tempEditor);
+                InputFormat2.GetFormat(AlleTec.TXTextControl2.eParagraphType.Standard).Apply(tempEditor);
                 tempEditor.SetFieldHighlightColor();
                 #endregion
 

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using AlleTec.Extensions;
 using VisualHint.SmartPropertyGrid;
 using AlleTec;
-using AlleTec.DataBase;
-using AlleTec.Extensions.IO;
 using System.Collections;
 using System.Drawing.Design;
 using System.Windows.Forms;
@@ -14,7 +12,6 @@ using static AlleTec.MyGlobals;
 using System;
 using System.Text;
 using static AlleTec.Extensions.Collections;
-using static AlleTec.Extensions.Drawing;
 using static AlleTec.Extensions.StringExtensions;
 
 namespace TortaVo.Core
@@ -227,7 +224,7 @@ namespace TortaVo.Core
             do
             {
                 i++;
-                w = Corpora.GetItem();
+                w = Corpora.GetItem(eNavigation.Random);
 
                 // A candidate is rejected only if another placeholder of the same content type
                 // already shows a word that IsLike matches it, so placeholders of different types

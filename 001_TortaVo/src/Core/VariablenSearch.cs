@@ -69,9 +69,9 @@ namespace TortaVo.Core
             // quantities and number words win over the plain number patterns that follow.
             var ptList = new List<Pattern.eType>()
             {
-                Pattern.eType.PhysicalQuantityNoSpace, Pattern.eType.PhysicalQuantity
-                ,Pattern.eType.PhysicalQuantityExtended, Pattern.eType.Text, Pattern.eType.NumberDateTimeSpan
-                , Pattern.eType.NumberTime, Pattern.eType.NumberDecimal, Pattern.eType.NumberUnit, Pattern.eType.NumberFraction
+                Pattern.eType.TextFactor, Pattern.eType.TextNumberDuration
+                ,Pattern.eType.TextQuotient, Pattern.eType.TextNumber, Pattern.eType.NumberDuration
+                , Pattern.eType.NumberTime, Pattern.eType.NumberDecimalUnit, Pattern.eType.NumberUnit, Pattern.eType.NumberQuotient
             };
 
             foreach (var pt in ptList)
@@ -84,21 +84,21 @@ namespace TortaVo.Core
                 switch (pt)
                 {
                     case Pattern.eType.NumberTime:
-                    case Pattern.eType.NumberDateTime:
+                    case Pattern.eType.NumberDate:
                         analyseTimeMatches(r, pt);
                         break;
-                    case Pattern.eType.Decimal:
-                    case Pattern.eType.NumberDateTimeSpan:
+                    case Pattern.eType.NumberDecimalUnit:
+                    case Pattern.eType.NumberDuration:
                     case Pattern.eType.NumberDecimal:
-                    case Pattern.eType.NumberFraction:
+                    case Pattern.eType.NumberQuotient:
                     case Pattern.eType.NumberUnit:
-                    case Pattern.eType.NumberGermanNumeric:
+                    case Pattern.eType.NumberInteger:
                         analyseNumberMatches(r, pt);
                         break;
-                    case Pattern.eType.PhysicalQuantity:
-                    case Pattern.eType.PhysicalQuantityNoSpace:
-                    case Pattern.eType.PhysicalQuantityExtended:
-                    case Pattern.eType.Text:
+                    case Pattern.eType.TextNumberDuration:
+                    case Pattern.eType.TextFactor:
+                    case Pattern.eType.TextQuotient:
+                    case Pattern.eType.TextNumber:
                         analyseTextMatches(r, pt);
                         break;
                     default:
@@ -143,7 +143,7 @@ namespace TortaVo.Core
 
                 switch (patternType)
                 {
-                    case Pattern.eType.DecimalNoSpace:
+                    case Pattern.eType.NumberDecimalUnit:
                     case Pattern.eType.NumberDecimal:
 
                         string groupName = "NumberDecimal";
@@ -175,7 +175,7 @@ namespace TortaVo.Core
                         }
 
                         break;
-                    case Pattern.eType.NumberDateTimeSpan:
+                    case Pattern.eType.NumberDuration:
                         variable.Unit = UnitsOfMeasurement.PhysicalQuantitys[UnitsOfMeasurement.ePhysicalQuantityType.Duration].DefaultUnit;
                         int hour = 0, minute = 0, second = 0, msecond = 0;
                         if (m.Groups["hour"].Success) hour = Convert.ToInt32(m.Groups["hour"].Value);
@@ -213,7 +213,7 @@ namespace TortaVo.Core
                 switch (patternType)
                 {
                     case Pattern.eType.NumberTime:
-                    case Pattern.eType.NumberDateTime:
+                    case Pattern.eType.NumberDate:
                         DateTime? ldt = m.Groups[groupname].Value.ToDateTime();
                         if (ldt == null)
                         {
@@ -247,11 +247,11 @@ namespace TortaVo.Core
                 variable.Tag = m;
                 switch (patternType)
                 {
-                    case Pattern.eType.Text:
-                    case Pattern.eType.PhysicalQuantity:
-                    case Pattern.eType.PhysicalQuantityNoSpace:
-                    case Pattern.eType.PhysicalQuantityExtended:
-                    case Pattern.eType.OrdinalNumbers:
+                    case Pattern.eType.TextNumber:
+                    case Pattern.eType.TextNumberDuration:
+                    case Pattern.eType.TextFactor:
+                    case Pattern.eType.TextQuotient:
+                    case Pattern.eType.TextOrdinal:
                         variable.Value = number.Value;
                         // The value may range from 2 up to the maximum derived from the found
                         // value with a ceiling of 20, in steps of 1.
@@ -264,9 +264,9 @@ namespace TortaVo.Core
                         variable.ContentType = Variable.eContentType.NumberAsText;
                         break;
                 }
-                // Only the PhysicalQuantity pattern sets a unit; its display name is the quantity
+                // Only the number word with a unit (TextNumberDuration) sets a unit; its display name is the quantity
                 // name with spaces and brackets removed.
-                if (patternType == Pattern.eType.PhysicalQuantity)
+                if (patternType == Pattern.eType.TextNumberDuration)
                 {
                     variable.Unit = m.Groups["Unit"].Value.ToString().GetUnitsBySymbol().FirstOrDefault();
                     variable.CheckDisplayName(Regex.Replace(variable.Unit.PhysicalQuantity().DisplayName, @"[\s()]", string.Empty), true);

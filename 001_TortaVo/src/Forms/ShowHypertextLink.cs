@@ -22,7 +22,7 @@ namespace TortaVo.Forms
         private eHypertextLinkType hypertextLinkType;
         private TextField linkField = null;
 
-        public ShowHypertextLink(TextControl editor, eHypertextLinkType type = eHypertextLinkType.Hypertextlink)
+        public ShowHypertextLink(TextControl editor, eHypertextLinkType type = eHypertextLinkType.Url)
         {
             InitializeComponent();
 
@@ -80,7 +80,7 @@ namespace TortaVo.Forms
             // must match the actual field type.
             switch (hypertextLinkType)
             {
-                case eHypertextLinkType.Hypertextlink:
+                case eHypertextLinkType.Url:
                     tabTargets.SelectedTab = tabInternet;
                     tabDocumentLink.Visible = false;
                     tabEmail.Visible = false;
@@ -89,7 +89,7 @@ namespace TortaVo.Forms
                     txtInternetTarget.Text = ((HypertextLink)linkField).Target;
                     break;
 
-                case eHypertextLinkType.EmailLink:
+                case eHypertextLinkType.Email:
                     tabTargets.SelectedTab = tabEmail;
                     tabInternet.Visible = false;
                     tabDocumentLink.Visible = false;
@@ -138,13 +138,13 @@ namespace TortaVo.Forms
             switch (tabTargets.SelectedTabIndex)
             {
                 case 0:
-                    hypertextLinkType = eHypertextLinkType.Hypertextlink;
+                    hypertextLinkType = eHypertextLinkType.Url;
                     // Focus goes to the display text while it is empty, otherwise to the target
                     // field.
                     if (txtInternetDisplayText.Text.Length == 0) txtInternetDisplayText.Focus(); else txtInternetTarget.Focus();
                     break;
                 case 1:
-                    hypertextLinkType = eHypertextLinkType.EmailLink;
+                    hypertextLinkType = eHypertextLinkType.Email;
                     if (txtEmailDisplayText.Text.Length == 0) txtEmailDisplayText.Focus(); else txtEmailTarget.Focus();
                     break;
                 case 2:
@@ -206,8 +206,8 @@ namespace TortaVo.Forms
 
                         switch (hypertextLinkType)
                         {
-                            case eHypertextLinkType.EmailLink:
-                            case eHypertextLinkType.Hypertextlink:
+                            case eHypertextLinkType.Email:
+                            case eHypertextLinkType.Url:
                             case eHypertextLinkType.File:
 
                                 ((HypertextLink)linkField).Target = getTargetText();
@@ -227,8 +227,8 @@ namespace TortaVo.Forms
 
                         switch (hypertextLinkType)
                         {
-                            case eHypertextLinkType.EmailLink:
-                            case eHypertextLinkType.Hypertextlink:
+                            case eHypertextLinkType.Email:
+                            case eHypertextLinkType.Url:
                             case eHypertextLinkType.File:
 
                                 // The trimmed display text and the target of the current tab are
@@ -255,8 +255,8 @@ namespace TortaVo.Forms
             switch (hypertextLinkType)
             {
                 case eHypertextLinkType.DocumentLink: return txtDocumentLinkDisplayText.Text.Trim();
-                case eHypertextLinkType.EmailLink: return txtEmailDisplayText.Text.Trim();
-                case eHypertextLinkType.Hypertextlink: return txtInternetDisplayText.Text.Trim();
+                case eHypertextLinkType.Email: return txtEmailDisplayText.Text.Trim();
+                case eHypertextLinkType.Url: return txtInternetDisplayText.Text.Trim();
                 case eHypertextLinkType.File: return txtFileDisplayText.Text.Trim();
 
                 default: return "";
@@ -267,12 +267,12 @@ namespace TortaVo.Forms
         {
             switch (hypertextLinkType)
             {
-                case eHypertextLinkType.EmailLink:
+                case eHypertextLinkType.Email:
 
                     string subject = "?subject=" + txtEmailSubject.Text.Trim();
                     return "mailto:" + txtEmailTarget.Text + subject;
 
-                case eHypertextLinkType.Hypertextlink: return txtInternetTarget.Text.Trim();
+                case eHypertextLinkType.Url: return txtInternetTarget.Text.Trim();
                 case eHypertextLinkType.File: return txtFileTarget.Text.Trim();
 
                 default: return "";
@@ -295,13 +295,13 @@ namespace TortaVo.Forms
                     txtDocumentLinkDisplayText.Focus();
                     break;
 
-                case eHypertextLinkType.EmailLink:
+                case eHypertextLinkType.Email:
 
                     ok = txtEmailDisplayText.Text.Trim().Length > 0;
                     txtEmailDisplayText.Focus();
                     break;
 
-                case eHypertextLinkType.Hypertextlink:
+                case eHypertextLinkType.Url:
 
                     ok = txtInternetDisplayText.Text.Trim().Length > 0;
                     txtInternetDisplayText.Focus();
@@ -331,7 +331,7 @@ namespace TortaVo.Forms
                 // Document links need no target check here.
                 case eHypertextLinkType.DocumentLink: return true;
 
-                case eHypertextLinkType.EmailLink:
+                case eHypertextLinkType.Email:
 
                     ok = RegularExpressions2.IsEmail(txtEmailTarget.Text);
                     if (!ok)
@@ -342,7 +342,7 @@ namespace TortaVo.Forms
 
                     break;
 
-                case eHypertextLinkType.Hypertextlink:
+                case eHypertextLinkType.Url:
 
                     ok = RegularExpressions2.IsUrl(txtInternetTarget.Text);
                     if (!ok)

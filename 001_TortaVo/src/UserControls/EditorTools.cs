@@ -181,15 +181,15 @@ namespace TortaVo.UserControls
             {
                 case MyVars.eEditorType.Note:
                     SelectedEditorType = MyVars.eEditorType.Note;
-                    TextControl2.Load(editorNote, editor.StreamNote, eTextRange.File, BinaryStreamType.InternalUnicodeFormat);
+                    TextControl2.Load(editorNote, editor.StreamNote, eTextRange.All, BinaryStreamType.InternalUnicodeFormat);
                     break;
                 case MyVars.eEditorType.Solution:
                     SelectedEditorType = MyVars.eEditorType.Solution;
-                    TextControl2.Load(editorSolution, editor.StreamSolution, eTextRange.File, BinaryStreamType.InternalUnicodeFormat);
+                    TextControl2.Load(editorSolution, editor.StreamSolution, eTextRange.All, BinaryStreamType.InternalUnicodeFormat);
                     break;
                 case MyVars.eEditorType.Exercise:
                     SelectedEditorType = MyVars.eEditorType.Exercise;
-                    TextControl2.Load(editorExercise, editor.StreamExercise, eTextRange.File, BinaryStreamType.InternalUnicodeFormat);
+                    TextControl2.Load(editorExercise, editor.StreamExercise, eTextRange.All, BinaryStreamType.InternalUnicodeFormat);
                     break;
             }
             // Loading must not leave an undo step that would restore the previous document's
@@ -209,7 +209,7 @@ namespace TortaVo.UserControls
                 case MyVars.eEditorType.Exercise:
                     SelectedEditorType = MyVars.eEditorType.Exercise;
                     dd();
-                    editor.StreamExercise = editorExercise.GetBytes(eTextRange.File);
+                    editor.StreamExercise = editorExercise.GetBytes(eTextRange.All);
                     // Only Exercise documents keep plain-text copies next to the binary streams.
                     if (editor is Exercise)
                     {
@@ -219,7 +219,7 @@ namespace TortaVo.UserControls
                 case MyVars.eEditorType.Solution:
                     SelectedEditorType = MyVars.eEditorType.Solution;
                     dd();
-                    editor.StreamSolution = editorSolution.GetBytes(eTextRange.File);
+                    editor.StreamSolution = editorSolution.GetBytes(eTextRange.All);
                     if (editor is Exercise)
                     {
                         ((Exercise)editor).SolutionText = editorSolution.GetText();
@@ -228,7 +228,7 @@ namespace TortaVo.UserControls
                 case MyVars.eEditorType.Note:
                     dd();
                     SelectedEditorType = MyVars.eEditorType.Note;
-                    editor.StreamNote = editorNote.GetBytes(eTextRange.File);
+                    editor.StreamNote = editorNote.GetBytes(eTextRange.All);
                     break;
             }
             // Collapses the selection to the start so saving leaves no highlighted text.

@@ -17,7 +17,6 @@ using TortaVo.Core;
 using AlleTec;
 using System.ComponentModel;
 using AlleTec.Forms;
-using System.Text.RegularExpressions.Extensions;
 using AlleTec.System2.Math2;
 using AlleTec.System2;
 using System.Collections;
@@ -500,7 +499,7 @@ namespace TortaVo.UserControls
 					PropertyGrid2.AddExercise(spgExercise, currentExercise);
 					// If the new variable cannot be found in the rebuilt property grid, creation
 					// is reported as a problem.
-					PropertyEnumerator enumVariable = spgExercise.FindEnumeratorByTagObjekt(variable, findName: true, showParent: true);
+					PropertyEnumerator enumVariable = spgExercise.FindEnumeratorByTagObjekt(variable, select: true, expand: true);
 					if (enumVariable == null)
 					{
 						string message = "Es ist ein Problem beim Anlegen der Variablen " + variable.DisplayName + " aufgetreten.";
@@ -546,7 +545,7 @@ namespace TortaVo.UserControls
 					}
 					if (!copyVariable.CopyProperties(destVariable)) return;
 					PropertyGrid2.AddExercise(spgExercise, currentExercise);
-					spgExercise.FindEnumeratorByPropertyName(destVariable.Name, findName: true, showParent: true);
+					spgExercise.FindEnumeratorByPropertyName(destVariable.Name, select: true, expand: true);
 					break;
 				case "btnDuplicateVariable":
 					variable = spgExercise.SelectedPropertyEnumerator.GetVariable();
@@ -556,7 +555,7 @@ namespace TortaVo.UserControls
 					newVariable.Parent = variable.Parent;
 					ShowMessage.Information("Die Variable wurde und dem Namen " + newVariable.DisplayName.AddHtmlTag("b") + " neu angelegt");
 					PropertyGrid2.AddExercise(spgExercise, currentExercise);
-					spgExercise.FindEnumeratorByPropertyName(newVariable.Name, findName: true, showParent: true);
+					spgExercise.FindEnumeratorByPropertyName(newVariable.Name, select: true, expand: true);
 					break;
 				default:
 					break;
@@ -914,7 +913,7 @@ namespace TortaVo.UserControls
 					{
 						variable = currentExercise.AddNewVariable(varName);
 						PropertyGrid2.AddExercise(spgExercise, currentExercise);
-						var enumX = spgExercise.FindEnumeratorByTagObjekt(variable, findName: true, showParent: true);
+						var enumX = spgExercise.FindEnumeratorByTagObjekt(variable, select: true, expand: true);
 					}
 				}
 				else
@@ -1355,7 +1354,7 @@ namespace TortaVo.UserControls
 							+ resultName.AddHtmlTag("b") + " überprüfen und ggfls. anpassen.";
 						ShowMessage.Information(message);
 						PropertyGrid2.AddExercise(spgExercise, currentExercise);
-						var xy = spgExercise.FindEnumeratorByTagObjekt(variable, findName: true, showParent: true);
+						var xy = spgExercise.FindEnumeratorByTagObjekt(variable, select: true, expand: true);
 					};
 					break;
 			}

@@ -1,15 +1,9 @@
 using System.Windows.Forms;
-using PethDevT.Classes;
-using PethXmlUtil;
 using AlleTec;
-using static AlleTec.MyFileHandling;
 using static AlleTec.MyGlobals;
 using static AlleTec.MyGlobals.eFunctionResult;
-using static AlleTec.MyVarsGlobals;
-using static AlleTec.MyExceptions;
 using static TortaVo.AllMyVars;
 using static TortaVo.Translations;
-using static PethDevT.GlobalsPethDevT;
 using System.Drawing;
 using DevComponents.DotNetBar;
 

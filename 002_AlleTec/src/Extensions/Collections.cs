@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Linq;
-using MyGlobals;
+using static AlleTec.MyGlobals;
 
 namespace AlleTec.Extensions
 {
@@ -29,7 +29,7 @@ namespace AlleTec.Extensions
 				case eNavigation.First:
 					return list.First();
 				case eNavigation.Random:
-					int count = list.Count() - 1;
+					int count = list.Count();
 					int index = System2.Math2.Randomizer.Next(count);
 					return list.ElementAtOrDefault(index);
 				case eNavigation.Last:

@@ -1,6 +1,6 @@
 using AlleTec.System2;
 using AlleTec.System2.Text2;
-using AlleTec.System2.Text2.RegularExpressions2;
+using static AlleTec.System2.Text2.RegularExpressions2;
 using System;
 using System.Globalization;
 using System.Text;

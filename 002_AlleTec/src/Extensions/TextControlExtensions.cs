@@ -47,23 +47,23 @@ namespace AlleTec.Extensions
       switch (range)
       {
         case eTextRange.All:
-          TextControl2.Save(editor, ref content, eTextRange.All, SaveBinary: false);
+          TextControl2.Save(editor, ref content, eTextRange.All, addUserdefinedProperties: false);
           break;
         case eTextRange.Selection:
-          TextControl2.Save(editor, ref content, eTextRange.Selection, SaveBinary: false);
+          TextControl2.Save(editor, ref content, eTextRange.Selection, addUserdefinedProperties: false);
           break;
         case eTextRange.Header:
           HeaderFooter header = editor.HeadersAndFooters.GetItem(HeaderFooterType.Header);
           // The header is activated so that saving "All" captures only the header text. It is then
           // deactivated to return to the main text.
           header.Activate();
-          TextControl2.Save(editor, ref content, eTextRange.All, SaveBinary: false);
+          TextControl2.Save(editor, ref content, eTextRange.All, addUserdefinedProperties: false);
           header.Deactivate();
           break;
         default:
           // Unsupported ranges report the gap, then return the whole document rather than null.
           ShowMessage.NotImplemented($"GetBytes of {range} not implemented");
-          TextControl2.Save(editor, ref content, eTextRange.All, SaveBinary: false);
+          TextControl2.Save(editor, ref content, eTextRange.All, addUserdefinedProperties: false);
           break;
       }
 

@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using ListView = System.Windows.Forms.ListView;
 using ListViewItem = System.Windows.Forms.ListViewItem;
-using Cell = DevComponents.DotNetBar.SuperGrid.Cell;
 using Row = DevComponents.DotNetBar.SuperGrid.GridRow;
 using System.Linq;
 using AlleTec.Extensions;

@@ -1,4 +1,3 @@
-using AlleTec.SFDBib;
 using AlleTec.System2;
 using AlleTec.System2.Math2;
 using AlleTec.TXTextControl2;

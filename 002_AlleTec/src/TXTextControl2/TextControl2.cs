@@ -39,7 +39,7 @@ namespace AlleTec.TXTextControl2
       return field;
     }
 
-    public static DocumentLink AddDocumentLink(TextControl editor, string name, DocumentTarget documentTarget)
+    public static DocumentLink AddDocumentLink(this TextControl editor, string name, DocumentTarget documentTarget)
     {
       if (!editor.DocumentLinks.CanAdd) return null;
       editor.Selection.Text = "";
@@ -54,7 +54,7 @@ namespace AlleTec.TXTextControl2
       return link;
     }
 
-    public static DocumentTarget AddDocumentTarget(TextControl editor, string name)
+    public static DocumentTarget AddDocumentTarget(this TextControl editor, string name)
     {
       if (!editor.DocumentTargets.CanAdd) return null;
       if (string.IsNullOrWhiteSpace(name))
@@ -69,7 +69,7 @@ namespace AlleTec.TXTextControl2
       return target;
     }
 
-    public static HypertextLink AddHypertextLink(TextControl editor, string text, string linkText, eHypertextLinkType type)
+    public static HypertextLink AddHypertextLink(this TextControl editor, string text, string linkText, eHypertextLinkType type)
     {
       if (!editor.HypertextLinks.CanAdd) return null;
       editor.Selection.Text = "";
@@ -601,7 +601,7 @@ namespace AlleTec.TXTextControl2
       return result;
     }
 
-    public static MyGlobals.eFunctionResult Load(TextControl editor, byte[] buffer, eTextRange range = eTextRange.All,
+    public static MyGlobals.eFunctionResult Load(this TextControl editor, byte[] buffer, eTextRange range = eTextRange.All,
       BinaryStreamType binaryStreamType = BinaryStreamType.InternalUnicodeFormat)
     {
       if (buffer == null)
@@ -675,7 +675,7 @@ namespace AlleTec.TXTextControl2
 
     #region "Copy & Paste"
 
-    public static MyGlobals.eFunctionResult CopyTextControl(TextControl sourceEditor, TextControl targetEditor)
+    public static MyGlobals.eFunctionResult CopyTextControl(this TextControl sourceEditor, TextControl targetEditor)
     {
       var buffer = sourceEditor.GetBytes(eTextRange.All);
       if (buffer == null) return MyGlobals.eFunctionResult.Failed;
@@ -778,7 +778,7 @@ namespace AlleTec.TXTextControl2
       return GetFrameType(doc.Frames.GetItem());
     }
 
-    public static eFrameType GetFrameType(FrameBase frame)
+    public static eFrameType GetFrameType(this FrameBase frame)
     {
       if (frame == null)
         return eFrameType.None;
@@ -1062,7 +1062,7 @@ namespace AlleTec.TXTextControl2
         editor.Select(documentTarget.Start, 0);
     }
 
-    public static TextField GetLinkTypeOfField(TextControl editor,ref eHypertextLinkType type)
+    public static TextField GetLinkTypeOfField(this TextControl editor,ref eHypertextLinkType type)
     {
       var linkField = editor.DocumentLinks.GetItem();
       if (linkField != null) 
@@ -1217,7 +1217,7 @@ namespace AlleTec.TXTextControl2
     /// <param name="format">wenn format angegeben, so wird nach true diese Format auf von editor.Selection definierte 
     /// Abschnitt angewendet.
     /// Wenn format == null, dann wird die Schrift von Abschnitten mit baseline != 0 um 20% vergrößert.</param>
-    public static void CorrectFontSizeOfBaselinedText(TextControl editor, InputFormat2 format = null)
+    public static void CorrectFontSizeOfBaselinedText(this TextControl editor, InputFormat2 format = null)
     {
       Selection2 selection = new Selection2(editor);
       // If the whole selection already shares one baseline value, the caret sits inside raised or
@@ -1667,8 +1667,8 @@ namespace AlleTec.TXTextControl2
     {
       if (table == null) return;
       // The caret goes to the first cell so that the selection range built next covers the table
-      // from cell (1,1).
-      editor.Selection.Start = table.Cells.GetItem(1, 1).Start;
+      // from cell (1,1); TableCell.Start is one-based, the selection zero-based.
+      editor.Selection.Start = table.Cells.GetItem(1, 1).Start - 1;
       switch (resizeType)
       {
         case eTableColumnResize.EvenlyFitToPage: // alle Spalten nehmen die gleiche Breite ein im Verhältnis zur Pagesize
@@ -1702,7 +1702,7 @@ namespace AlleTec.TXTextControl2
     public static void ResizeTableRowsMinimumHeight(TextControl editor, Table table,
       eTableRowResizeType resizeType = eTableRowResizeType.Auto)
     {
-      editor.Selection.Start = table.Cells.GetItem(1, 1).Start;
+      editor.Selection.Start = table.Cells.GetItem(1, 1).Start - 1;
       var range = new TableCellsSelection(editor, table);
       if (range.Cells.Count() == 0) return;
 
@@ -1724,7 +1724,7 @@ namespace AlleTec.TXTextControl2
     {
       if (table == null) table = editor.Tables.GetItem();
       if (table == null) return;
-      editor.Selection.Start = table.Cells.GetItem(1, 1).Start;
+      editor.Selection.Start = table.Cells.GetItem(1, 1).Start - 1;
       var range = new TableCellsSelection(editor, table);
       if (range.Cells.Count() == 0) return;
       zoomTableRowsMinimumHeight(editor, range, eTableRowResizeType.Value, height);
@@ -2113,7 +2113,7 @@ namespace AlleTec.TXTextControl2
 
     #region "SubTextParts"
 
-    public static SubTextPart AddSubTextPart(TextControl editor, string name, int start, int end, bool activated = false)
+    public static SubTextPart AddSubTextPart(this TextControl editor, string name, int start, int end, bool activated = false)
     {
       // Start is converted to a 1-based position and length is end - start. Example: start 0, end
       // 10 gives position 1, length 10. The ID is the count plus one.
@@ -2125,7 +2125,7 @@ namespace AlleTec.TXTextControl2
       return textPart;
     }
 
-    public static bool ClearSubTextParts(TextControl editor)
+    public static bool ClearSubTextParts(this TextControl editor)
     {
       // Items are removed from the last start to the first, so removing one does not shift the
       // positions of those not yet removed.
@@ -2181,7 +2181,7 @@ namespace AlleTec.TXTextControl2
       field.HighlightColor = DefaultHighLightColor;
     }
 
-    public static void SetFieldHighlightColor(TextControl editor,
+    public static void SetFieldHighlightColor(this TextControl editor,
                                               HighlightMode highlightMode = HighlightMode.IfActive)
     {
       // highlight all fields
@@ -2619,7 +2619,7 @@ namespace AlleTec.TXTextControl2
                                                            { ePageMargins.Normal, new PageMargins(25, 25, 25, 20) },
                                                              { ePageMargins.Small, new PageMargins(12.5, 12.5, 12.5, 12.5) },
                                                              { ePageMargins.Middle, new PageMargins(20, 25, 20, 25) },
-                                                             { ePageMargins.Wide, new PageMargins(50, 25, 50, 25) },
+                                                             { ePageMargins.Wide, new PageMargins(50, 25, 50, 20) },
                                                              { ePageMargins.UserDefined, null }
                                                            };
       return suggestions;
@@ -2627,9 +2627,9 @@ namespace AlleTec.TXTextControl2
     
     public static ePageMargins GetPageMarginsType(TextControl editor)
     {
-      // This switches the editor's page unit to twips as a side effect, before the presets are
-      // compared against the current margins.
-      editor.PageUnit = MeasuringUnit.Twips;
+      // This switches the editor's page unit to millimetres (the unit of the presets) as a side
+      // effect, before the presets are compared against the current margins.
+      editor.PageUnit = MeasuringUnit.Millimeter;
       var suggestions = GetPageMarginsSuggestions();
       // Values may differ by at most 1 unit to count as a match to a preset.
       int tol = 1;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
-using TXTextControl.DocumentServer.SQL.QueryObjects;
 using System.Windows.Forms;
 
 namespace AlleTec.System2.Data2
@@ -25,6 +24,8 @@ namespace AlleTec.System2.Data2
         public const string MasterKey = "<MASTER_KEY>";
 
         #endregion Properties 
+
+        static SQLiteHandler() { SQLiteQueryFunctions.Register(); }
 
         #region Methods 
 

@@ -1,10 +1,11 @@
 using System.Collections.Generic;
 using AlleTec.System2.Data2;
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Data.Common;
 using System.Data.SQLite;
 using System.Text.RegularExpressions;
-using TXTextControl.DocumentServer.SQL.QueryObjects;
 using AlleTec.DocumentTemplates;
 
 namespace AlleTec.System2.Data2
@@ -43,6 +44,21 @@ namespace AlleTec.System2.Data2
         readonly static Regex wordsOnly = new Regex(@"^\p{L}+(\-\p{L}+)*$", optionsTokenAttribut);
 
         #endregion Properties 
+
+        /// <summary>
+        /// System.Data.SQLite finds the functions by itself only when this assembly is loaded before its
+        /// first connection; they are therefore registered here once, before SQLiteHandler opens one.
+        /// </summary>
+        static SQLiteQueryFunctions()
+        {
+            foreach (Type function in typeof(SQLiteQueryFunctions).GetNestedTypes(BindingFlags.NonPublic).Where(t => t.IsSubclassOf(typeof(SQLiteFunction))))
+                SQLiteFunction.RegisterFunction(function);
+        }
+
+        /// <summary>
+        /// Ensures the registration in the static constructor has run.
+        /// </summary>
+        public static void Register() { }
 
         #region Classes (14) 
 

@@ -26,6 +26,11 @@ namespace AlleTec.System2.Math2
 
         public static double Twips2Millimeter(this int twips, int decimals = 2)
         {
+            return Twips2Millimeter((double)twips, decimals);
+        }
+
+        public static double Twips2Millimeter(this double twips, int decimals = 2)
+        {
             return Math.Round(twips / twipsPerMillimeter, decimals);
         }
 

@@ -103,7 +103,7 @@ namespace AlleTec.System2.Net2
             if (string.IsNullOrWhiteSpace(host)) host = "ssh.strato.de";
             if (string.IsNullOrWhiteSpace(connectionUser)) connectionUser = "teacher@uploads.example";
             if (string.IsNullOrWhiteSpace(connectionKey)) connectionKey = "CONNECTION_KEY_PLACEHOLDER";
-            if (string.IsNullOrWhiteSpace(basicUrl)) basicUrl = @"https:\\uploads.example\users";
+            if (string.IsNullOrWhiteSpace(basicUrl)) basicUrl = @"https://uploads.example/users";
             if (string.IsNullOrWhiteSpace(subFolder)) subFolder = "_backup";
 
 
@@ -146,7 +146,7 @@ namespace AlleTec.System2.Net2
                     return string.Empty;
                 }
 
-                ret = basicUrl + "\\" + subFolder + "\\" + fName;
+                ret = basicUrl + "/" + subFolder + "/" + fName;
 
                 client.Disconnect();
             }

@@ -21,7 +21,7 @@ namespace AlleTec.System2.Text2.Linguistic
         /// <param name="text"></param>
         public Lemma(Token parent, string text)
         {
-            _parent = parent;
+            _parent = Parent = parent;
             _text = text;
             parent.Lemmas.Add(this);
         }
@@ -46,7 +46,7 @@ namespace AlleTec.System2.Text2.Linguistic
         {
             _start = start;
             _length = length;
-            Parent = parent;
+            _parent = Parent = parent;
             parent.Paragraphs.Add(this);
         }
     }
@@ -93,7 +93,7 @@ namespace AlleTec.System2.Text2.Linguistic
         protected int _start = 0;
         protected int _length = 0;
         protected string _text = null;
-        protected object _parent = 0; 
+        protected object _parent = null; 
         #endregion
 
         #region Eigenschaften
@@ -119,7 +119,7 @@ namespace AlleTec.System2.Text2.Linguistic
         /// <summary>
         /// Das Elternobjekt. Ist es null oder nicht gesetzt, ist das Token ein waisenkind-Token
         /// </summary>
-        public virtual object Parent { get; }
+        public virtual object Parent => _parent;
 
 
         public virtual object Tag { get; set; } 
@@ -189,7 +189,7 @@ namespace AlleTec.System2.Text2.Linguistic
         /// <param name="parent"></param>
         public Token(Sentence parent, int start, string text)
         {
-            _parent = parent;
+            _parent = Parent = parent;
             _start = start;
             _text = text;
             parent.Tokens.Add(this);

@@ -1,7 +1,6 @@
 using AlleTec.Extensions;
 using AlleTec.System2.Data2;
 using AlleTec.System2.Text2;
-using AlleTec.TXDocumentServer;
 using System.Data.SQLite;
 
 namespace AlleTec.System2.Text2.Linguistic
@@ -149,7 +148,7 @@ WHERE  [PoS] NOT BETWEEN 80 AND 81
             string key = "", string alias = "")
         {
             SQLiteConnection sqlite = SQLiteHandler.CreateEmptyDB();
-            string lemmaDB = @"L:\Tokenized.db";
+            string lemmaDB = corporaDB;
             // Alias is passed by ref, and the value that comes back is the one used to detach.
             SQLiteHandler.AttachToOpenDataBase(connection, lemmaDB, key, ref alias);
 
@@ -175,7 +174,7 @@ WHERE  [PoS] NOT BETWEEN 80 AND 81
         {
             _start = start;
             _length = length;
-            _parent = parent;
+            _parent = Parent = parent;
             // The constructor registers the part with its parent sentence, so creating a part has
             // a side effect on that list.
             parent.SentenceParts.Add(this);

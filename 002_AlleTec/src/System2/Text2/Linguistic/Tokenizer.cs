@@ -16,8 +16,8 @@ namespace AlleTec.System2.Text2.Linguistic
         private List<Paragraph> _paragraphs = null;
         public List<Paragraph> Paragraphs
         {
-            // When unset, each read returns a new empty list, so items added to it are not kept.
-            get { return _paragraphs ?? new List<Paragraph>(); }
+            // The list is created on first read and kept, so Paragraph's constructor can add to it.
+            get { return _paragraphs ?? (_paragraphs = new List<Paragraph>()); }
             set { _paragraphs = value; }
         }
 
@@ -407,8 +407,8 @@ VALUES (@Text, @TXControl, @AnalysisState, @MetaXML);
 
         /// <summary>
         /// Builds the object graph with the same masking, whitespace skip and absolute offsets as
-        /// the database path. Token and lemma text come from the masked value, so masked spans read
-        /// as 'd' runs, unlike the Tokens table.
+        /// the database path. Token and lemma text are read from the original text, as in the Tokens
+        /// table. Each paragraph, sentence and token raises Token_Found.
         /// </summary>
         public void TokenizeToObject()
         {
@@ -427,19 +427,22 @@ VALUES (@Text, @TXControl, @AnalysisState, @MetaXML);
                 if (String.IsNullOrWhiteSpace(normParagraph))
                     continue;
                 Paragraph p = new Paragraph(this, paragraph.Index, paragraph.Length);
+                OnTokenFound(this, new TokenFoundEventArgs(p));
 
                 MatchCollection sentences = sentenceRegex.Matches(paragraph.Value);
                 foreach (Match sentence in sentences.OfType<Match>().OrderBy(s => s.Index))
                 {
                     Sentence s = new Sentence(p, paragraph.Index + sentence.Index, sentence.Length);
+                    OnTokenFound(this, new TokenFoundEventArgs(s));
                     
 
                     MatchCollection tokens = tokenRegex.Matches(sentence.Value);
                     foreach (Match token in tokens.OfType<Match>().OrderBy(t => t.Index))
                     {
 
-                        Token t = new Token(s, paragraph.Index + sentence.Index + token.Index, token.Value);
-                        Lemma l = new Lemma(t, token.Value);
+                        Token t = new Token(s, paragraph.Index + sentence.Index + token.Index, this.Text.Substring(paragraph.Index + sentence.Index + token.Index, token.Length));
+                        Lemma l = new Lemma(t, t.Text);
+                        OnTokenFound(this, new TokenFoundEventArgs(t));
                     }
                 }
             }

@@ -1,0 +1,7 @@
+namespace TortaVo
+{
+    public partial class MainView
+    {
+        private System.ComponentModel.IContainer components = null;
+    }
+}
