@@ -70,10 +70,23 @@ namespace DevComponents.DotNetBar
         public int Bottom { get; set; }
     }
 
+    /// <summary>Schaltfläche; zeichnet sich selbst mit einzeiligem Text (Mono lässt zu lange Texte sonst ganz weg).</summary>
     public class ButtonX : Button
     {
+        private bool pressed;
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
+        protected override void OnMouseDown(MouseEventArgs e) { pressed = true; base.OnMouseDown(e); Invalidate(); }
+        protected override void OnMouseUp(MouseEventArgs e) { pressed = false; base.OnMouseUp(e); Invalidate(); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ControlPaint.DrawButton(e.Graphics, ClientRectangle, !Enabled ? ButtonState.Inactive : pressed ? ButtonState.Pushed : ButtonState.Normal);
+            var r = ClientRectangle;
+            if (Image != null) { e.Graphics.DrawImage(Image, 4, (Height - Image.Height) / 2); r = new Rectangle(Image.Width + 4, 0, Width - Image.Width - 4, Height); }
+            TextRenderer.DrawText(e.Graphics, ItemMenus.Plain(Text), Font, r, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+            if (Focused && ShowFocusCues) ControlPaint.DrawFocusRectangle(e.Graphics, Rectangle.Inflate(ClientRectangle, -3, -3));
+        }
     }
 
     public class LabelX : Label

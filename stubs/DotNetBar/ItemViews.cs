@@ -105,11 +105,18 @@ namespace DevComponents.DotNetBar
     internal class ItemButton : CheckBox
     {
         private readonly BaseItem item;
+        private readonly Color normalBack;
         private int mouseX;
+        /// <summary>Schnellzugriff: nur Bild, ohne Bild die Quickinfo als Text.</summary>
+        internal bool Compact { get => compact; set { compact = value; Sync(); } }
+        private bool compact;
 
         internal ItemButton(BaseItem item)
         {
             this.item = item;
+            // Wie im Menüband üblich nimmt die Schaltfläche dem Editor nicht den Fokus.
+            SetStyle(ControlStyles.Selectable, false);
+            TabStop = false;
             Appearance = Appearance.Button;
             AutoCheck = false;
             AutoSize = true;
@@ -127,6 +134,8 @@ namespace DevComponents.DotNetBar
                 if (large) MinimumSize = new Size(40, 60);
             }
             if (b != null && !b.FixedSize.IsEmpty) { AutoSize = false; Size = b.FixedSize; }
+            normalBack = item is ApplicationButton ? SystemColors.Highlight : Color.Transparent;
+            if (item is ApplicationButton) { ForeColor = SystemColors.HighlightText; Font = new Font(Font, FontStyle.Bold); }
             Sync();
             EventHandler h = (s, e) => Sync();
             item.StateChanged += h;
@@ -139,11 +148,12 @@ namespace DevComponents.DotNetBar
         private void Sync()
         {
             if (InvokeRequired) { BeginInvoke((Action)Sync); return; }
-            Text = ItemMenus.Plain(item.Text) + (Popup ? " ▾" : "");
+            var img = (item as ButtonItem)?.Image;
+            Text = Compact && img != null ? "" : ItemMenus.Plain(Compact && !string.IsNullOrEmpty(item.Tooltip) ? item.Tooltip : item.Text) + (Popup ? " ▾" : "");
             Enabled = item.Enabled;
             Visible = item.Visible;
-            Checked = item is ButtonItem b && b.Checked;
-            BackColor = Checked ? Color.FromArgb(255, 220, 150) : Color.Transparent;
+            Checked = item is ButtonItem b && b.Checked && !(item is ApplicationButton);
+            BackColor = Checked ? Color.FromArgb(255, 220, 150) : normalBack;
             ItemMenus.Tips.SetToolTip(this, ItemMenus.TipOf(item));
         }
 
@@ -166,6 +176,8 @@ namespace DevComponents.DotNetBar
         internal ItemCheckBox(CheckBoxItem item)
         {
             this.item = item;
+            SetStyle(ControlStyles.Selectable, false);
+            TabStop = false;
             AutoCheck = false;
             AutoSize = true;
             Margin = new Padding(2);

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -70,7 +71,21 @@ namespace DevComponents.DotNetBar
         protected void OnStateChanged() => StateChanged?.Invoke(this, EventArgs.Empty);
         internal void OnItemsChanged() => ItemsChanged?.Invoke(this, EventArgs.Empty);
 
-        public ControlBindingsCollection DataBindings => dataBindings ?? (dataBindings = new ControlBindingsCollection(this));
+        public ControlBindingsCollection DataBindings
+        {
+            get
+            {
+                if (dataBindings != null) return dataBindings;
+                dataBindings = new ControlBindingsCollection(this);
+                // Nach dem aufrufenden Code (der Format/Parse anhängt) den Wert noch einmal formatiert lesen.
+                dataBindings.CollectionChanged += (s, e) =>
+                {
+                    if (e.Action == CollectionChangeAction.Add && e.Element is Binding b)
+                        SynchronizationContext.Current?.Post(_ => { if (b.IsBinding) b.ReadValue(); }, null);
+                };
+                return dataBindings;
+            }
+        }
         public BindingContext BindingContext { get => bindingContext ?? (bindingContext = new BindingContext()); set => bindingContext = value; }
 
         internal virtual bool Expandable => HasPopup || HasPopupHandler;

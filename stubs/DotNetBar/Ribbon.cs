@@ -173,16 +173,17 @@ namespace DevComponents.DotNetBar
             tabRow.Controls.Clear();
             foreach (BaseItem i in items)
                 if (i is ApplicationButton) AddTop(i);
-            foreach (BaseItem i in quickItems) AddTop(i);
+            foreach (BaseItem i in quickItems) if (AddTop(i) is ItemButton b) b.Compact = true;
             foreach (BaseItem i in items)
             {
                 if (i is ApplicationButton) continue;
                 if (!(i is RibbonTabItem tab)) { AddTop(i); continue; }
-                var h = new CheckBox { Appearance = Appearance.Button, AutoCheck = false, AutoSize = true, FlatStyle = FlatStyle.Flat, Margin = new Padding(1, 2, 1, 0) };
+                var h = new CheckBox { Appearance = Appearance.Button, AutoCheck = false, AutoSize = true, FlatStyle = FlatStyle.Flat, Margin = new Padding(1, 2, 1, 0), TabStop = false };
                 h.FlatAppearance.BorderSize = 0;
                 h.FlatAppearance.CheckedBackColor = SystemColors.Window;
                 h.Click += (s, e) => SelectTab(tab);
-                tab.StateChanged += (s, e) => SyncTabs();
+                tab.StateChanged -= TabStateChanged;
+                tab.StateChanged += TabStateChanged;
                 headers[tab] = h;
                 tabRow.Controls.Add(h);
             }
@@ -190,13 +191,14 @@ namespace DevComponents.DotNetBar
             ResumeLayout(true);
         }
 
-        private void AddTop(BaseItem i)
+        private Control AddTop(BaseItem i)
         {
             var v = i.CreateView();
-            if (v == null) return;
-            if (i is ApplicationButton) { v.Font = new Font(Font, FontStyle.Bold); v.BackColor = SystemColors.Highlight; v.ForeColor = SystemColors.HighlightText; }
-            topRow.Controls.Add(v);
+            if (v != null) topRow.Controls.Add(v);
+            return v;
         }
+
+        private void TabStateChanged(object sender, EventArgs e) => SyncTabs();
 
         private void SyncTabs()
         {
@@ -210,7 +212,8 @@ namespace DevComponents.DotNetBar
                 p.Value.Enabled = p.Key.Enabled;
                 if (p.Key.Group != null) p.Value.ForeColor = Color.DarkOrange;
             }
-            if (selected != null && !IsShown(selected) && IsHandleCreated) BeginInvoke((Action)SelectFirstVisibleRibbonTab);
+            if (selected != null && !IsShown(selected) && IsHandleCreated)
+                BeginInvoke((Action)(() => { if (selected != null && !IsShown(selected)) SelectFirstVisibleRibbonTab(); }));
         }
 
         protected override void OnLayout(LayoutEventArgs e)

@@ -86,11 +86,7 @@ namespace VisualHint.SmartPropertyGrid
         public bool Cancel { get; set; }
     }
 
-    public class PropertyExpandingEventArgs : PropertyEnumEventArgs
-    {
-        public PropertyExpandingEventArgs(PropertyEnumerator e, bool expand) : base(e) { Expand = expand; }
-        public bool Expand { get; }
-    }
+    public class PropertyExpandingEventArgs : PropertyEnumEventArgs { public PropertyExpandingEventArgs(PropertyEnumerator e) : base(e) { } }
 
     public class ValueValidationEventArgs : PropertyEnumEventArgs
     {
@@ -100,11 +96,7 @@ namespace VisualHint.SmartPropertyGrid
         public string Message { get; }
     }
 
-    public class InPlaceCtrlCreatedEventArgs : PropertyEnumEventArgs
-    {
-        public InPlaceCtrlCreatedEventArgs(PropertyEnumerator e, Control ctrl) : base(e) { InPlaceCtrl = ctrl; }
-        public Control InPlaceCtrl { get; }
-    }
+    public class InPlaceCtrlCreatedEventArgs : PropertyEnumEventArgs { public InPlaceCtrlCreatedEventArgs(PropertyEnumerator e) : base(e) { } }
 
     public class LightColorDrawManager
     {

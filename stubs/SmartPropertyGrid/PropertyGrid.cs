@@ -14,7 +14,7 @@ namespace VisualHint.SmartPropertyGrid
 {
     public class PropertyGrid : Control, ISupportInitialize
     {
-        [Flags] public enum EllipsisModes { None = 0, EllipsisOnLabels = 1, EllipsisOnValues = 2 }
+        [Flags] public enum EllipsisModes { None = 0, EllipsisOnLabels = 1 }
         public enum ValueNotValidBehaviorModes { IgnoreAndRestore, KeepFocus }
         public enum DisableModes { DontDisable, DisableLabels }
         public enum DoubleClickCycleModes { None, CycleCustomValues }
@@ -378,8 +378,7 @@ namespace VisualHint.SmartPropertyGrid
 
         private void Toggle(Property p)
         {
-            var args = new PropertyExpandingEventArgs(Enu(p), !p.Expanded);
-            PropertyExpanding?.Invoke(this, args);
+            PropertyExpanding?.Invoke(this, new PropertyExpandingEventArgs(Enu(p)));
             p.Expanded = !p.Expanded;
             Changed();
         }
@@ -423,6 +422,16 @@ namespace VisualHint.SmartPropertyGrid
             base.OnMouseDoubleClick(e);
             var p = RowAt(e.Location);
             if (p != null && p.Children.Count > 0 && e.X >= p.Depth * Indent + Indent && (p.IsCategory || e.X < LabelWidth)) Toggle(p);
+            else if (p != null && !p.IsCategory && e.X < LabelWidth && DoubleClickCycleMode == DoubleClickCycleModes.CycleCustomValues && Editable(p))
+            {
+                // Doppelklick auf den Namen schaltet zum nächsten Listenwert weiter
+                var v = p.Value;
+                var items = ListItems(v);
+                if (items == null || items.Count == 0) return;
+                CloseEditor();
+                int i = items.FindIndex(x => v.TextOf(x) == v.DisplayString);
+                Apply(p, items[(i + 1) % items.Count]);
+            }
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
@@ -467,6 +476,15 @@ namespace VisualHint.SmartPropertyGrid
             protected override bool IsInputKey(Keys k) => k == Keys.Enter || k == Keys.Escape || base.IsInputKey(k);
         }
 
+        private static Type BaseType(PropertyValue v) => Nullable.GetUnderlyingType(v.ValueType ?? typeof(string)) ?? v.ValueType ?? typeof(string);
+
+        private static List<object> ListItems(PropertyValue v)
+        {
+            Type t = BaseType(v);
+            return v.Displayed?.Select(d => d.Key).ToList() ??
+                   (t.IsEnum ? Enum.GetValues(t).Cast<object>().ToList() : t == typeof(bool) ? new List<object> { true, false } : null);
+        }
+
         private bool Editable(Property p) =>
             p.IsEnabled && !p.Value.ReadOnly && (p.Value.Member != null || p.Value.ValueType != null);
 
@@ -475,7 +493,7 @@ namespace VisualHint.SmartPropertyGrid
             CloseEditor();
             if (!Editable(p)) return;
             var v = p.Value;
-            Type t = Nullable.GetUnderlyingType(v.ValueType ?? typeof(string)) ?? v.ValueType ?? typeof(string);
+            Type t = BaseType(v);
             if (p.FeelName == "checkbox") { Apply(p, !Equals(v.Value, true)); return; }
             if (p.FeelName != "list" && p.FeelName != "editbutton" && v.Displayed == null && !t.IsEnum && t != typeof(bool)
                 && t != typeof(string) && typeof(IEnumerable).IsAssignableFrom(t)) return;
@@ -483,8 +501,7 @@ namespace VisualHint.SmartPropertyGrid
             if (p.FeelName == "list" || v.Displayed != null || t.IsEnum || t == typeof(bool))
             {
                 DisplayedValuesNeeded?.Invoke(this, new DisplayedValuesNeededEventArgs(Enu(p)));
-                var items = v.Displayed?.Select(d => d.Key).ToList() ??
-                            (t.IsEnum ? Enum.GetValues(t).Cast<object>().ToList() : new List<object> { true, false });
+                var items = ListItems(v) ?? new List<object>();
                 var cb = new InPlaceList { DropDownStyle = ComboBoxStyle.DropDownList, Tag = items };
                 foreach (var it in items) cb.Items.Add(v.TextOf(it));
                 cb.SelectedIndex = cb.Items.IndexOf(v.DisplayString);
@@ -502,7 +519,7 @@ namespace VisualHint.SmartPropertyGrid
             _editor = ctrl; _editProp = p;
             PlaceEditor();
             Controls.Add(ctrl);
-            InPlaceCtrlCreated?.Invoke(this, new InPlaceCtrlCreatedEventArgs(Enu(p), ctrl));
+            InPlaceCtrlCreated?.Invoke(this, new InPlaceCtrlCreatedEventArgs(Enu(p)));
             ctrl.Focus();
             if (ctrl is TextBox tb) tb.SelectAll();
         }
@@ -533,12 +550,14 @@ namespace VisualHint.SmartPropertyGrid
             {
                 var ctrl = _editor; var p = _editProp;
                 object raw = ctrl.Text;
+                string text = ctrl.Text;
                 if (ctrl is ComboBox cb)
                 {
                     if (cb.SelectedIndex < 0) { CloseEditor(); return; }
                     raw = ((List<object>)cb.Tag)[cb.SelectedIndex];
+                    text = cb.Items[cb.SelectedIndex].ToString();
                 }
-                if (Equals(p.Value.DisplayString, ctrl.Text) && !(ctrl is ComboBox)) { CloseEditor(); return; }
+                if (p.Value.DisplayString == text) { CloseEditor(); return; }
                 if (Apply(p, raw)) { if (_editor == ctrl) CloseEditor(); }
                 else if (_editor == ctrl && IsHandleCreated) BeginInvoke((Action)(() => ctrl.Focus()));
             }

@@ -18,19 +18,19 @@ namespace TXTextControl
 			switch (type)
 			{
 				case StreamType.InternalUnicodeFormat: return Store.Save(tc, p, ss);
-				case StreamType.HTMLFormat: return Encoding.UTF8.GetBytes(Html(tc, p, fragment));
+				case StreamType.HTMLFormat: return Encoding.UTF8.GetBytes(Html(p));
 				case StreamType.PlainText: return Encoding.UTF8.GetBytes(Plain(p));
 				case StreamType.RichTextFormat:
-				case StreamType.MSWord:
-				case StreamType.WordprocessingML: return Encoding.ASCII.GetBytes(Rtf(tc, p, fragment));
-				default: throw new NotSupportedException("Das Format " + type + " wird nicht unterstützt.");
+				case StreamType.MSWord: return Encoding.ASCII.GetBytes(Rtf(tc, p, fragment));
+				case StreamType.WordprocessingML: return Docx(p);
+				default: return Pdf(tc, p);
 			}
 		}
 		internal static string String(TextControl tc, Part p, StringStreamType type, bool fragment)
 		{
 			switch (type)
 			{
-				case StringStreamType.HTMLFormat: return Html(tc, p, fragment);
+				case StringStreamType.HTMLFormat: return Html(p);
 				case StringStreamType.RichTextFormat: return Rtf(tc, p, fragment);
 				default: return Plain(p);
 			}
@@ -39,10 +39,125 @@ namespace TXTextControl
 
 		static IEnumerable<Table> TablesOf(Part p) { return p.Objs.OfType<Table>().Where(t => t.CellList.Count > 0).OrderBy(t => t.Start0); }
 
+		// ---------------- PDF (einfach: Text je Absatz mit Helvetica, Zeilenumbruch geschätzt) ----------------
+		static byte[] Pdf(TextControl tc, Part p)
+		{
+			var sec = tc?.SectionFmt ?? new SecFmt();
+			double pw = sec.W / 20, ph = sec.H / 20, ml = sec.ML / 20, mt = sec.MT / 20, mr = sec.MR / 20, mb = sec.MB / 20;
+			var pages = new List<StringBuilder> { new StringBuilder() }; double y = ph - mt;
+			var enc = Encoding.GetEncoding(1252);
+			for (int i = 0; i <= p.Len;)
+			{
+				int e = p.ParaEnd(i); var cf = p.CfAt(i + 1); var pf = p.PfAt(i);
+				double size = cf.Get("FontSize", 240) / 20.0, width = pw - ml - mr - pf.Get("LeftIndent", 0) / 20.0;
+				string font = cf.Get("Bold", false) ? "/F2" : "/F1";
+				string text = (Exporter.ListLabel(p, i) is string lb ? lb + " " : "") + p.T.ToString(i, e - i).Replace('\t', ' ').Replace('\v', ' ');
+				var words = text.Split(' '); var line = new StringBuilder();
+				Action flush = () =>
+				{
+					if (y - size * 1.2 < mb) { pages.Add(new StringBuilder()); y = ph - mt; }
+					y -= size * 1.2;
+					string esc = line.ToString().Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
+					pages[pages.Count - 1].AppendFormat(CultureInfo.InvariantCulture, "BT {0} {1:0.##} Tf {2:0.##} {3:0.##} Td ({4}) Tj ET\n", font, size, ml + pf.Get("LeftIndent", 0) / 20.0, y, esc);
+					line.Clear();
+				};
+				foreach (var w in words)
+				{
+					if (line.Length > 0 && (line.Length + w.Length + 1) * size * 0.5 > width) flush();
+					if (line.Length > 0) line.Append(' ');
+					line.Append(w);
+				}
+				flush();
+				if (e >= p.Len) break;
+				i = e + 1;
+			}
+			var ms = new System.IO.MemoryStream(); var offs = new List<long>();
+			Action<string> wr = s => { var b = enc.GetBytes(s); ms.Write(b, 0, b.Length); };
+			Action<int, string> obj = (n, body) => { offs.Add(ms.Position); wr(n + " 0 obj\n" + body + "\nendobj\n"); };
+			wr("%PDF-1.4\n");
+			int np = pages.Count;
+			obj(1, "<< /Type /Catalog /Pages 2 0 R >>");
+			obj(2, "<< /Type /Pages /Kids [" + string.Join(" ", Enumerable.Range(0, np).Select(k => (5 + 2 * k) + " 0 R")) + "] /Count " + np + " >>");
+			obj(3, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>");
+			obj(4, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica-Bold /Encoding /WinAnsiEncoding >>");
+			for (int k = 0; k < np; k++)
+			{
+				var content = pages[k].ToString();
+				obj(5 + 2 * k, string.Format(CultureInfo.InvariantCulture, "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0:0.##} {1:0.##}] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> /Contents {2} 0 R >>", pw, ph, 6 + 2 * k));
+				obj(6 + 2 * k, "<< /Length " + enc.GetByteCount(content) + " >>\nstream\n" + content + "endstream");
+			}
+			long xref = ms.Position;
+			wr("xref\n0 " + (offs.Count + 1) + "\n0000000000 65535 f \n");
+			foreach (var o in offs) wr(o.ToString("0000000000") + " 00000 n \n");
+			wr("trailer\n<< /Size " + (offs.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+			return ms.ToArray();
+		}
+
+		// ---------------- DOCX (Absätze, Zeichenformate, Tabellen) ----------------
+		static byte[] Docx(Part p)
+		{
+			const string W = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
+			var body = new StringBuilder();
+			Func<string, string> x = s => System.Security.SecurityElement.Escape(s);
+			Action<int, int> runs = (a, b) =>
+			{
+				for (int k = a; k < b;)
+				{
+					int j = k; var cf = p.CF[k]; while (j < b && p.CF[j] == cf) j++;
+					var pr = new StringBuilder("<w:rFonts w:ascii=\"" + x(cf.Get("FontName", "Arial")) + "\" w:hAnsi=\"" + x(cf.Get("FontName", "Arial")) + "\"/>");
+					if (cf.Get("Bold", false)) pr.Append("<w:b/>"); if (cf.Get("Italic", false)) pr.Append("<w:i/>"); if (cf.Get("Strikeout", false)) pr.Append("<w:strike/>");
+					if (cf["ForeColor"] is Color c) pr.Append("<w:color w:val=\"" + c.R.ToString("X2") + c.G.ToString("X2") + c.B.ToString("X2") + "\"/>");
+					pr.Append("<w:sz w:val=\"" + cf.Get("FontSize", 240) / 10 + "\"/>");
+					if (cf.Get("Underline", FontUnderlineStyle.None) != FontUnderlineStyle.None) pr.Append("<w:u w:val=\"single\"/>");
+					int bl = cf.Get("Baseline", 0); if (bl != 0) pr.Append("<w:vertAlign w:val=\"" + (bl > 0 ? "superscript" : "subscript") + "\"/>");
+					body.Append("<w:r><w:rPr>").Append(pr).Append("</w:rPr><w:t xml:space=\"preserve\">").Append(x(p.T.ToString(k, j - k).Replace("\t", " ").Replace("\v", " "))).Append("</w:t></w:r>");
+					k = j;
+				}
+			};
+			Action<int, int> para = (a, b) =>
+			{
+				var al = p.PfAt(a).Get("Alignment", HorizontalAlignment.Left);
+				body.Append("<w:p><w:pPr><w:jc w:val=\"" + (al == HorizontalAlignment.Center ? "center" : al == HorizontalAlignment.Right ? "right" : al == HorizontalAlignment.Justify ? "both" : "left") + "\"/></w:pPr>");
+				runs(a, b); body.Append("</w:p>");
+			};
+			var tables = TablesOf(p).ToList();
+			for (int i = 0; i <= p.Len;)
+			{
+				var t = tables.FirstOrDefault(q => q.Start0 == i);
+				if (t != null && i < p.Len)
+				{
+					body.Append("<w:tbl><w:tblPr><w:tblBorders><w:top w:val=\"single\"/><w:left w:val=\"single\"/><w:bottom w:val=\"single\"/><w:right w:val=\"single\"/><w:insideH w:val=\"single\"/><w:insideV w:val=\"single\"/></w:tblBorders></w:tblPr>");
+					foreach (var row in t.RowList)
+					{
+						body.Append("<w:tr>");
+						foreach (var c in t.CellList.Where(c => c.Row == row.Row).OrderBy(c => c.Column))
+						{ body.Append("<w:tc><w:tcPr><w:tcW w:w=\"" + t.ColList[c.Column - 1].W + "\" w:type=\"dxa\"/></w:tcPr>"); para(c.S, c.S + c.L - 1); body.Append("</w:tc>"); }
+						body.Append("</w:tr>");
+					}
+					body.Append("</w:tbl>");
+					i = t.Start0 + t.Span; continue;
+				}
+				int e = p.ParaEnd(i);
+				para(i, e);
+				if (e >= p.Len) break;
+				i = e + 1;
+			}
+			var ms = new System.IO.MemoryStream();
+			using (var zip = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
+			{
+				Action<string, string> add = (n, c) => { using (var s = new System.IO.StreamWriter(zip.CreateEntry(n).Open(), new UTF8Encoding(false))) s.Write(c); };
+				add("[Content_Types].xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/></Types>");
+				add("_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"word/document.xml\"/></Relationships>");
+				add("word/document.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><w:document xmlns:w=\"" + W + "\"><w:body>" + body + "</w:body></w:document>");
+			}
+			return ms.ToArray();
+		}
+
 		// ---------------- RTF ----------------
 		internal static string Rtf(TextControl tc, Part p, bool fragment, bool view = false)
 		{
 			var fonts = new List<string> { "Arial" }; var colors = new List<Color>();
+			if (view) foreach (var f in p.Objs.OfType<TextField>()) { var c = Shade(f); if (c.HasValue && !colors.Contains(c.Value)) colors.Add(c.Value); }
 			var parts = new List<Part> { p };
 			if (!fragment && tc != null && p == tc.Main) parts.AddRange(tc.HFList.Select(h => h.Part));
 			foreach (var q in parts)
@@ -59,7 +174,13 @@ namespace TXTextControl
 			if (tc != null)
 			{
 				sb.Append(@"{\stylesheet");
-				for (int i = 0; i < tc.StyleNames.Count; i++) sb.Append(@"{\s").Append(i).Append(@"\snext0 ").Append(tc.StyleNames[i] == "[Normal]" ? "Normal" : tc.StyleNames[i]).Append(";}");
+				for (int i = 0; i < tc.StyleNames.Count; i++)
+				{
+					var st = tc.StyleBag(tc.StyleNames[i]); bool cs = st.Get("#cs", false);
+					sb.Append(cs ? @"{\*\cs" : @"{\s").Append(i).Append(@"\sbasedon0\snext0");
+					if (st.Get("Bold", false)) sb.Append(@"\b"); if (st.Get("Italic", false)) sb.Append(@"\i"); if (st.V.ContainsKey("FontSize")) sb.Append(@"\fs").Append(st.Get("FontSize", 240) / 10);
+					sb.Append(' ').Append(tc.StyleNames[i] == "[Normal]" ? "Normal" : tc.StyleNames[i]).Append(";}");
+				}
 				sb.Append("}\n");
 			}
 			if (tc != null && !fragment)
@@ -106,16 +227,21 @@ namespace TXTextControl
 				{
 					sb.Append(@"\pard"); if (cell != null) sb.Append(@"\intbl");
 					RtfPara(sb, p.PF[i]); sb.Append(' '); paraOpen = true; last = null;
+					var label = cell == null && !view ? ListLabel(p, i) : null;
+					if (label != null) { sb.Append(@"{\pntext "); Esc(sb, label); sb.Append(@"\tab}"); }
+					if (!view) foreach (var img in p.Objs.OfType<Image>().Where(x => x.S >= i && x.S <= p.ParaEnd(i) && x.Data != null)) Pict(sb, img);
 				}
 				foreach (var f in fields.Where(f => f.S == i && f.L > 0))
 				{
 					string inst = f is HypertextLink h ? "HYPERLINK \"" + h.Target + "\"" : f is DocumentLink d ? "HYPERLINK \\l \"" + d.DocumentTarget?.TargetName + "\""
-						: f is ApplicationField a ? a.TypeName + " " + string.Join(" ", a.Parameters) : "FORMTEXT";
+						: f is ApplicationField a ? a.TypeName + string.Concat((a.Parameters ?? new string[0]).Select(x => " \"" + x.Replace("\"", "\\\"") + "\"")) : "FORMTEXT";
 					sb.Append(@"{\field{\*\fldinst "); Esc(sb, inst); sb.Append(@"}{\fldrslt ");
 					last = null;
 				}
+				if (!view) foreach (var t0 in p.Objs.OfType<DocumentTarget>().Where(x => x.S == i)) { sb.Append(@"{\*\bkmkstart "); Esc(sb, t0.TargetName); sb.Append("}"); }
 				foreach (var f in pnums.Where(f => f.S == i)) { sb.Append(@"{\field{\*\fldinst " + (f.ShowNumberOfPages ? "NUMPAGES" : "PAGE") + @"}{\fldrslt "); last = null; }
 				var cf = p.CF[i];
+				if (view) { var hl = p.Objs.OfType<TextField>().FirstOrDefault(f => f.S <= i && i < f.S + f.L); var c = hl == null ? null : Shade(hl); if (c.HasValue) cf = cf.With("TextBackColor", c.Value); }
 				if (cf != last) { RtfChar(sb, cf, fonts, colors); last = cf; }
 				char ch = p.T[i];
 				if (cell != null && i == cell.S + cell.L - 1) { sb.Append(@"\cell "); if (cell.Column == t.ColList.Count) sb.Append(@"\row" + "\n"); continue; }
@@ -124,6 +250,26 @@ namespace TXTextControl
 				else if (ch == '\v') sb.Append(@"\line ");
 				else EscChar(sb, ch);
 			}
+		}
+		static void Pict(StringBuilder sb, Image img)
+		{
+			byte[] data = img.Data; string kind = "pngblip";
+			if (data.Length > 2 && data[0] == 0xFF && data[1] == 0xD8) kind = "jpegblip";
+			else if (!(data.Length > 4 && data[0] == 0x89 && data[1] == 'P'))
+				using (var bmp = new Bitmap(new System.IO.MemoryStream(data))) { var ms = new System.IO.MemoryStream(); bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png); data = ms.ToArray(); }
+			var sz = img.Size;
+			sb.Append(@"{\pict\").Append(kind).Append(@"\picwgoal").Append(sz.Width).Append(@"\pichgoal").Append(sz.Height).Append('\n');
+			foreach (var b in data) sb.Append(b.ToString("x2"));
+			sb.Append("}");
+		}
+		/// <summary>Hintergrund eines Feldes in der Ansicht (Hervorhebung mit Deckkraft auf Weiß gemischt).</summary>
+		internal static Color? Shade(TextField f)
+		{
+			var m = f.HighlightMode;
+			if (m != HighlightMode.Always && m != HighlightMode.AlwaysOn) return null;
+			var c = f.HighlightColor; int a = c.A == 0 ? 255 : c.A;
+			Func<int, int> mix = v => (v * a + 255 * (255 - a)) / 255;
+			return Color.FromArgb(mix(c.R), mix(c.G), mix(c.B));
 		}
 		static void RtfPara(StringBuilder sb, Bag b)
 		{
@@ -160,7 +306,7 @@ namespace TXTextControl
 			int bl = b.Get("Baseline", 0);
 			if (bl > 0) sb.Append(@"\super"); else if (bl < 0) sb.Append(@"\sub");
 			if (b["ForeColor"] is Color fc) sb.Append(@"\cf").Append(colors.IndexOf(fc) + 1);
-			if (b["TextBackColor"] is Color bc) sb.Append(@"\highlight").Append(colors.IndexOf(bc) + 1);
+			if (b["TextBackColor"] is Color bc) sb.Append(@"\cb").Append(colors.IndexOf(bc) + 1).Append(@"\highlight").Append(colors.IndexOf(bc) + 1);
 			var cul = b.Get<string>("Culture", null);
 			if (cul != null) try { sb.Append(@"\lang").Append(new CultureInfo(cul).LCID); } catch { }
 			sb.Append(' ');
@@ -174,15 +320,10 @@ namespace TXTextControl
 		}
 
 		// ---------------- HTML ----------------
-		internal static string Html(TextControl tc, Part p, bool fragment)
+		internal static string Html(Part p)
 		{
 			var sb = new StringBuilder("<!DOCTYPE html>\n<html>\n<head>\n<meta charset=\"utf-8\">\n<title></title>\n</head>\n<body>\n");
-			var hfs = tc != null && !fragment && p == tc.Main ? tc.HFList : new List<HeaderFooter>();
-			foreach (var hf in hfs.Where(h => (h.Type & (HeaderFooterType.Header | HeaderFooterType.FirstPageHeader | HeaderFooterType.EvenPageHeader)) != 0))
-			{ sb.Append("<div class=\"header\">\n"); HtmlBody(sb, hf.Part); sb.Append("</div>\n"); }
 			HtmlBody(sb, p);
-			foreach (var hf in hfs.Where(h => (h.Type & (HeaderFooterType.Footer | HeaderFooterType.FirstPageFooter | HeaderFooterType.EvenPageFooter)) != 0))
-			{ sb.Append("<div class=\"footer\">\n"); HtmlBody(sb, hf.Part); sb.Append("</div>\n"); }
 			sb.Append("</body>\n</html>\n");
 			return sb.ToString();
 		}
@@ -190,12 +331,13 @@ namespace TXTextControl
 		static void HtmlBody(StringBuilder sb, Part p)
 		{
 			var tables = TablesOf(p).ToList();
-			int i = 0;
+			int i = 0; string openList = null;
 			while (i <= p.Len)
 			{
 				var t = tables.FirstOrDefault(x => x.Start0 == i);
 				if (t != null && i < p.Len)
 				{
+					if (openList != null) { sb.Append("</" + openList + ">\n"); openList = null; }
 					sb.Append("<table style=\"border-collapse:collapse\">\n");
 					foreach (var row in t.RowList)
 					{
@@ -203,8 +345,10 @@ namespace TXTextControl
 						foreach (var c in t.CellList.Where(c => c.Row == row.Row).OrderBy(c => c.Column))
 						{
 							var f = new TableCellFormat(c.Fmt);
-							sb.AppendFormat("<{0} style=\"width:{1}pt;border-left:{2}pt solid {3};border-right:{4}pt solid {5};border-top:{6}pt solid {7};border-bottom:{8}pt solid {9};padding:{10}pt {11}pt {12}pt {13}pt;vertical-align:{14}\">",
-								row.Header ? "th" : "td", t.ColList[c.Column - 1].W / 20, f.LeftBorderWidth / 20.0, Css(f.LeftBorderColor ?? Color.Black), f.RightBorderWidth / 20.0, Css(f.RightBorderColor ?? Color.Black),
+							int span = c.Fmt.Get("#span", 1);
+							if (span > 1) sb.Append("<").Append(row.Header ? "th" : "td").Append(" colspan=\"").Append(span).Append('"');
+							sb.AppendFormat(span > 1 ? " style=\"width:{1}pt;" : "<{0} style=\"width:{1}pt;border-left:{2}pt solid {3};border-right:{4}pt solid {5};border-top:{6}pt solid {7};border-bottom:{8}pt solid {9};padding:{10}pt {11}pt {12}pt {13}pt;vertical-align:{14}\">",
+								row.Header ? "th" : "td", t.ColList[Math.Min(c.Column, t.ColList.Count) - 1].W / 20, f.LeftBorderWidth / 20.0, Css(f.LeftBorderColor ?? Color.Black), f.RightBorderWidth / 20.0, Css(f.RightBorderColor ?? Color.Black),
 								f.TopBorderWidth / 20.0, Css(f.TopBorderColor ?? Color.Black), f.BottomBorderWidth / 20.0, Css(f.BottomBorderColor ?? Color.Black),
 								f.TopTextDistance / 20, f.RightTextDistance / 20, f.BottomTextDistance / 20, f.LeftTextDistance / 20, f.VerticalAlignment.ToString().ToLower().Replace("center", "middle"));
 							Runs(sb, p, c.S, c.S + c.L - 1);
@@ -220,6 +364,8 @@ namespace TXTextControl
 				if (nextT != null) e = nextT.Start0 - 1;
 				var pf = p.PfAt(i);
 				var list = pf.Get("L.Type", ListType.None);
+				string want = list == ListType.None ? null : list == ListType.Bulleted ? "ul" : "ol";
+				if (want != openList) { if (openList != null) sb.Append("</" + openList + ">\n"); if (want != null) sb.Append("<" + want + ">\n"); openList = want; }
 				sb.Append(list == ListType.None ? "<p" : "<li").Append(" style=\"margin:0;").Append(ParaCss(pf)).Append("\">");
 				Runs(sb, p, i, Math.Min(e, p.Len));
 				if (e == i) sb.Append("&nbsp;");
@@ -227,6 +373,40 @@ namespace TXTextControl
 				if (e >= p.Len) break;
 				i = e + 1;
 			}
+			if (openList != null) sb.Append("</" + openList + ">\n");
+		}
+
+		/// <summary>Aufzählungszeichen bzw. Nummer des Absatzes, der bei pos beginnt (oder null).</summary>
+		internal static string ListLabel(Part p, int pos)
+		{
+			var pf = p.PfAt(pos); var type = pf.Get("L.Type", ListType.None);
+			if (type == ListType.None) return null;
+			if (type == ListType.Bulleted) return pf.Get("L.BulletCharacter", '•').ToString();
+			int n = pf.Get("L.FirstNumber", 1);
+			for (int a = pos; a > 0 && !pf.Get("L.RestartNumbering", false);)
+			{
+				int prev = p.ParaStart(a - 1);
+				var q = p.PfAt(prev);
+				if (q.Get("L.Type", ListType.None) != type) break;
+				n++; a = prev; pf = q;
+			}
+			pf = p.PfAt(pos);
+			string num;
+			switch (pf.Get("L.NumberFormat", NumberFormat.ArabicNumbers))
+			{
+				case NumberFormat.Letters: case NumberFormat.NumberLowerCase: num = ((char)('a' + (n - 1) % 26)).ToString(); break;
+				case NumberFormat.CapitalLetters: case NumberFormat.UpperCaseLetter: num = ((char)('A' + (n - 1) % 26)).ToString(); break;
+				case NumberFormat.RomanNumbers: num = Roman(n).ToLower(); break;
+				case NumberFormat.CapitalRomanNumbers: num = Roman(n); break;
+				default: num = n.ToString(); break;
+			}
+			return pf.Get("L.TextBeforeNumber", "") + num + pf.Get("L.TextAfterNumber", ".");
+		}
+		static string Roman(int n)
+		{
+			var sb = new StringBuilder(); int[] v = { 1000, 900, 500, 400, 100, 90, 50, 40, 10, 9, 5, 4, 1 }; string[] r = { "M", "CM", "D", "CD", "C", "XC", "L", "XL", "X", "IX", "V", "IV", "I" };
+			for (int i = 0; i < v.Length; i++) while (n >= v[i]) { sb.Append(r[i]); n -= v[i]; }
+			return sb.ToString();
 		}
 		static string ParaCss(Bag b)
 		{
@@ -305,6 +485,7 @@ namespace TXTextControl
 		internal static Part Read(TextControl tc, byte[] data, StreamType type)
 		{
 			if (Store.IsInternal(data)) return Store.Load(tc, data, false, null);
+			if (Array.IndexOf(data, (byte)0) >= 0) throw new FormatException("Unbekanntes Dokumentformat.");
 			string s = Decode(data);
 			if (s.TrimStart().StartsWith(@"{\rtf")) return Rtf(tc, s);
 			switch (type)
@@ -326,23 +507,23 @@ namespace TXTextControl
 		}
 
 		/// <summary>Kleiner RTF-Leser: Zeichen- und Absatzformate, Felder als Text, Tabellen als Zeilen.</summary>
-		static Part Rtf(TextControl tc, string rtf)
+		static Part Rtf(TextControl tc, string rtf, Dictionary<int, string> fonts = null, List<Color> colors = null)
 		{
 			var p = NewPart(tc);
-			var fonts = new Dictionary<int, string>(); var colors = new List<Color> { Color.Black };
+			fonts = fonts ?? new Dictionary<int, string>(); colors = colors ?? new List<Color> { Color.Black };
 			var stack = new Stack<Tuple<Bag, bool, int>>();
 			Bag cf = p.InCF, pf = Bag.Empty; bool skip = false; int uc = 1, skipChars = 0;
-			string dest = null; var text = new StringBuilder();
-			int i = 0; int cr = -1, cg = -1, cb = -1;
+			int i = 0;
 			void Emit(string s) { if (skip || s.Length == 0) return; p.Replace(p.Len, 0, s, cf, pf); }
+			var fields = new Stack<Tuple<int, int, string>>();
 			while (i < rtf.Length)
 			{
 				char c = rtf[i];
 				if (c == '{') { stack.Push(Tuple.Create(cf, skip, uc)); i++; continue; }
 				if (c == '}')
 				{
-					if (dest == "fonttbl-entry") { }
-					if (stack.Count > 0) { var t = stack.Pop(); bool wasSkip = skip; cf = t.Item1; skip = t.Item2; uc = t.Item3; }
+					if (stack.Count > 0) { var t = stack.Pop(); cf = t.Item1; skip = t.Item2; uc = t.Item3; }
+					if (fields.Count > 0 && stack.Count < fields.Peek().Item1) { var f = fields.Pop(); MakeField(p, f.Item2, f.Item3); }
 					i++; continue;
 				}
 				if (c == '\\')
@@ -353,7 +534,7 @@ namespace TXTextControl
 					if (n == '\\' || n == '{' || n == '}') { if (skipChars > 0) skipChars--; else Emit(n.ToString()); i++; continue; }
 					if (n == '\'') { var hex = rtf.Substring(i + 1, 2); i += 3; if (skipChars > 0) { skipChars--; continue; } Emit(Encoding.GetEncoding(1252).GetString(new[] { Convert.ToByte(hex, 16) })); continue; }
 					if (n == '*') { skip = true; i++; continue; }
-					if (!char.IsLetter(n)) { if (n == '~') Emit("\u00A0"); if (n == '-') { } if (n == '\n' || n == '\r') Emit("\n"); i++; continue; }
+					if (!char.IsLetter(n)) { if (n == '~') Emit("\u00A0"); if (n == '\n' || n == '\r') Emit("\n"); i++; continue; }
 					int a = i; while (i < rtf.Length && char.IsLetter(rtf[i])) i++;
 					string w = rtf.Substring(a, i - a); int? num = null;
 					int b0 = i; if (i < rtf.Length && (rtf[i] == '-' || char.IsDigit(rtf[i]))) { i++; while (i < rtf.Length && char.IsDigit(rtf[i])) i++; num = int.Parse(rtf.Substring(b0, i - b0)); }
@@ -361,10 +542,39 @@ namespace TXTextControl
 					int v = num ?? 1;
 					switch (w)
 					{
-						case "fonttbl": dest = "fonttbl"; skip = true; ReadFontTable(rtf, ref i, fonts); stack.Pop(); skip = false; cf = p.InCF; dest = null; break;
-						case "colortbl": ReadColorTable(rtf, ref i, colors); stack.Pop(); break;
-						case "stylesheet": ReadStyles(rtf, ref i, p.Styles); stack.Pop(); break;
-						case "info": case "pict": case "header": case "footer": case "headerf": case "footerf": case "headerl": case "footerl": case "fldinst": case "themedata": case "colorschememapping": case "latentstyles": case "listtable": case "listoverridetable": case "generator": case "xmlnstbl": case "rsidtbl": case "mmathPr": case "datastore": case "object":
+						case "fonttbl": ReadFontTable(rtf, ref i, fonts); skip = stack.Pop().Item2; break;
+						case "colortbl": ReadColorTable(rtf, ref i, colors); skip = stack.Pop().Item2; break;
+						case "stylesheet": ReadStyles(rtf, ref i, p, fonts, colors); skip = stack.Pop().Item2; break;
+						case "pict": ReadPict(rtf, ref i, p); skip = stack.Pop().Item2; break;
+						case "field": fields.Push(Tuple.Create(stack.Count, p.Len, "")); break;
+						case "fldinst": case "bkmkstart":
+							{
+								int depth = 1; var sbi = new StringBuilder();
+								while (i < rtf.Length && depth > 0)
+								{
+									char ch = rtf[i];
+									if (ch == '\\' && i + 1 < rtf.Length && "\\{}\"".IndexOf(rtf[i + 1]) >= 0) { sbi.Append(rtf[i + 1]); i += 2; continue; }
+									if (ch == '\\') { i++; while (i < rtf.Length && char.IsLetterOrDigit(rtf[i])) i++; if (i < rtf.Length && rtf[i] == ' ') i++; continue; }
+									if (ch == '{') depth++; else if (ch == '}') depth--;
+									if (depth > 0 && ch != '{') sbi.Append(ch);
+									i++;
+								}
+								skip = stack.Pop().Item2;
+								if (w == "bkmkstart") { var t = new DocumentTarget(sbi.ToString().Trim()); t.S = p.Len; t.Part = p; p.Objs.Add(t); }
+								else if (fields.Count > 0) { var f = fields.Pop(); fields.Push(Tuple.Create(f.Item1, p.Len, sbi.ToString().Trim())); }
+								break;
+							}
+						case "header": case "footer": case "headerf": case "footerf": case "headerl": case "footerl":
+							{
+								int a0 = i, depth = 1;
+								while (i < rtf.Length && depth > 0) { if (rtf[i] == '\\') i++; else if (rtf[i] == '{') depth++; else if (rtf[i] == '}') depth--; i++; }
+								var type = w.StartsWith("header") ? (w.EndsWith("f") ? HeaderFooterType.FirstPageHeader : w.EndsWith("l") ? HeaderFooterType.EvenPageHeader : HeaderFooterType.Header)
+									: (w.EndsWith("f") ? HeaderFooterType.FirstPageFooter : w.EndsWith("l") ? HeaderFooterType.EvenPageFooter : HeaderFooterType.Footer);
+								p.HFs.Add(Tuple.Create(type, Rtf(tc, "{" + rtf.Substring(a0, Math.Max(0, i - a0 - 1)) + "}", fonts, colors)));
+								skip = stack.Pop().Item2;
+								break;
+							}
+						case "info": case "pntext": case "themedata": case "colorschememapping": case "latentstyles": case "listtable": case "listoverridetable": case "generator": case "xmlnstbl": case "rsidtbl": case "mmathPr": case "datastore": case "object":
 							skip = true; break;
 						case "par": Emit("\n"); break;
 						case "line": Emit("\v"); break;
@@ -437,16 +647,83 @@ namespace TXTextControl
 				else { cur.Append(c); i++; }
 			}
 		}
-		static void ReadStyles(string rtf, ref int i, List<string> styles)
+		static void MakeField(Part p, int start, string inst)
 		{
-			int depth = 1; var cur = new StringBuilder();
+			var tok = Regex.Matches(inst, "\"((?:\\\\.|[^\"\\\\])*)\"|(\\S+)").Cast<Match>().Select(m => m.Groups[1].Success ? m.Groups[1].Value.Replace("\\\"", "\"") : m.Groups[2].Value).ToList();
+			if (tok.Count == 0 || p.Len <= start) return;
+			object o;
+			if (tok[0] == "PAGE" || tok[0] == "NUMPAGES") o = new PageNumberField { ShowNumberOfPages = tok[0] == "NUMPAGES", S = start, L = p.Len - start, Part = p };
+			else
+			{
+				TextField f;
+				if (tok[0] == "HYPERLINK" && tok.Count > 2 && tok[1] == "\\l") f = new DocumentLink("", null) { PendingTarget = tok[2] };
+				else if (tok[0] == "HYPERLINK") f = new HypertextLink("", tok.Count > 1 ? tok[1] : "");
+				else f = new ApplicationField(ApplicationFieldFormat.MergeFieldMSWord, tok[0], "", tok.Skip(1).ToArray());
+				f.S = start; f.L = p.Len - start; f.Part = p; o = f;
+			}
+			p.Objs.Add(o);
+		}
+		static void ReadPict(string rtf, ref int i, Part p)
+		{
+			int depth = 1; var hex = new StringBuilder(); int w = 0, h = 0;
 			while (i < rtf.Length && depth > 0)
 			{
 				char c = rtf[i];
-				if (c == '{') { depth++; cur.Clear(); i++; }
+				if (c == '{') { depth++; i++; }
 				else if (c == '}') { depth--; i++; }
-				else if (c == '\\') { i++; while (i < rtf.Length && (char.IsLetterOrDigit(rtf[i]) || rtf[i] == '-')) i++; if (i < rtf.Length && rtf[i] == ' ') i++; }
-				else if (c == ';') { var n = cur.ToString().Trim(); if (n != "" && n != "Normal" && !styles.Contains(n)) styles.Add(n); cur.Clear(); i++; }
+				else if (c == '\\')
+				{
+					int a = ++i; while (i < rtf.Length && char.IsLetter(rtf[i])) i++;
+					string word = rtf.Substring(a, i - a); int s = i; while (i < rtf.Length && (char.IsDigit(rtf[i]) || rtf[i] == '-')) i++;
+					int v = i > s ? int.Parse(rtf.Substring(s, i - s)) : 0;
+					if (word == "picwgoal") w = v; else if (word == "pichgoal") h = v;
+					if (i < rtf.Length && rtf[i] == ' ') i++;
+				}
+				else { if (depth == 1 && Uri.IsHexDigit(c)) hex.Append(c); i++; }
+			}
+			try
+			{
+				var data = new byte[hex.Length / 2];
+				for (int k = 0; k < data.Length; k++) data[k] = Convert.ToByte(hex.ToString(2 * k, 2), 16);
+				var img = new Image(data);
+				if (w > 0 && h > 0) img.Size = new Size(w, h);
+				img.S = p.Len; img.Part = p; p.Objs.Add(img);
+			}
+			catch { }
+		}
+		static void ReadStyles(string rtf, ref int i, Part p, Dictionary<int, string> fonts, List<Color> colors)
+		{
+			int depth = 1; var cur = new StringBuilder(); var bag = Bag.Empty;
+			while (i < rtf.Length && depth > 0)
+			{
+				char c = rtf[i];
+				if (c == '{') { depth++; cur.Clear(); bag = Bag.Empty; i++; }
+				else if (c == '}') { depth--; i++; }
+				else if (c == '\\')
+				{
+					int a = ++i; while (i < rtf.Length && char.IsLetter(rtf[i])) i++;
+					if (i == a) { i++; continue; }
+					string w = rtf.Substring(a, i - a); int s = i; while (i < rtf.Length && (char.IsDigit(rtf[i]) || rtf[i] == '-')) i++;
+					int v = i > s ? int.Parse(rtf.Substring(s, i - s)) : 1;
+					if (i < rtf.Length && rtf[i] == ' ') i++;
+					switch (w)
+					{
+						case "cs": bag = bag.With("#cs", true); break;
+						case "b": bag = bag.With("Bold", v != 0); break;
+						case "i": bag = bag.With("Italic", v != 0); break;
+						case "ul": bag = bag.With("Underline", FontUnderlineStyle.Single); break;
+						case "strike": bag = bag.With("Strikeout", v != 0); break;
+						case "fs": bag = bag.With("FontSize", v * 10); break;
+						case "f": if (fonts.ContainsKey(v)) bag = bag.With("FontName", fonts[v]); break;
+						case "cf": if (v > 0 && v < colors.Count) bag = bag.With("ForeColor", colors[v]); break;
+					}
+				}
+				else if (c == ';')
+				{
+					var n = cur.ToString().Trim();
+					if (n != "" && n != "Normal" && !p.Styles.Any(x => x.Key == n)) p.Styles.Add(new KeyValuePair<string, Bag>(n, bag));
+					cur.Clear(); i++;
+				}
 				else { if (c != '\r' && c != '\n') cur.Append(c); i++; }
 			}
 		}
@@ -475,7 +752,7 @@ namespace TXTextControl
 			var p = NewPart(tc);
 			var body = Regex.Match(html, @"<body[^>]*>(.*)</body>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
 			if (body.Success) html = body.Groups[1].Value;
-			html = Regex.Replace(html, @"<(script|style|head)[^>]*>.*?</\1>|<div class=""(header|footer)"">.*?</div>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+			html = Regex.Replace(html, @"<(script|style|head)[^>]*>.*?</\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
 			var stack = new Stack<Bag>(); Bag cf = p.InCF; Bag pf = Bag.Empty;
 			string href = null; int linkStart = 0;
 			void Para() { if (p.Len > 0 && p.T[p.Len - 1] != '\n') p.Replace(p.Len, 0, "\n", cf, pf); }
@@ -491,6 +768,10 @@ namespace TXTextControl
 				switch (tag)
 				{
 					case "br": p.Replace(p.Len, 0, "\v", cf, pf); continue;
+					case "img":
+						var src = Regex.Match(attr, @"src\s*=\s*""data:image/[^;]*;base64,([^""]*)""");
+						if (src.Success) try { var img = new Image(Convert.FromBase64String(src.Groups[1].Value)) { S = p.Len, Part = p }; p.Objs.Add(img); } catch { }
+						continue;
 					case "tr" when close: if (p.Len > 0 && p.T[p.Len - 1] == '\t') p.Replace(p.Len - 1, 1, "\n", cf, pf); continue;
 					case "p": case "div": case "h1": case "h2": case "h3": case "h4": case "h5": case "h6": case "li": case "tr": case "table":
 						Para();

@@ -20,7 +20,8 @@ namespace TXTextControl
 	[Flags] public enum FindOptions { None = 0, MatchCase = 1, NoMessageBox = 2 }
 	[Flags] public enum FontUnderlineStyle { None = 0, Single = 1, Normal = 2, Dotted = 4, DottedBold = 8, SingleBold = 16, DoubleWave = 32, DashHeavyWave = 64, Doubled = 128, SingleWordsOnly = 256, DoubledWordsOnly = 512 }
 	[Flags] public enum Frame { None = 0, LeftLine = 1, RightLine = 2, Right = 2, TopLine = 4, BottomLine = 8, BoxFrame = 15 }
-	public enum FrameInsertionMode { FixedOnPage }
+	public enum FrameInsertionMode { AsCharacter, DisplaceCompleteLines, DisplaceText, AboveTheText, BelowTheText, FixedOnPage }
+	public enum TableAddPosition { Before, After }
 	public enum FrameStyle { Single }
 	[Flags] public enum HeaderFooterActivationStyle { DblClick = 1, MouseClick = 2 }
 	public enum HeaderFooterFrameStyle { FrameAsNeeded }
@@ -33,7 +34,7 @@ namespace TXTextControl
 	public enum Justification { Left }
 	public enum ListFormatCharacter { Tab }
 	public enum ListType { None, Bulleted, Numbered, Numbers, Structured }
-	public enum MeasuringUnit { Twips, BaseUnit, Centimeter, Millimeter, Line }
+	public enum MeasuringUnit { BaseUnit, Twips, Centimeter, Millimeter, Line }
 	public enum NumberFormat { ArabicNumbers, Arabic, CapitalLetters, CapitalRomanNumbers, Letters, NumberLowerCase, RomanNumbers, UpperCaseLetter }
 	public enum RulerBarAlignment { Left }
 	public enum SelectionViewMode { Standard }

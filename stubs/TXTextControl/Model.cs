@@ -19,6 +19,7 @@ namespace TXTextControl
 		public object this[string k] { get { object o; V.TryGetValue(k, out o); return o; } }
 		public Bag With(string k, object v)
 		{
+			if (v is Color c) v = Color.FromArgb(c.ToArgb());
 			if (Equals(this[k], v) && (v != null || !V.ContainsKey(k))) return this;
 			var d = new Dictionary<string, object>(V);
 			if (v == null) d.Remove(k); else d[k] = v;
@@ -55,12 +56,14 @@ namespace TXTextControl
 		internal List<Bag> CF = new List<Bag>(), PF = new List<Bag>();
 		internal Bag EndPF = Bag.Empty, InCF = Bag.Empty;
 		internal List<object> Objs = new List<object>();
-		internal List<string> Styles = new List<string>();
-		internal int SelStart, SelLength;
+		internal List<KeyValuePair<string, Bag>> Styles = new List<KeyValuePair<string, Bag>>();
+		internal List<Tuple<HeaderFooterType, Part>> HFs = new List<Tuple<HeaderFooterType, Part>>();
+		internal int SelStart, SelLength, LastS = -1, LastL;
 		internal Selection Sel;
 		internal Part(TextControl owner, HeaderFooter hf) { Owner = owner; HF = hf; Sel = new Selection(this); }
 
 		internal int Len { get { return T.Length; } }
+		internal bool Writable { get { return Owner == null || Owner.EditMode == EditMode.ReadWrite || Owner.EditMode == EditMode.Edit; } }
 		internal IEnumerable<T> Of<T>() where T : class { return Objs.OfType<T>().OrderBy(o => ((IRange)o).S).ToList(); }
 
 		internal Bag CfAt(int pos)
@@ -97,9 +100,11 @@ namespace TXTextControl
 					if (r.L == 0 && e0 > s0 && o != Keep && (o is TextField || o is PageNumberField || o is SubTextPart)) Objs.Remove(o);
 				}
 				Objs.RemoveAll(o => o is Table t && t.CellList.All(c => c.L == 0));
+				int se = Map(SelStart + SelLength, start, len); SelStart = Map(SelStart, start, len); SelLength = se - SelStart;
 			}
 			if (s.Length > 0)
 			{
+				if (start < SelStart) SelStart += s.Length; else if (start < SelStart + SelLength) SelLength += s.Length;
 				T.Insert(start, s);
 				CF.InsertRange(start, Enumerable.Repeat(cf, s.Length));
 				PF.InsertRange(start, Enumerable.Repeat(pf, s.Length));
@@ -227,6 +232,7 @@ namespace TXTextControl
 		}
 		internal void Clear()
 		{
+			foreach (var f in Objs.OfType<TextField>().ToList()) f.RemoveFrom(true);
 			T.Clear(); CF.Clear(); PF.Clear(); Objs.Clear(); EndPF = Bag.Empty; SelStart = SelLength = 0;
 		}
 	}
@@ -402,13 +408,13 @@ namespace TXTextControl
 			WritePart(w, main);
 			var sec = tc.SectionFmt;
 			w.Write(sec.W); w.Write(sec.H); w.Write(sec.ML); w.Write(sec.MT); w.Write(sec.MR); w.Write(sec.MB); w.Write(sec.Landscape); WriteBag(w, sec.X);
-			var hfs = tc.HFList;
+			var hfs = main == tc.Main ? tc.HFList : new List<HeaderFooter>();
 			w.Write(hfs.Count);
-			foreach (var hf in hfs) { w.Write((int)hf.Type); WritePart(w, hf.Part); }
+			foreach (var hf in hfs) { w.Write((int)hf.Type); w.Write(hf.Distance); WritePart(w, hf.Part); }
 			var props = ss?.UserDefinedDocumentProperties ?? tc.DocProps;
 			w.Write(props.D.Count);
 			foreach (var kv in props.D) { w.Write(kv.Key); WriteValue(w, kv.Value); }
-			WriteValue(w, tc.StyleNames.ToArray());
+			w.Write(tc.StyleNames.Count); foreach (var n in tc.StyleNames) { w.Write(n); WriteBag(w, tc.StyleBag(n)); }
 			w.Flush();
 			return ms.ToArray();
 		}
@@ -428,13 +434,13 @@ namespace TXTextControl
 			int n = r.ReadInt32(); var hfs = new List<HeaderFooter>();
 			for (int i = 0; i < n; i++)
 			{
-				var hf = new HeaderFooter(tc, (HeaderFooterType)r.ReadInt32());
+				var hf = new HeaderFooter(tc, (HeaderFooterType)r.ReadInt32()) { Distance = r.ReadInt32() };
 				ReadPart(r, hf.Part); hfs.Add(hf);
 			}
 			n = r.ReadInt32(); var d = new Dictionary<string, object>();
 			for (int i = 0; i < n; i++) { var k = r.ReadString(); d[k] = ReadValue(r); }
 			if (props != null) foreach (var kv in d) props.D[kv.Key] = kv.Value;
-			p.Styles.AddRange((string[])ReadValue(r));
+			n = r.ReadInt32(); for (int i = 0; i < n; i++) p.Styles.Add(new KeyValuePair<string, Bag>(r.ReadString(), ReadBag(r)));
 			if (full)
 			{
 				var sec = tc.SectionFmt;

@@ -36,8 +36,8 @@ namespace TXTextControl
 		public bool DoubleClickEvent { get { return P("DoubleClickEvent", false); } set { Props["DoubleClickEvent"] = value; } }
 		public bool DoubledInputPosition { get { return P("DoubledInputPosition", false); } set { Props["DoubledInputPosition"] = value; } }
 		public bool IsSpellCheckingEnabled { get { return P("IsSpellCheckingEnabled", true); } set { Props["IsSpellCheckingEnabled"] = value; } }
-		public HighlightMode HighlightMode { get { return P("HighlightMode", HighlightMode.Activated); } set { Props["HighlightMode"] = value; } }
-		public Color HighlightColor { get { return P("HighlightColor", Color.LightGray); } set { Props["HighlightColor"] = value; } }
+		public HighlightMode HighlightMode { get { return P("HighlightMode", HighlightMode.Activated); } set { Props["HighlightMode"] = value; Part?.Owner?.SyncView(); } }
+		public Color HighlightColor { get { return P("HighlightColor", Color.LightGray); } set { Props["HighlightColor"] = value; Part?.Owner?.SyncView(); } }
 		public void ScrollTo() { if (Part?.Owner != null && Part.Owner.Active == Part) Part.Owner.Select(S, 0); }
 
 		/// <summary>Fügt das Feld mit seinem Text an der Eingabeposition des Textteils ein.</summary>
@@ -139,7 +139,7 @@ namespace TXTextControl
 		}
 		public bool CanAdd
 		{
-			get { int c = P.SelStart; return P.Owner == null || P.Owner.EditMode == EditMode.ReadWrite || P.Owner.EditMode == EditMode.Edit ? !P.Of<TextField>().Any(f => f.S < c && c < f.S + f.L) : false; }
+			get { int c = P.SelStart; return P.Writable && !P.Of<TextField>().Any(f => f.S < c && c < f.S + f.L); }
 		}
 		internal void AddField(TextField f) { f.InsertInto(P); }
 		internal bool RemoveField(TextField f, bool keepText) { if (f == null || f.Part != P) return false; f.RemoveFrom(keepText); return true; }
@@ -202,7 +202,7 @@ namespace TXTextControl
 		internal DocumentTargetCollection(Part p) { this.p = p; }
 		public IEnumerator GetEnumerator() { return p.Of<DocumentTarget>().ToList().GetEnumerator(); }
 		public int Count { get { return p.Objs.OfType<DocumentTarget>().Count(); } }
-		public bool CanAdd { get { return p.Owner == null || p.Owner.EditMode == EditMode.ReadWrite || p.Owner.EditMode == EditMode.Edit; } }
+		public bool CanAdd { get { return p.Writable; } }
 		public void Add(DocumentTarget t) { p.Owner?.BeforeChange(); t.S = p.SelStart; t.Part = p; p.Objs.Add(t); p.Owner?.AfterChange(p); }
 		public void Remove(DocumentTarget t) { p.Owner?.BeforeChange(); p.Objs.Remove(t); t.Part = null; p.Owner?.AfterChange(p); }
 		public DocumentTarget GetItem() { return p.Of<DocumentTarget>().FirstOrDefault(t => t.S == p.SelStart); }
@@ -238,6 +238,7 @@ namespace TXTextControl
 		readonly TextControl tc;
 		internal HeaderFooter(TextControl tc, HeaderFooterType type) { this.tc = tc; Type = type; Part = new Part(tc, this); Part.InCF = tc.DefaultCF(); }
 		public HeaderFooterType Type { get; }
+		public int Distance { get; set; } = 567;
 		public Selection Selection { get { return Part.Sel; } }
 		public ApplicationFieldCollection ApplicationFields { get { return new ApplicationFieldCollection(Part); } }
 		public PageNumberFieldCollection PageNumberFields { get { return new PageNumberFieldCollection(Part); } }
@@ -351,7 +352,7 @@ namespace TXTextControl
 		public TextChar this[int number] { get { return new TextChar(number, Layout.CharBounds(p, number - 1)); } }
 		public TextChar GetItem(Point location, bool nearest)
 		{
-			int pos = Layout.PosAt(p, location);
+			int pos = p.Owner != null && p.Owner.Active == p && p.Owner.ViewLive ? p.Owner.CharAt(location) : Layout.PosAt(p, location);
 			if (pos < 0) throw new ArgumentException("Kein Zeichen an dieser Stelle");
 			return this[pos + 1];
 		}

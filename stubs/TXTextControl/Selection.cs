@@ -75,7 +75,8 @@ namespace TXTextControl
 			set
 			{
 				if (TC != null && value != "Normal" && !TC.StyleNames.Contains(value)) throw new ArgumentException("Unbekannte Formatvorlage: " + value);
-				SetChar("FormattingStyle", value == "Normal" ? "[Normal]" : value);
+				var st = TC?.StyleBag(value) ?? Bag.Empty;
+				ApplyChar(b => b.WithAll(new Bag(st.V.Where(kv => !kv.Key.StartsWith("#")).ToDictionary(kv => kv.Key, kv => kv.Value))).With("FormattingStyle", value == "Normal" ? "[Normal]" : value));
 			}
 		}
 		public void GrowFont() { ApplyChar(b => b.With("FontSize", b.Get("FontSize", 240) + 40)); }
@@ -210,12 +211,12 @@ namespace TXTextControl
 		public bool? Superscript
 		{
 			get { var b = C("Baseline", 0); return b.HasValue ? b.Value > 0 : (bool?)null; }
-			set { if (value.HasValue) SC("Baseline", value.Value ? 60 : 0); }
+			set { if (value.HasValue) { S.ApplyChar(b => value.Value ? b.With("Baseline", 60) : b.Get("Baseline", 0) > 0 ? b.With("Baseline", null) : b); Refresh(); } }
 		}
 		public bool? Subscript
 		{
 			get { var b = C("Baseline", 0); return b.HasValue ? b.Value < 0 : (bool?)null; }
-			set { if (value.HasValue) SC("Baseline", value.Value ? -60 : 0); }
+			set { if (value.HasValue) { S.ApplyChar(b => value.Value ? b.With("Baseline", -60) : b.Get("Baseline", 0) < 0 ? b.With("Baseline", null) : b); Refresh(); } }
 		}
 		public string FontFamily
 		{
@@ -264,7 +265,12 @@ namespace TXTextControl
 		}
 
 		bool? LT(ListType t) { var v = PV("L.Type", ListType.None); return v.HasValue ? v.Value == t : (bool?)null; }
-		void SetLT(bool? on, ListType t) { if (on.HasValue) SP("L.Type", on.Value ? t : ListType.None); }
+		void SetLT(bool? on, ListType t)
+		{
+			if (!on.HasValue) return;
+			S.ApplyPara(b => on.Value ? b.With("L.Type", t) : b.Get("L.Type", ListType.None) == t ? b.With("L.Type", null) : b);
+			Refresh();
+		}
 		public bool? NumberedList { get { return LT(ListType.Numbered); } set { SetLT(value, ListType.Numbered); } }
 		public bool? BulletedList { get { return LT(ListType.Bulleted); } set { SetLT(value, ListType.Bulleted); } }
 		public bool? StructuredList { get { return LT(ListType.Structured); } set { SetLT(value, ListType.Structured); } }

@@ -32,6 +32,9 @@ namespace TXTextControl
 			var a = Cells.GetItem(startRow, startColumn); var b = Cells.GetItem(endRow, endColumn);
 			if (a != null && b != null) Part.Owner?.Select(a.S, b.S + b.L - a.S);
 		}
+		public bool MergeCells() { return TableOps.Merge(this); }
+		public bool SplitCells() { return TableOps.SplitCell(this); }
+		public bool Split(TableAddPosition position) { return TableOps.Split(this, position); }
 		internal TableCell Cell(int r, int c) { return CellList.FirstOrDefault(x => x.Row == r && x.Column == c); }
 	}
 
@@ -123,6 +126,7 @@ namespace TXTextControl
 		public bool CanAdd { get { return GetItem() == null && !p.Of<TextField>().Any(f => f.S < p.SelStart && p.SelStart < f.S + f.L); } }
 		public Table GetItem() { int c = p.SelStart; return All.FirstOrDefault(t => t.Start0 <= c && c < t.Start0 + t.Span); }
 		public Table GetItem(int id) { return All.FirstOrDefault(t => t.ID == id); }
+		public bool Remove() { var t = GetItem(); if (t == null) return false; p.Owner?.BeforeChange(); return TableOps.RemoveTable(t); }
 		public void Add(int rows, int columns, int id)
 		{
 			if (rows < 1 || columns < 1) return;
@@ -164,6 +168,8 @@ namespace TXTextControl
 		public IEnumerator GetEnumerator() { return t.ColList.ToList().GetEnumerator(); }
 		public int Count { get { return t.ColList.Count; } }
 		public bool CanAdd { get { return true; } }
+		public bool Add(TableAddPosition position, int count) { return TableOps.AddColumns(t, position, count); }
+		public bool Remove() { return TableOps.RemoveColumn(t); }
 	}
 	public class TableRowCollection : IEnumerable
 	{
@@ -173,6 +179,165 @@ namespace TXTextControl
 		public int Count { get { return t.RowList.Count; } }
 		public bool CanAdd { get { return true; } }
 		public TableRow GetItem(int row) { return row >= 1 && row <= t.RowList.Count ? t.RowList[row - 1] : null; }
+		public bool Add(TableAddPosition position, int count) { return TableOps.AddRows(t, position, count); }
+		public bool Remove() { return TableOps.RemoveRow(t); }
+	}
+
+	/// <summary>Bearbeitung der Tabellenstruktur im linearen Modell (Zellen mit Endzeichen '\t', letzte Zelle der Zeile '\n').</summary>
+	internal static class TableOps
+	{
+		/// <summary>Fügt Text an pos ein, ohne dass die Zelle, die an pos beginnt, ihn aufnimmt.</summary>
+		internal static void Insert(Table t, int pos, string text)
+		{
+			var c = t.CellList.FirstOrDefault(x => x.S == pos);
+			t.Part.Replace(pos, 0, text, null);
+			if (c != null) { c.S += text.Length; c.L -= text.Length; }
+		}
+		/// <summary>Zeilen- und Spaltennummern aus der Reihenfolge und den Endzeichen neu bestimmen.</summary>
+		internal static void Renumber(Table t)
+		{
+			t.CellList.RemoveAll(c => c.L <= 0);
+			t.CellList.Sort((a, b) => a.S.CompareTo(b.S));
+			int r = 1, col = 1;
+			foreach (var c in t.CellList)
+			{
+				c.Row = r; c.Column = col++;
+				if (t.Part.T[c.S + c.L - 1] == '\n') { r++; col = 1; }
+			}
+			while (t.RowList.Count < r - 1) t.RowList.Add(new TableRow(t));
+			while (t.RowList.Count > r - 1) t.RowList.RemoveAt(t.RowList.Count - 1);
+			int cols = t.CellList.Count == 0 ? 0 : t.CellList.Max(c => c.Column);
+			while (t.ColList.Count < cols) t.ColList.Add(new TableColumn(t) { W = t.ColList.LastOrDefault()?.W ?? 2000 });
+			while (t.ColList.Count > cols) t.ColList.RemoveAt(t.ColList.Count - 1);
+			t.Part.Owner?.AfterChange(t.Part);
+		}
+		static TableCell Current(Table t) { return t.Cells.GetItem() ?? t.CellList.FirstOrDefault(); }
+		internal static bool Run(Table t, Action a)
+		{
+			if (t?.Part == null || t.CellList.Count == 0) return false;
+			var tc = t.Part.Owner;
+			if (tc != null) tc.Busy(a); else a();
+			Renumber(t);
+			return true;
+		}
+		internal static bool AddRows(Table t, TableAddPosition where, int count)
+		{
+			var cur = Current(t);
+			return Run(t, () =>
+			{
+				var row = t.CellList.Where(c => c.Row == cur.Row).ToList();
+				int pos = where == TableAddPosition.Before ? row[0].S : row.Last().S + row.Last().L;
+				string text = string.Concat(Enumerable.Repeat(new string('\t', t.ColList.Count - 1) + "\n", count));
+				Insert(t, pos, text);
+				for (int i = 0; i < text.Length; i++) t.CellList.Add(new TableCell(t) { S = pos + i, L = 1, Fmt = row[Math.Min(i % t.ColList.Count, row.Count - 1)].Fmt });
+			});
+		}
+		internal static bool AddColumns(Table t, TableAddPosition where, int count)
+		{
+			var cur = Current(t); int col = cur.Column;
+			return Run(t, () =>
+			{
+				foreach (var r in t.CellList.Select(c => c.Row).Distinct().OrderByDescending(x => x).ToList())
+				{
+					var c = t.CellList.FirstOrDefault(x => x.Row == r && x.Column == col) ?? t.CellList.Last(x => x.Row == r);
+					for (int k = 0; k < count; k++)
+					{
+						if (where == TableAddPosition.Before) { int pos = c.S; Insert(t, pos, "\t"); t.CellList.Add(new TableCell(t) { S = pos, L = 1, Fmt = c.Fmt }); }
+						else { int pos = c.S + c.L - 1; t.Part.Replace(pos, 0, "\t", null); c.L -= 1; t.CellList.Add(new TableCell(t) { S = c.S + c.L, L = 1, Fmt = c.Fmt }); }
+					}
+				}
+				var w = t.ColList[col - 1].W;
+				for (int k = 0; k < count; k++) t.ColList.Insert(where == TableAddPosition.Before ? col - 1 : col, new TableColumn(t) { W = w });
+			});
+		}
+		internal static bool RemoveRow(Table t)
+		{
+			var cur = Current(t);
+			if (t.RowList.Count <= 1) return RemoveTable(t);
+			return Run(t, () =>
+			{
+				var row = t.CellList.Where(c => c.Row == cur.Row).ToList();
+				t.Part.Replace(row[0].S, row.Last().S + row.Last().L - row[0].S, "", null);
+			});
+		}
+		internal static bool RemoveColumn(Table t)
+		{
+			var cur = Current(t); int col = cur.Column;
+			if (t.ColList.Count <= 1) return RemoveTable(t);
+			return Run(t, () =>
+			{
+				foreach (var r in t.CellList.Select(c => c.Row).Distinct().OrderByDescending(x => x).ToList())
+				{
+					var c = t.CellList.FirstOrDefault(x => x.Row == r && x.Column == col);
+					if (c == null) continue;
+					var prev = t.CellList.FirstOrDefault(x => x.S + x.L == c.S && x.Row == r);
+					if (prev != null && t.Part.T[c.S + c.L - 1] == '\n') { t.Part.Replace(c.S - 1, c.L, "", null); prev.L = c.S + 1 - prev.S; c.L = 0; }
+					else t.Part.Replace(c.S, c.L, "", null);
+				}
+				t.ColList.RemoveAt(col - 1);
+			});
+		}
+		internal static bool RemoveTable(Table t)
+		{
+			if (t?.Part == null) return false;
+			int s = t.Start0, l = t.Span;
+			t.Part.Objs.Remove(t);
+			t.Part.Replace(s, l, "", null);
+			return true;
+		}
+		/// <summary>Verbindet die ausgewählten Zellen je Zeile; Trennzeichen werden zu Leerzeichen.</summary>
+		internal static bool Merge(Table t)
+		{
+			var p = t.Part; int a = p.SelStart, e = p.SelStart + Math.Max(0, p.SelLength - 1);
+			var sel = t.CellList.Where(c => c.S + c.L > a && c.S <= e).ToList();
+			if (sel.Select(c => c.Row).Distinct().All(r => sel.Count(c => c.Row == r) < 2)) return false;
+			return Run(t, () =>
+			{
+				foreach (var g in sel.GroupBy(c => c.Row).Where(g => g.Count() > 1))
+				{
+					var cells = g.OrderBy(c => c.S).ToList(); var first = cells[0]; int span = cells.Sum(c => c.Fmt.Get("#span", 1));
+					for (int k = 0; k < cells.Count - 1; k++) p.Replace(cells[k].S + cells[k].L - 1, 1, " ", null);
+					int end = cells.Last().S + cells.Last().L;
+					foreach (var c in cells.Skip(1)) c.L = 0;
+					first.L = end - first.S; first.Fmt = first.Fmt.With("#span", span);
+				}
+			});
+		}
+		/// <summary>Teilt die aktuelle Zelle in zwei Zellen.</summary>
+		internal static bool SplitCell(Table t)
+		{
+			var c = Current(t);
+			return Run(t, () =>
+			{
+				int pos = c.S + c.L - 1; t.Part.Replace(pos, 0, "\t", null); c.L -= 1;
+				int span = c.Fmt.Get("#span", 1);
+				t.CellList.Add(new TableCell(t) { S = c.S + c.L, L = 1, Fmt = c.Fmt.With("#span", span > 2 ? (object)(span - 1) : null) });
+				c.Fmt = c.Fmt.With("#span", null);
+				if (span < 2) t.ColList.Insert(c.Column, new TableColumn(t) { W = t.ColList[c.Column - 1].W / 2 });
+			});
+		}
+		/// <summary>Teilt die Tabelle vor bzw. nach der aktuellen Zeile; dazwischen entsteht ein leerer Absatz.</summary>
+		internal static bool Split(Table t, TableAddPosition where)
+		{
+			var cur = Current(t);
+			int row = where == TableAddPosition.Before ? cur.Row : cur.Row + 1;
+			if (row <= 1 || row > t.RowList.Count) return false;
+			var p = t.Part;
+			var tc = p.Owner;
+			Action a = () =>
+			{
+				int pos = t.CellList.First(c => c.Row == row).S;
+				Insert(t, pos, "\n");
+				var nt = new Table { ID = p.Objs.OfType<Table>().Max(x => x.ID) + 1, Part = p };
+				foreach (var c in t.CellList.Where(c => c.Row >= row).ToList()) { t.CellList.Remove(c); nt.CellList.Add(new TableCell(nt) { S = c.S, L = c.L, Fmt = c.Fmt }); }
+				foreach (var col in t.ColList) nt.ColList.Add(new TableColumn(nt) { W = col.W, Fmt = col.Fmt });
+				p.Objs.Add(nt);
+				Renumber(nt);
+			};
+			if (tc != null) tc.Busy(a); else a();
+			Renumber(t);
+			return true;
+		}
 	}
 
 	// ====================== Rahmen ======================
@@ -190,11 +355,18 @@ namespace TXTextControl
 			get { return new Size(P("W", 2835), P("H", 2835)); }
 			set { Props["W"] = value.Width; Props["H"] = value.Height; Part?.Owner?.RaiseFrameSized(this); }
 		}
+		public int ZOrder { get { return P("Z", 0); } set { Props["Z"] = value; } }
+		public Color BackColor { get { return Color.FromArgb(P("Back", Color.White.ToArgb())); } set { Props["Back"] = value.ToArgb(); } }
+		public int BorderWidth { get { return P("Border", 0); } set { Props["Border"] = value; } }
+		public FrameInsertionMode InsertionMode { get { return P("Mode", FrameInsertionMode.DisplaceText); } set { Props["Mode"] = value; } }
 		public Point Location { get { return new Point(P("X", 0), P("Y", 0)); } set { Props["X"] = value.X; Props["Y"] = value.Y; } }
 		internal void AddTo(Part p, int pos, object mode)
 		{
 			p.Owner?.BeforeChange();
-			S = pos < 0 ? p.SelStart : Math.Min(pos, p.Len); Part = p; Props["Mode"] = mode?.ToString();
+			S = pos < 0 ? p.SelStart : Math.Min(pos, p.Len); Part = p;
+			FrameInsertionMode m;
+			if (mode is FrameInsertionMode fm) InsertionMode = fm;
+			else if (Enum.TryParse(mode.ToString().Split(',').Select(x => x.Trim()).FirstOrDefault(x => x != "FixedOnPage" && x != "MoveWithText") ?? "FixedOnPage", out m)) InsertionMode = m;
 			p.Objs.Add(this); p.SelFrame = this;
 			p.Owner?.AfterChange(p);
 			p.Owner?.RaiseFrameSelected(this);
@@ -203,9 +375,9 @@ namespace TXTextControl
 
 	public class Image : FrameBase
 	{
-		public Image(string fileName, int filterIndex)
+		public Image(string fileName, int filterIndex) : this(File.ReadAllBytes(fileName)) { }
+		internal Image(byte[] data)
 		{
-			var data = File.ReadAllBytes(fileName);
 			Props["Data"] = data;
 			using (var bmp = new Bitmap(new MemoryStream(data)))
 				Size = new Size((int)(bmp.Width * 1440 / Math.Max(1f, bmp.HorizontalResolution)), (int)(bmp.Height * 1440 / Math.Max(1f, bmp.VerticalResolution)));
@@ -219,7 +391,7 @@ namespace TXTextControl
 
 	public class TextFrame : FrameBase
 	{
-		internal TextFrame() { }
+		public TextFrame(Size size) { Size = size; }
 		public int ID { get { return P("ID", 0); } set { Props["ID"] = value; } }
 		public int TextPosition { get { return S; } }
 	}
@@ -234,10 +406,11 @@ namespace TXTextControl
 		public void Add(Image image, Point location, ImageInsertionMode mode) { image.Location = location; image.AddTo(p, -1, mode); }
 		public FrameBase GetItem() { return p.SelectedFrame as Image; }
 	}
-	public class FrameCollection
+	public class FrameCollection : IEnumerable
 	{
 		readonly Part p;
 		internal FrameCollection(Part p) { this.p = p; }
+		public IEnumerator GetEnumerator() { return p.Of<FrameBase>().ToList().GetEnumerator(); }
 		public FrameBase GetItem() { return p.SelectedFrame; }
 	}
 	public class TextFrameCollection : IEnumerable
@@ -246,6 +419,7 @@ namespace TXTextControl
 		internal TextFrameCollection(Part p) { this.p = p; }
 		public IEnumerator GetEnumerator() { return p.Of<TextFrame>().ToList().GetEnumerator(); }
 		public void DeactivateItem() { }
+		public void Add(TextFrame frame, FrameInsertionMode mode) { frame.AddTo(p, -1, mode); }
 	}
 	public class DrawingCollection
 	{

@@ -37,17 +37,19 @@ namespace TXTextControl
 		internal readonly List<HeaderFooter> HFList = new List<HeaderFooter>();
 		internal readonly UserDefinedPropertyDictionary DocProps = new UserDefinedPropertyDictionary();
 		internal readonly List<string> StyleNames = new List<string> { "[Normal]" };
+		readonly Dictionary<string, Bag> styleBags = new Dictionary<string, Bag>();
+		internal Bag StyleBag(string name) { Bag b; return styleBags.TryGetValue(name ?? "", out b) ? b : Bag.Empty; }
 		internal void AddStyles(Part p)
 		{
 			bool added = false;
-			foreach (var n in p.Styles) if (!StyleNames.Contains(n)) { StyleNames.Add(n); added = true; }
+			foreach (var n in p.Styles) { if (!StyleNames.Contains(n.Key)) { StyleNames.Add(n.Key); added = true; } styleBags[n.Key] = n.Value; }
 			if (added) FormattingStyleListChanged?.Invoke(this, EventArgs.Empty);
 		}
 		readonly RichTextBox view;
 		bool syncing;
 		int undoDepth, busy;
 		readonly List<byte[]> undo = new List<byte[]>(), redo = new List<byte[]>();
-		MeasuringUnit pageUnit = MeasuringUnit.Twips;
+		MeasuringUnit pageUnit = MeasuringUnit.BaseUnit;
 		bool controlChars;
 		EditMode editMode = EditMode.ReadWrite;
 		readonly InputFormat inputFormat;
@@ -62,7 +64,7 @@ namespace TXTextControl
 			view = new RichTextBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.None, HideSelection = false, AcceptsTab = true, DetectUrls = false };
 			view.TextChanged += View_TextChanged;
 			view.SelectionChanged += View_SelectionChanged;
-			view.KeyDown += (s, e) => { OnKeyDown(e); if (!e.Handled) ViewKey(e); };
+			view.KeyDown += (s, e) => { OnKeyDown(e); if (!e.Handled) ViewKey(e); else e.SuppressKeyPress = true; };
 			view.KeyUp += (s, e) => { View_SelectionChanged(s, e); OnKeyUp(e); };
 			view.MouseUp += (s, e) => { View_SelectionChanged(s, e); OnMouseUp(e); };
 			view.MouseClick += View_MouseClick;
@@ -74,7 +76,15 @@ namespace TXTextControl
 
 		internal Bag DefaultCF()
 		{
-			return Bag.Empty.With("FontName", "Arial").With("FontSize", 240);
+			return fontSet ? Bag.Empty.With("FontName", Font.Name).With("FontSize", (int)Math.Round(Font.SizeInPoints * 20)) : Bag.Empty.With("FontName", "Arial").With("FontSize", 240);
+		}
+		bool fontSet;
+		protected override void OnFontChanged(EventArgs e)
+		{
+			base.OnFontChanged(e);
+			if (Main == null) return;
+			fontSet = true;
+			if (Main.Len == 0) Main.InCF = Main.InCF.WithAll(DefaultCF());
 		}
 
 		// ---------------- Änderungsverwaltung ----------------
@@ -99,13 +109,13 @@ namespace TXTextControl
 			syncingUndo = false;
 			AfterChange(Main);
 		}
-		internal void Undo()
+		public void Undo()
 		{
 			if (undo.Count == 0) return;
 			redo.Add(Snapshot()); var b = undo[undo.Count - 1]; undo.RemoveAt(undo.Count - 1); Restore(b);
 			RaisePC("CanRedo");
 		}
-		internal void Redo()
+		public void Redo()
 		{
 			if (redo.Count == 0) return;
 			undo.Add(Snapshot()); var b = redo[redo.Count - 1]; redo.RemoveAt(redo.Count - 1); Restore(b);
@@ -123,10 +133,15 @@ namespace TXTextControl
 			try { a(); } finally { busy--; }
 			AfterChange(Active);
 		}
+		bool lastCanCopy, lastCanAdd = true;
 		internal void SelectionMoved()
 		{
 			var p = Active;
-			if (p.SelLength == 0) p.InCF = p.CfAt(p.SelStart);
+			if (p.SelLength == 0 && (p.SelStart != p.LastS || p.LastL != 0)) p.InCF = p.CfAt(p.SelStart);
+			p.LastS = p.SelStart; p.LastL = p.SelLength;
+			if (CanCopy != lastCanCopy) { lastCanCopy = CanCopy; RaisePC("CanCopy"); }
+			bool canAdd = Tables.CanAdd;
+			if (canAdd != lastCanAdd) { lastCanAdd = canAdd; RaisePC("CanAdd"); }
 			if (!fromView && view.IsHandleCreated && !syncing && !viewDirty && FindForm() != null)
 			{
 				syncing = true;
@@ -149,6 +164,8 @@ namespace TXTextControl
 		// ---------------- Ansicht (RichTextBox) ----------------
 		bool fromView;
 		bool viewDirty;
+		internal bool ViewLive { get { return view.IsHandleCreated && FindForm() != null && !viewDirty; } }
+		internal int CharAt(Point pt) { var v = view.PointToClient(PointToScreen(pt)); return Math.Min(view.GetCharIndexFromPosition(v), Active.Len - 1); }
 		internal void SyncView()
 		{
 			if (!view.IsHandleCreated || syncing || FindForm() == null) return;
@@ -170,6 +187,7 @@ namespace TXTextControl
 			finally { syncing = false; }
 		}
 		protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); SyncView(); }
+		protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (view != null) view.BackColor = BackColor; }
 		protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); SyncView(); }
 		protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); SyncView(); }
 		void View_TextChanged(object sender, EventArgs e)
@@ -178,9 +196,11 @@ namespace TXTextControl
 			string now = view.Text.Replace("\r\n", "\n"), old = Active.T.ToString();
 			int a = 0; while (a < now.Length && a < old.Length && now[a] == old[a]) a++;
 			int b = 0; while (b < now.Length - a && b < old.Length - a && now[now.Length - 1 - b] == old[old.Length - 1 - b]) b++;
+			var cf = Active.InCF; bool differs = now.Length - a - b > 0 && cf != Active.CfAt(a);
 			fromView = true;
-			try { Active.Replace(a, old.Length - a - b, now.Substring(a, now.Length - a - b), Active.InCF); Active.SelStart = view.SelectionStart; Active.SelLength = 0; }
+			try { Active.Replace(a, old.Length - a - b, now.Substring(a, now.Length - a - b), cf); Active.SelStart = view.SelectionStart; Active.SelLength = 0; Active.LastS = Active.SelStart; SelectionMoved(); Active.InCF = cf; }
 			finally { fromView = false; }
+			if (differs) SyncView();
 		}
 		void View_SelectionChanged(object sender, EventArgs e)
 		{
@@ -273,14 +293,18 @@ namespace TXTextControl
 		}
 
 		public bool AllowUndo { get; set; } = true;
+		public bool CanUndo { get { return undo.Count > 0; } }
+		public bool CanRedo { get { return redo.Count > 0; } }
 		public bool CanCopy { get { return Selection.Length > 0; } }
-		public bool CanPaste { get { return Clipboard.ContainsText(); } }
+		public bool CanPaste { get { try { return Clipboard.ContainsText() || Clipboard.ContainsData(ClipFormat); } catch { return false; } } }
 		public bool ControlChars { get { return controlChars; } set { controlChars = value; RaisePC("ControlChars"); } }
 		public bool IsSpellCheckingEnabled { get; set; }
 		public bool IsHyphenationEnabled { get; set; }
 		public bool IsLanguageDetectionEnabled { get; set; }
 		public bool IsTrackChangesEnabled { get; set; }
 		public bool DocumentTargetMarkers { get; set; }
+		public bool TableGridLines { get; set; } = true;
+		public TextFrameCollection TextFrames { get { return new TextFrameCollection(Active); } }
 		public bool DrawingMarkerLines { get; set; }
 		public bool HideSelection { get { return view.HideSelection; } set { view.HideSelection = value; } }
 		public Cursor FieldCursor { get; set; }
@@ -391,25 +415,36 @@ namespace TXTextControl
 		}
 
 		// ---------------- Zwischenablage ----------------
-		public void Cut() { Copy(); if (Selection.Length > 0) Selection.Text = ""; }
-		public void Copy()
+		const string ClipFormat = "TXTextControl.StandIn";
+		public void Cut()
+		{
+			var img = CopyToClipboard();
+			if (img != null) { BeforeChange(); Active.Objs.Remove(img); AfterChange(Active); }
+			if (Selection.Length > 0) Selection.Text = "";
+		}
+		public void Copy() { CopyToClipboard(); }
+		Image CopyToClipboard()
 		{
 			var img = Images.GetItem() as Image;
 			var dobj = new DataObject();
 			if (Selection.Length > 0)
 			{
+				var part = Active.Extract(Selection.Start, Selection.Length);
 				dobj.SetText(Selection.Text.Replace("\n", "\r\n"));
-				dobj.SetData(DataFormats.Rtf, Exporter.Rtf(this, Active.Extract(Selection.Start, Selection.Length), true));
+				dobj.SetData(DataFormats.Rtf, Exporter.Rtf(this, part, true));
+				dobj.SetData(ClipFormat, Convert.ToBase64String(Store.Save(this, part, null)));
 			}
-			if (img != null && img.Picture != null) { dobj.SetData(DataFormats.Bitmap, img.Picture); Active.Objs.Remove(img); AfterChange(Active); }
+			if (img != null && img.Picture != null) dobj.SetData(DataFormats.Bitmap, img.Picture);
 			try { Clipboard.SetDataObject(dobj, true); } catch { }
 			RaisePC("CanPaste");
+			return img;
 		}
 		public void Paste()
 		{
 			try
 			{
-				if (Clipboard.ContainsData(DataFormats.Rtf)) Selection.Load((string)Clipboard.GetData(DataFormats.Rtf), StringStreamType.RichTextFormat);
+				if (Clipboard.ContainsData(ClipFormat)) Selection.Load(Convert.FromBase64String((string)Clipboard.GetData(ClipFormat)), BinaryStreamType.InternalUnicodeFormat, null);
+				else if (Clipboard.ContainsData(DataFormats.Rtf)) Selection.Load((string)Clipboard.GetData(DataFormats.Rtf), StringStreamType.RichTextFormat);
 				else if (Clipboard.ContainsText()) Selection.Text = Clipboard.GetText();
 			}
 			catch { }
@@ -423,6 +458,7 @@ namespace TXTextControl
 		// ---------------- Zurücksetzen ----------------
 		public void ResetContents()
 		{
+			BeforeChange();
 			Main.Clear(); Main.InCF = DefaultCF(); HFList.Clear(); DocProps.D.Clear(); Active = Main;
 			AfterChange(Main); SelectionMoved();
 		}
@@ -457,12 +493,18 @@ namespace TXTextControl
 			try
 			{
 				if (clearRest) { HFList.Clear(); }
+				foreach (var h in p.HFs)
+				{
+					var hf = new HeaderFooter(this, h.Item1); HFList.Add(hf);
+					hf.Part.T.Append(h.Item2.T.ToString()); hf.Part.CF.AddRange(h.Item2.CF); hf.Part.PF.AddRange(h.Item2.PF); hf.Part.EndPF = h.Item2.EndPF;
+					foreach (var o in h.Item2.Objs) { hf.Part.Attach(o); hf.Part.Objs.Add(o); }
+				}
 				AddStyles(p);
 				ReplaceMain(p);
 				Main.SelStart = Main.SelLength = 0;
 			}
 			finally { busy--; }
-			AfterChange(Main); SelectionMoved();
+			AfterChange(Main, false); SelectionMoved();
 			DocumentLoaded?.Invoke(this, EventArgs.Empty);
 		}
 		public void Save(string path, StreamType type, SaveSettings settings)

@@ -27,9 +27,6 @@ namespace Skybound.VisualTips
         private Control _shownOn;
         private DateTime _until;
 
-        public VisualTipProvider() { }
-        public VisualTipProvider(IContainer container) { container?.Add(this); }
-
         public bool IsTipDisplayed => _shownOn != null && DateTime.Now < _until;
 
         public void SetVisualTip(object component, VisualTip tip)

@@ -78,6 +78,19 @@ namespace AlleTec.Tests
         }
 
         [Fact]
+        public void InsertsAndDeletesPageNumberFields()
+        {
+            var editor = NewEditor("Text");
+            Assert.Equal(MyGlobals.eFunctionResult.OK, TextControl2.InsertPageNumberFields(editor, ePageNumberPosition.FooterCenter, true));
+            var footer = editor.HeadersAndFooters.GetItem(HeaderFooterType.Footer);
+            Assert.Equal(2, footer.PageNumberFields.Count);
+            Assert.Equal(MyGlobals.eFunctionResult.Failed, TextControl2.InsertPageNumberFields(editor, ePageNumberPosition.FooterLeft, false));
+            Assert.Equal(MyGlobals.eFunctionResult.OK, TextControl2.DeletePageNumberFields(editor));
+            Assert.Equal(0, footer.PageNumberFields.Count);
+            Assert.Equal(-1, footer.Find("/", 0, FindOptions.NoMessageBox));
+        }
+
+        [Fact]
         public void RecognisesPageMarginsSuggestions()
         {
             var editor = NewEditor();

@@ -46,12 +46,12 @@ namespace TortaVo.Tests
     [Collection("Core")]
     public class CoreTests
     {
-        private static void ensureMainView()
+        /// <summary>Hauptfenster (TempEditor); shown = mit Kontexten und Editoren</summary>
+        private static void ensureMainView(bool shown = false)
         {
-            if (MyVars.MainGUI != null) return;
-            var main = new MainView();
-            MyVars.MainGUI = main;
-            main.Show();
+            if (MyVars.MainGUI == null || MyVars.MainGUI.IsDisposed) MyVars.MainGUI = new MainView();
+            if (!shown || MyVars.MainGUI.Visible) return;
+            MyVars.MainGUI.Show();
             Application.DoEvents();
         }
 
@@ -224,7 +224,7 @@ namespace TortaVo.Tests
             var list = new List<string> { "Rom", "Paris", "Wien" };
             text.Corpora = list.ToList();
 
-            exercise.Calculate(Exercise.eCalcModes.TextContents);
+            exercise.Calculate(Exercise.eCalcModes.ALL);
 
             Assert.Contains(text.SelectedText, list);
             Assert.Equal("{Stadt = " + text.SelectedText + "}", text.ToString(Basic.eDisplayFormats.DisplayName));
@@ -297,7 +297,7 @@ namespace TortaVo.Tests
         [Fact]
         public void Project_Worksheet_CreatedAndRemoved()
         {
-            ensureMainView();
+            ensureMainView(true);
             Project project = new Project();
             MyVars.CurrentProject = project;
             project.AddExercise(newExercise(project));

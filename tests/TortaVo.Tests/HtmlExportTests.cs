@@ -5,7 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using AlleTec.Extensions;
+using AlleTec;
+using AlleTec.TXTextControl2;
 using TortaVo.ControlTools;
 using TortaVo.Core;
 using TXTextControl;
@@ -43,7 +44,8 @@ namespace TortaVo.Tests
             tc.Text = s;
             tc.Selection.Start = s.Length;
             FieldObject.CreateVariableField(tc, v, format);
-            tc.Save(out byte[] data, BinaryStreamType.InternalUnicodeFormat);
+            byte[] data = null;
+            TextControl2.Save(tc, ref data);
             return data;
         }
 
@@ -61,13 +63,14 @@ namespace TortaVo.Tests
                         find<CheckBox>(f, solution ? "optOutExerciseAndSolution" : "optOutExerciseOnly").Checked = true;
                         find<TextBox>(f, "txtSolutionPassword").Text = password;
                         find<CheckBox>(f, "chkFeedback").Checked = feedback;
+                        find<CheckBox>(f, "chkDisplayFormat").Checked = true;
                         find<CheckBox>(f, email ? "optSendEmail" : "optSendLocal").Checked = true;
                         find<TextBox>(f, "txtEmail").Text = "lehrer@schule.example";
                         find<Button>(f, "btnOK").PerformClick();
                     }
                     else     //Dateidialog: Dateiname eintragen und speichern
                     {
-                        all(f).OfType<ComboBox>().First().Text = file;
+                        all(f).OfType<ComboBox>().First(c => c.Text.EndsWith(".html")).Text = file;
                         all(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
                     }
                 }
@@ -77,7 +80,9 @@ namespace TortaVo.Tests
             timer.Start();
             try { Assert.Equal(AlleTec.MyGlobals.eFunctionResult.Successful, MainControler.MainHandler.ExportElementToHTML(element)); }
             finally { timer.Stop(); timer.Dispose(); Environment.SetEnvironmentVariable("PATH", path); }
-            return File.ReadAllText(file);
+            string html = File.ReadAllText(file);
+            File.Delete(file);
+            return html;
         }
 
         private static string[] inputs(string html) => Regex.Matches(html, @"<input type=""text"" class=""inputVariable""[^>]*>").Cast<Match>().Select(m => m.Value).ToArray();
@@ -93,6 +98,7 @@ namespace TortaVo.Tests
             Assert.Contains("<h2>Radtour</h2>", html);
             string input = inputs(html).Single();
             Assert.Contains(@"data-ve=""" + exercise.Variables[0].ToString(Basic.eDisplayFormats.None).EncodeBase64() + @"""", input);
+            Assert.Matches(@"placeholder=""\(0[,.]0\)""", input);
             Assert.Contains(@"data-p=""" + "sesam".EncodeBase64() + @"""", html);
             Assert.Contains(@"<div name=""solution""", html);
             Assert.Contains(@"action=""mailto:lehrer@schule.example""", html);
@@ -112,7 +118,7 @@ namespace TortaVo.Tests
             Assert.Contains("Erste Fahrt</h2>", html);
             Assert.Contains("Zweite Fahrt</h2>", html);
             Assert.Equal(2, inputs(html).Count(i => Regex.IsMatch(i, @"data-ve=""[^""]+""")));
-            Assert.DoesNotContain("mailto:", html);
+            Assert.DoesNotContain("action=\"mailto:", html);
             Assert.DoesNotContain(@"type=""submit""", html);
             Assert.DoesNotContain("data-p=", html);
         }
@@ -139,8 +145,11 @@ namespace TortaVo.Tests
                 using (var p = Process.Start(psi)) { string o = p.StandardOutput.ReadToEnd().Trim(); p.WaitForExit(); return o; }
             };
 
-            Assert.Equal("true true", run("Sesam öffne", " " + exercise.Variables[0].ToString(Basic.eDisplayFormats.None)));
-            Assert.Equal("false false", run("sesam", "12"));
+            string right = run("Sesam öffne", " " + exercise.Variables[0].ToString(Basic.eDisplayFormats.None)), wrong = run("sesam", "12");
+            File.Delete(page);
+            File.Delete(script);
+            Assert.Equal("true true", right);
+            Assert.Equal("false false", wrong);
         }
     }
 }

@@ -62,33 +62,45 @@ namespace TortaVo.Tests
             // ein Wort, das in keinem Wörterbuch steht
             string word = "Qzx" + string.Concat(Guid.NewGuid().ToString("N").Take(8).Select(c => (char)('k' + c % 10)));
             var shown = new List<string>();
-            string userDictionary = MyGlobals.GetSpecialFile(MyGlobals.eSpecialFile.FileUserDictionary);
-
-            RibbonHost.Run((main, editor) =>
+            // eigener Einstellungsordner, darin ein Benutzerwörterbuch mit zwei Wörtern
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string folder = Path.Combine(Path.GetTempPath(), "tortavo_" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
+            try
             {
-                RibbonHost.Type(editor, "Das ist " + word + ".", 0, 0);
-                // Prüfdialog: das neue Wort aufnehmen, andere ignorieren, am Ende schließen
-                RibbonHost.Dialogs = f =>
+                string userDictionary = MyGlobals.GetSpecialFile(MyGlobals.eSpecialFile.FileUserDictionary);
+                File.WriteAllLines(userDictionary, new[] { "Das", "ist" });
+
+                RibbonHost.Run((main, editor) =>
                 {
-                    if (f.Name != "frmSpelling") return false;
-                    Control find(string name) => f.Controls.Find(name, true).First();
-                    string shownWord = find("lblWord").Text;
-                    var add = (Button)find("btnAdd");
-                    if (!add.Enabled) { shown.Add("-"); ((Button)find("btnClose")).PerformClick(); return true; }
-                    shown.Add(shownWord);
-                    ((Button)find(shownWord == word ? "btnAdd" : "btnIgnore")).PerformClick();
-                    return true;
-                };
-                main.btnSpellingManuell.RaiseClick();
-                Assert.Contains(word, shown);
+                    RibbonHost.Type(editor, "Das ist " + word + ".", 0, 0);
+                    // Prüfdialog: das neue Wort aufnehmen, andere ignorieren, am Ende schließen
+                    RibbonHost.Dialogs = f =>
+                    {
+                        if (f.Name != "frmSpelling") return false;
+                        Control find(string name) => f.Controls.Find(name, true).First();
+                        string shownWord = find("lblWord").Text;
+                        if (!find("btnAdd").Enabled) { shown.Add("-"); ((Button)find("btnClose")).PerformClick(); return true; }
+                        shown.Add(shownWord);
+                        ((Button)find(shownWord == word ? "btnAdd" : "btnIgnore")).PerformClick();
+                        return true;
+                    };
+                    main.btnSpellingManuell.RaiseClick();
+                    Assert.Equal(new[] { word, "-" }, shown);
 
-                shown.Clear();
-                main.btnSpellingManuell.RaiseClick();
-                Assert.DoesNotContain(word, shown);
-            });
+                    shown.Clear();
+                    main.btnSpellingManuell.RaiseClick();
+                    Assert.Equal(new[] { "-" }, shown);
+                });
 
-            // beim Schließen des Hauptfensters gespeichert
-            Assert.Contains(word, File.ReadAllLines(userDictionary));
+                // beim Schließen des Hauptfensters gespeichert
+                Assert.Contains(word, File.ReadAllLines(userDictionary));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -444,7 +444,9 @@ namespace TortaVo.Core
         /// </summary>
         public void Calculate(eCalcModes calcMode)
         {
-            if (preProcessing(calcMode.HasFlag(eCalcModes.Variables)) == false) return;
+            // An exercise without equations only draws its random texts when texts are asked for.
+            bool withEquations = calcMode.HasFlag(eCalcModes.Variables) && (Equations.Count > 0 || !calcMode.HasFlag(eCalcModes.TextContents));
+            if (preProcessing(withEquations) == false) return;
 
             if (calcMode.HasFlag(eCalcModes.TextContents))
             {

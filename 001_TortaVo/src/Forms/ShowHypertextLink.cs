@@ -67,7 +67,10 @@ namespace TortaVo.Forms
             }
             else
             {
-                tabTargets.SelectedTab = tabInternet;
+                tabTargets.SelectedTab = type == eHypertextLinkType.Email ? tabEmail : type == eHypertextLinkType.File ? tabFile
+                                       : type == eHypertextLinkType.DocumentLink && tabDocumentLink.Visible ? tabDocumentLink : tabInternet;
+                // the preselected tab raises no SelectedTabChanged, so the link type is taken from it here
+                tabTargets_SelectedTabChanged(null, null);
             }
         }
 

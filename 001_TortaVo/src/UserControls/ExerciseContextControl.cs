@@ -314,7 +314,7 @@ namespace TortaVo.UserControls
 		private void checkLastEmptyRow(GridPanel grid)
 		{
 			GridRow lastRow = (GridRow)grid.Rows.Last();
-			if (lastRow.Cells[0].Value == null && lastRow.Cells[1].Value == null) return;
+			if (string.IsNullOrEmpty(lastRow.Cells[0].Value?.ToString()) && string.IsNullOrEmpty(lastRow.Cells[1].Value?.ToString())) return;
 
 			GridRow newRow = grid.NewRow();
 			newRow.RowHeaderText = (grid.Rows.Count + 1).ToString();
@@ -551,7 +551,7 @@ namespace TortaVo.UserControls
 					variable = spgExercise.SelectedPropertyEnumerator.GetVariable();
 					if (variable == null) return;
 					TortaVo.Core.Variable newVariable = currentExercise.AddNewVariable(variable.DisplayName);
-					newVariable = variable.GetCopy(true) as TortaVo.Core.Variable;
+					variable.CopyProperties(newVariable);
 					newVariable.Parent = variable.Parent;
 					ShowMessage.Information("Die Variable wurde und dem Namen " + newVariable.DisplayName.AddHtmlTag("b") + " neu angelegt");
 					PropertyGrid2.AddExercise(spgExercise, currentExercise);
@@ -627,11 +627,11 @@ namespace TortaVo.UserControls
 				case "btnMainProjectSave":
 				case "btnApplicationProjektSave":
 				case "btnApplicationProjektSaveAs":
-					MyVars.CurrentEditors.SaveAllEditors(MyVars.CurrentProject);
+					Editors.SaveAllEditors(currentExercise);
 					currentExercise.Save(sender == MyVars.MainGUI.btnApplicationProjektSaveAs);
 					break;
 				case "btnExerciseToHTML":
-					MyVars.CurrentEditors.SaveAllEditors(MyVars.CurrentProject);
+					Editors.SaveAllEditors(currentExercise);
 					MainControler.MainHandler.ExportElementToHTML(currentExercise);
 					break;
 				case "btnExerciseTextCleaner":
@@ -880,8 +880,9 @@ namespace TortaVo.UserControls
 			// equation actually holds.
 			eq.EquationTextUserInput = eqText;
 			row[0].Value = eq.EquationTextUserInput;
-			row[1].Value = eq.Result?.DisplayName ?? string.Empty;
 			checkForNewVariables(row, eq, eqText);
+			if (eq.Result == null) eq.Result = currentExercise.GetVariableByDisplayName(resultName);
+			row[1].Value = eq.Result?.DisplayName ?? string.Empty;
 			row.RowDirty = false;
 			if (isGridRowRefresh) writeEquationGrid	();
 
@@ -1020,7 +1021,7 @@ namespace TortaVo.UserControls
 			if (hasFields)
 			{
 				answer = ShowMessageUserDefined.QuestionYesNoOptionCancel
-					("Diese Aufgabe beinhaltet bereits Variablenfelder. Welche Variablen sollen gesucht werden?", "Alle", "Hinzugefügte");
+					("Diese Aufgabe beinhaltet bereits Variablenfelder. Welche Variablen sollen gesucht werden?", "Alle", "Hinzugefügte", "Abbrechen");
 				// "Alle" (Yes) discards all variables, equations and variable fields before
 				// searching. "Hinzugefügte" (No) keeps them. Cancel aborts.
 				if (answer == DialogResult.Yes)
@@ -1234,6 +1235,7 @@ namespace TortaVo.UserControls
 			{
 				case "btnInsertExerciseVariable":
 				case "btnContextEquationGridVariables":
+				case "btnInsertEquationGridVariables":
 					list = currentExercise.Variables;
 					break;
 				case "btnInsertExerciseCalcText":
@@ -1293,6 +1295,7 @@ namespace TortaVo.UserControls
 							}
 							break;
 						case "btnContextEquationGridVariables":
+						case "btnInsertEquationGridVariables":
 							var editorX = getCurrentGridEditor();
 							editorX.SelectedText = button.Text + " ";
 							break;
@@ -1311,6 +1314,7 @@ namespace TortaVo.UserControls
 			{
 				case "btnInsertExerciseVariable":
 				case "btnContextEquationGridVariables":
+				case "btnInsertEquationGridVariables":
 				case "btnContextEquationGridResults":
 					var btnNew = new ButtonItem("btnNewVariable", "Neue Variable einfügen");
 					parentButton.SubItems.Add(btnNew);
@@ -1336,9 +1340,10 @@ namespace TortaVo.UserControls
 								}
 								break;
 							case "btnContextEquationGridVariables":
+							case "btnInsertEquationGridVariables":
 							case "btnContextEquationGridResults":
 								var edit = getCurrentGridEditor();
-								if (parentButton == btnContextEquationGridVariables)
+								if (parentButton != btnContextEquationGridResults)
 								{
 									edit.SelectedText = variable.DisplayName + " ";
 								}
@@ -1441,7 +1446,7 @@ namespace TortaVo.UserControls
 				{
 					var fieldObj = FieldObject.GetFieldObject(field, "Variable");
 					var variable = FieldObject.GetVariable(field, exercise);
-					if (fieldObj.IsGapField)
+					if (fieldObj?.IsGapField == true)
 					{
 						field.Text = pointsIncrement.ToString();
 						countIncrement++;
@@ -1467,6 +1472,7 @@ namespace TortaVo.UserControls
 				{
 					var fieldObj = FieldObject.GetFieldObject(field, "Variable");
 					var variable = FieldObject.GetVariable(field, exercise);
+					if (fieldObj == null) continue;
 					// Fields that are not gaps carry no points.
 					if (!fieldObj.IsGapField)
 					{
@@ -1500,7 +1506,7 @@ namespace TortaVo.UserControls
 					field.Text = fieldObj.FieldText;
 				}
 				var message2 = $"Bei {countWriting} Feld(ern) ist die Punktzahl festgelegt: "
-					+ ($"{countWriting}").AddLF().AddLF();
+					+ ($"{points}").AddLF().AddLF();
 				// A higher field total replaces the exercise total without asking. A lower one
 				// only replaces it on Yes: total 10 with fields 8 asks, while fields 12 sets 12.
 				if (exercise.PointsMax <= points)
@@ -1529,7 +1535,7 @@ namespace TortaVo.UserControls
 			foreach (ApplicationField field in editor.ApplicationFields.Cast<ApplicationField>())
 			{
 				var fieldObj = FieldObject.GetFieldObject(field, "Variable");
-				if (!fieldObj.IsGapField) continue;
+				if (fieldObj?.IsGapField != true) continue;
 
 				TortaVo.Core.Variable variable = FieldObject.GetVariable(field, exercise);
 				// Writes each gap's points in curly brackets, which setFieldPoints strips again
@@ -1545,7 +1551,7 @@ namespace TortaVo.UserControls
 			{
 				if (wEdit == null) continue;
 				var fieldObjects = FieldObject.GetAllFieldObjects(wEdit, "Variable");
-				if (equation.Result == null) return true;
+				if (equation.Result == null) return false;
 				foreach (var fieldObj in fieldObjects)
 				{
 					var variable = FieldObject.GetVariable(fieldObj.Field, equation.Parent);

@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.SuperGrid;
+using TortaVo.ControlTools;
+using TortaVo.Core;
+using TortaVo.UserControls;
+using TXTextControl;
+using Xunit;
+
+namespace TortaVo.Tests
+{
+    /// <summary>
+    /// Startet das Hauptfenster auf einem STA-Thread und legt über "Aufgabe erstellen" eine neue Aufgabe an.
+    /// Modale Dialoge werden mit ihrer Standardschaltfläche beantwortet (oder über <see cref="Answer"/>); ihre Texte sammelt <see cref="Messages"/>.
+    /// </summary>
+    static class ExerciseEditorHost
+    {
+        public static Func<Form, bool> Answer;
+        public static readonly List<string> Messages = new List<string>();
+
+        public static void Run(Action<MainView, ExerciseContextControl> test)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                MainView previous = MyVars.MainGUI;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        Messages.Add(f.Text + ": " + string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
+                        if (Answer == null || !Answer(f)) f.DialogResult = (f.AcceptButton as Button)?.DialogResult ?? DialogResult.OK;
+                    }
+                };
+                MainView main = null;
+                try
+                {
+                    Messages.Clear();
+                    main = MyVars.MainGUI = new MainView();
+                    main.Show();
+                    Application.DoEvents();
+                    timer.Start();
+                    main.btnStartExerciseNew.RaiseClick();
+                    Application.DoEvents();
+                    test(main, main.ExerciseContext);
+                }
+                catch (Exception ex) { error = ex; }
+                finally
+                {
+                    timer.Stop();
+                    Answer = null;
+                    main?.Dispose();
+                    MyVars.MainGUI = previous;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Die im Editor bearbeitete Kopie der Aufgabe.</summary>
+        public static Exercise Exercise(ExerciseContextControl ecc) =>
+            (Exercise)typeof(ExerciseContextControl).GetProperty("currentExercise", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ecc);
+
+        /// <summary>Öffnet das Menü eines Ribbon-Elements (wie ein Klick auf den Pfeil).</summary>
+        public static void Popup(DevComponents.DotNetBar.BaseItem item) =>
+            typeof(DevComponents.DotNetBar.BaseItem).GetMethod("RaisePopupOpen", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, null);
+
+        public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
+
+        /// <summary>Klickt eine Zelle der Gleichungstabelle an, tippt den Text und verlässt die Zelle.</summary>
+        public static void TypeCell(ExerciseContextControl ecc, int row, int column, string text)
+        {
+            var grid = Find<SuperGridControl>(ecc, "gridEquations");
+            var view = grid.Controls.OfType<DataGridView>().First();
+            Application.DoEvents();
+            view.CurrentCell = view.Rows[row].Cells[column];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(view, new object[] { new DataGridViewCellEventArgs(column, row) });
+            var editor = (TextBox)grid.PrimaryGrid.Columns[column].EditControl;
+            editor.Text = text;
+            view.Focus();
+            Application.DoEvents();
+        }
+    }
+
+    [Collection("Core")]
+    public class ExerciseEditorTests
+    {
+        /// <summary>Neue Aufgabe mit "b = a*2": Variable a und Text "Wert: " anlegen, Feld von a einfügen.</summary>
+        static (Exercise, TextControl) withVariableField(MainView main, ExerciseContextControl ecc)
+        {
+            ExerciseEditorHost.TypeCell(ecc, 0, 0, "a*2");
+            ExerciseEditorHost.TypeCell(ecc, 0, 1, "b");
+            var exercise = ExerciseEditorHost.Exercise(ecc);
+            exercise.GetVariableByDisplayName("a").SetValueConstant(3);
+            var editor = ecc.Editors.SelectedEditor;
+            editor.Selection.Text = "Wert: ";
+            ExerciseEditorHost.Popup(main.btnInsertExerciseVariable);
+            main.btnInsertExerciseVariable.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Text == "a").RaiseClick();
+            Application.DoEvents();
+            return (exercise, editor);
+        }
+
+        [Fact]
+        public void Equations_TypedIntoTheGrid_AreCalculated()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                ExerciseEditorHost.TypeCell(ecc, 0, 0, "a*2");
+                ExerciseEditorHost.TypeCell(ecc, 0, 1, "b");
+                ExerciseEditorHost.TypeCell(ecc, 1, 1, "c");
+                ExerciseEditorHost.TypeCell(ecc, 1, 0, "b+1");
+                var exercise = ExerciseEditorHost.Exercise(ecc);
+                Assert.Equal(new[] { "b", "c" }, exercise.Equations.Select(e => e.Result?.DisplayName));
+                exercise.GetVariableByDisplayName("a").SetValueConstant(3);
+                main.btnExerciseCalc.RaiseClick();
+                Assert.Equal(6m, exercise.GetVariableByDisplayName("b").Value);
+                Assert.Equal(7m, exercise.GetVariableByDisplayName("c").Value);
+                var grid = ExerciseEditorHost.Find<SuperGridControl>(ecc, "gridEquations");
+                Assert.Equal("7", ((GridRow)grid.PrimaryGrid.Rows[1]).Cells[3].Value?.ToString());
+
+                ExerciseEditorHost.TypeCell(ecc, 2, 0, "a*(2");
+                Assert.Contains(ExerciseEditorHost.Messages, m => m.Contains("Fehlerhafte Gleichungssyntax") && m.Contains("a*(2"));
+            });
+        }
+
+        [Fact]
+        public void VariableField_InsertedAndShownWithItsValue()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var (exercise, editor) = withVariableField(main, ecc);
+                var field = editor.ApplicationFields.Cast<ApplicationField>().Single();
+                Assert.Equal(exercise.GetVariableByDisplayName("a").Name, FieldObject.GetFieldObject(field).ElementName);
+                Assert.Contains("3", field.Text);
+                Assert.StartsWith("Wert: ", editor.Text);
+            });
+        }
+
+        [Fact]
+        public void GapField_Created()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var (exercise, editor) = withVariableField(main, ecc);
+                var field = editor.ApplicationFields.Cast<ApplicationField>().Single();
+                editor.Select(field.Start - 1, 0);
+                main.btnCreateGapField.RaiseClick();
+                Assert.True(FieldObject.GetFieldObject(field).IsGapField);
+                Assert.DoesNotContain("3", field.Text);
+            });
+        }
+
+        [Fact]
+        public void Points_SetForAllGaps_WrittenAndRead()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var (exercise, editor) = withVariableField(main, ecc);
+                var field = editor.ApplicationFields.Cast<ApplicationField>().Single();
+                editor.Select(field.Start - 1, 0);
+                main.btnCreateGapField.RaiseClick();
+                editor.Select(editor.Text.Length, 0);
+                main.btnInsertRandomTextNameFem.RaiseClick();
+                main.txtPointsMaxPerField.Text = "2";
+                main.btnExerciseSetAllFieldWithPoints.RaiseClick();
+                Assert.Equal(2f, exercise.GetVariableByDisplayName("a").PointsMax);
+                Assert.Equal(2f, exercise.PointsMax);
+                main.btnExerciseReadFieldPoints.RaiseClick();
+                Assert.Equal("{2}", field.Text);
+                field.Text = "{3}";
+                main.btnExerciseWriteFieldPoints.RaiseClick();
+                Assert.Equal(3f, exercise.PointsMax);
+                Assert.Equal("_____", field.Text);
+            });
+        }
+
+        [Fact]
+        public void SelectedField_Deleted()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var (exercise, editor) = withVariableField(main, ecc);
+                var field = editor.ApplicationFields.Cast<ApplicationField>().Single();
+                editor.Select(field.Start - 1, 0);
+                main.btnDeleteSelectedField.RaiseClick();
+                Assert.Empty(editor.ApplicationFields.Cast<ApplicationField>());
+            });
+        }
+
+        [Fact]
+        public void RandomText_UserWordList()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                ExerciseEditorHost.Answer = f =>
+                {
+                    if (!(f is Forms.frmInputValuesTexts input)) return false;
+                    input.txtInput.Text = "Apfel\r\nBirne";
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                };
+                var editor = ecc.Editors.SelectedEditor;
+                main.btnInsertRandomTextNameUser.RaiseClick();
+                var text = ExerciseEditorHost.Exercise(ecc).TextContents.Single();
+                Assert.Equal(new[] { "Apfel", "Birne" }, text.Corpora);
+                var field = editor.ApplicationFields.Cast<ApplicationField>().Single();
+                Assert.Contains(field.Text, new[] { "Apfel", "Birne" });
+            });
+        }
+
+        [Fact]
+        public void TextCleaner_CleansTheText()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var editor = ecc.Editors.SelectedEditor;
+                editor.Selection.Text = "Ein   Text ,mit Fehlern";
+                main.btnExerciseTextCleaner.RaiseClick();
+                Assert.Equal("Ein Text, mit Fehlern", editor.Text);
+            });
+        }
+    }
+}

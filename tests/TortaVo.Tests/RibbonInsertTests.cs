@@ -1,0 +1,172 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using TortaVo.Forms;
+using TXTextControl;
+using Xunit;
+
+namespace TortaVo.Tests
+{
+    /// <summary>Registerkarte Einfügen (cmdInsert) am Aufgabeneditor.</summary>
+    [Collection("Core")]
+    public class RibbonInsertTests
+    {
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        internal static string TempImage()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tortavo-ribbon2.png");
+            using (var bmp = new Bitmap(96, 48)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            return file;
+        }
+
+        /// <summary>Beantwortet einen Dialog einmal (der Timer fragt, solange er offen ist).</summary>
+        static Func<Form, bool> once<TForm>(Action<TForm> answer) where TForm : Form
+        {
+            bool done = false;
+            return f =>
+            {
+                if (!(f is TForm)) return false;
+                if (!done) { done = true; answer((TForm)f); }
+                return true;
+            };
+        }
+
+        [Fact]
+        public void Characters_AlphaAndSquared()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                main.btnInsertCharAlpha.RaiseClick();
+                main.btnInsertCharEponent2.RaiseClick();
+                Assert.Equal("α²", editor.Text);
+            });
+        }
+
+        [Fact]
+        public void Table_CellGridInsertsPickedSize()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                MainControler.TableHandler.InsertTable_PopupOpen(editor);
+                main.itemsTableCells.SubItems["btnInsertTableCell4x3"].RaiseClick();
+
+                Table table = editor.Tables.GetItem();
+                Assert.NotNull(table);
+                Assert.Equal(4, table.Columns.Count);
+                Assert.Equal(3, table.Rows.Count);
+                Application.DoEvents();
+                Assert.True(main.rtabGroupTable.Visible);
+            });
+        }
+
+        [Fact]
+        public void Image_ChosenInFileDialogBecomesFrame()
+        {
+            string file = TempImage();
+            RibbonHost.Run((main, editor) =>
+            {
+                RibbonHost.Dialogs = once<Form>(f =>
+                {
+                    var controls = all(f).ToList();
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    controls.OfType<Button>().First(b => new[] { "Open", "Öffnen" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+                });
+                main.btnInsertImageDisplaceText.RaiseClick();
+
+                FrameBase frame = editor.Frames.GetItem();
+                Assert.IsType<TXTextControl.Image>(frame);
+                Assert.Equal(FrameInsertionMode.DisplaceText, frame.InsertionMode);
+            });
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> all(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in all(c)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void Hyperlink_InternetLinkWithTarget()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                // der Aufgabeneditor startet in ReadAndSelect; Felder lässt der TX-Ersatz nur beim Bearbeiten zu
+                editor.EditMode = EditMode.Edit;
+                RibbonHost.Dialogs = once<ShowHypertextLink>(f =>
+                {
+                    Field<TextBox>(f, "txtInternetDisplayText").Text = "Beispiel";
+                    Field<TextBox>(f, "txtInternetTarget").Text = "http://example.org";
+                    Field<Button>(f, "btnOK").PerformClick();
+                });
+                main.btnInsertHypertextLinkInternet.RaiseClick();
+
+                HypertextLink link = editor.HypertextLinks.Cast<HypertextLink>().Single();
+                Assert.Equal("Beispiel", link.Text);
+                Assert.Equal("http://example.org", link.Target);
+            });
+        }
+
+        [Fact]
+        public void Bookmark_AddedInDialog()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                // der Aufgabeneditor startet in ReadAndSelect; Felder lässt der TX-Ersatz nur beim Bearbeiten zu
+                editor.EditMode = EditMode.Edit;
+                RibbonHost.Type(editor, "Kapitel eins", 8, 0);
+                RibbonHost.Dialogs = once<ShowDocumentTarget>(f =>
+                {
+                    Field<TextBox>(f, "txtDocumentTargetName").Text = "Kapitel1";
+                    Field<Button>(f, "btnDocumentTargetAdd").PerformClick();
+                    Field<Button>(f, "btnClose").PerformClick();
+                });
+                MainControler.InsertHandler.Insert(main.btnInsertDocumentTarget);
+
+                DocumentTarget target = editor.DocumentTargets.Cast<DocumentTarget>().Single();
+                Assert.Equal("Kapitel1", target.TargetName);
+                Assert.Equal(9, target.Start);
+            });
+        }
+
+        [Fact]
+        public void PageNumber_InFooterWithNumberOfPages()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                main.btnInsertPageNumberFooterCenter.RaiseClick();
+
+                var footer = editor.HeadersAndFooters.GetItem(HeaderFooterType.Footer);
+                Assert.NotNull(footer);
+                Assert.Equal(2, footer.PageNumberFields.Count);
+                Assert.Contains(footer.PageNumberFields.Cast<PageNumberField>(), f => f.ShowNumberOfPages);
+            });
+        }
+
+        [Fact]
+        public void ProjectField_ShowsTitle()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                // der Aufgabeneditor startet in ReadAndSelect; Felder lässt der TX-Ersatz nur beim Bearbeiten zu
+                editor.EditMode = EditMode.Edit;
+                MyVars.CurrentProject.Title = "Mechanik";
+                main.btnInsertProjectTitle.RaiseClick();
+
+                ApplicationField field = editor.ApplicationFields.Cast<ApplicationField>().Single();
+                Assert.Equal("Mechanik", field.Text);
+                Assert.Equal("Title", field.Parameters[0]);
+            });
+        }
+    }
+}
