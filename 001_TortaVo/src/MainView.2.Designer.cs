@@ -230,7 +230,7 @@ namespace TortaVo
         {
             #region Behandlung auf der MainView
 
-            switch (((DevComponents.DotNetBar.ButtonItem)sender).Name)
+            switch (((DevComponents.DotNetBar.BaseItem)sender).Name)
             {
                 case nameof(btnApplicationProjektOptions):
                     ShowMessage.NotImplemented(((DevComponents.DotNetBar.ButtonItem)sender).Text);
@@ -249,7 +249,7 @@ namespace TortaVo
 
             if (MyVars.CurrentContextType == MyVars.eContextType.Splash)
             {
-                if (((DevComponents.DotNetBar.ButtonItem)sender).Command?.Name != nameof(this.cmdMain)) return;
+                if (((DevComponents.DotNetBar.BaseItem)sender).Command?.Name != nameof(this.cmdMain)) return;
                 if (MyVars.CurrentEditors == null)    // Editoren sind verschwunden?
                 {
                     MyVars.CurrentContextType = MyVars.eContextType.Project;

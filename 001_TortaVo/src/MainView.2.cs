@@ -71,6 +71,7 @@ namespace TortaVo
       // 
       this.btnInsertDocumentTarget.Image = ((System.Drawing.Image)(resources.GetObject("btnInsertDocumentTarget.Image")));
       this.btnInsertDocumentTarget.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+      this.btnInsertDocumentTarget.Command = this.cmdInsert;
       this.btnInsertDocumentTarget.Name = "btnInsertDocumentTarget";
       this.btnInsertDocumentTarget.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.btnInsertDocumentTargetDelete});

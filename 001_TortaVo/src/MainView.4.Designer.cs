@@ -866,6 +866,7 @@ namespace TortaVo
             // 
             this.btnInsertHypertextLink.Image = ((System.Drawing.Image)(resources.GetObject("btnInsertHypertextLink.Image")));
             this.btnInsertHypertextLink.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            this.btnInsertHypertextLink.Command = this.cmdInsert;
             this.btnInsertHypertextLink.Name = "btnInsertHypertextLink";
             this.btnInsertHypertextLink.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.btnInsertHypertextLinkInternet,

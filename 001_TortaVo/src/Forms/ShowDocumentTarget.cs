@@ -367,6 +367,8 @@ namespace TortaVo.Forms
             this.gridEquations.Size = new Size(326, 303);
             this.gridEquations.TabIndex = 16;
             this.gridEquations.Text = "superGridControl1";
+            // leftover grid docked Fill covers the whole dialog
+            this.gridEquations.Visible = false;
             // 
             // ShowDocumentTarget
             // 

@@ -1844,12 +1844,11 @@ namespace AlleTec.TXTextControl2
         foreach (TableCell cell in range.Cells)
         {
           var format = cell.CellFormat;
-          // The border color is written only to a copy of the cell format. The format is not
-          // assigned back to the cell, unlike in SetTableCellBorderWidth.
           format.BottomBorderColor = borderColor ?? Color.Black;
           format.LeftBorderColor = format.BottomBorderColor;
           format.RightBorderColor = format.BottomBorderColor;
           format.TopBorderColor = format.BottomBorderColor;
+          cell.CellFormat = format;
         }
       }
 
