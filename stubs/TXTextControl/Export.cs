@@ -18,7 +18,7 @@ namespace TXTextControl
 			switch (type)
 			{
 				case StreamType.InternalUnicodeFormat: return Store.Save(tc, p, ss);
-				case StreamType.HTMLFormat: return Encoding.UTF8.GetBytes(Html(p));
+				case StreamType.HTMLFormat: return Encoding.UTF8.GetBytes(Html(tc, p, fragment));
 				case StreamType.PlainText: return Encoding.UTF8.GetBytes(Plain(p));
 				case StreamType.RichTextFormat:
 				case StreamType.MSWord: return Encoding.ASCII.GetBytes(Rtf(tc, p, fragment));
@@ -30,11 +30,13 @@ namespace TXTextControl
 		{
 			switch (type)
 			{
-				case StringStreamType.HTMLFormat: return Html(p);
+				case StringStreamType.HTMLFormat: return Html(tc, p, fragment);
 				case StringStreamType.RichTextFormat: return Rtf(tc, p, fragment);
 				default: return Plain(p);
 			}
 		}
+		static string Enc(string s) { return (s ?? "").Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;"); }
+		static bool IsHeader(HeaderFooterType t) { return (t & (HeaderFooterType.Header | HeaderFooterType.FirstPageHeader | HeaderFooterType.EvenPageHeader)) != 0; }
 		internal static string Plain(Part p) { return p.T.ToString().Replace("\v", "\n").Replace("\n", "\r\n"); }
 
 		static IEnumerable<Table> TablesOf(Part p) { return p.Objs.OfType<Table>().Where(t => t.CellList.Count > 0).OrderBy(t => t.Start0); }
@@ -190,7 +192,7 @@ namespace TXTextControl
 				if (p == tc.Main)
 					foreach (var hf in tc.HFList)
 					{
-						string kw = ((hf.Type & (HeaderFooterType.Header | HeaderFooterType.FirstPageHeader | HeaderFooterType.EvenPageHeader)) != 0 ? "header" : "footer")
+						string kw = (IsHeader(hf.Type) ? "header" : "footer")
 							+ (hf.Type == HeaderFooterType.FirstPageHeader || hf.Type == HeaderFooterType.FirstPageFooter ? "f" : hf.Type == HeaderFooterType.EvenPageHeader || hf.Type == HeaderFooterType.EvenPageFooter ? "l" : "");
 						sb.Append(@"{\" + kw + " "); RtfBody(sb, hf.Part, fonts, colors); sb.Append("}\n");
 					}
@@ -205,7 +207,6 @@ namespace TXTextControl
 			var fields = view ? new List<TextField>() : p.Objs.OfType<TextField>().ToList();
 			var pnums = view ? new List<PageNumberField>() : p.Objs.OfType<PageNumberField>().ToList();
 			Bag last = null; bool paraOpen = false;
-			Table curT = null; TableCell curC = null;
 			for (int i = 0; i <= p.Len; i++)
 			{
 				foreach (var f in fields.Where(f => f.S + f.L == i && f.L > 0)) sb.Append("}}");
@@ -213,7 +214,6 @@ namespace TXTextControl
 				if (i == p.Len) break;
 				var t = tables.FirstOrDefault(x => x.Start0 <= i && i < x.Start0 + x.Span);
 				var cell = t?.CellList.FirstOrDefault(c => c.S <= i && i < c.S + c.L);
-				if (t != null && t != curT) { curT = t; }
 				if (cell != null && cell.Column == 1 && i == cell.S)
 				{
 					sb.Append(@"\trowd");
@@ -244,7 +244,7 @@ namespace TXTextControl
 				if (view) { var hl = p.Objs.OfType<TextField>().FirstOrDefault(f => f.S <= i && i < f.S + f.L); var c = hl == null ? null : Shade(hl); if (c.HasValue) cf = cf.With("TextBackColor", c.Value); }
 				if (cf != last) { RtfChar(sb, cf, fonts, colors); last = cf; }
 				char ch = p.T[i];
-				if (cell != null && i == cell.S + cell.L - 1) { sb.Append(@"\cell "); if (cell.Column == t.ColList.Count) sb.Append(@"\row" + "\n"); continue; }
+				if (cell != null && i == cell.S + cell.L - 1) { sb.Append(@"\cell "); if (ch == '\n') sb.Append(@"\row" + "\n"); continue; }
 				if (ch == '\n') sb.Append(@"\par" + "\n");
 				else if (ch == '\t') sb.Append(@"\tab ");
 				else if (ch == '\v') sb.Append(@"\line ");
@@ -320,10 +320,13 @@ namespace TXTextControl
 		}
 
 		// ---------------- HTML ----------------
-		internal static string Html(Part p)
+		internal static string Html(TextControl tc, Part p, bool fragment)
 		{
 			var sb = new StringBuilder("<!DOCTYPE html>\n<html>\n<head>\n<meta charset=\"utf-8\">\n<title></title>\n</head>\n<body>\n");
+			var hfs = tc != null && !fragment && p == tc.Main ? tc.HFList : new List<HeaderFooter>();
+			foreach (var hf in hfs.Where(h => IsHeader(h.Type))) { sb.Append("<div class=\"header\">\n"); HtmlBody(sb, hf.Part); sb.Append("</div>\n"); }
 			HtmlBody(sb, p);
+			foreach (var hf in hfs.Where(h => !IsHeader(h.Type))) { sb.Append("<div class=\"footer\">\n"); HtmlBody(sb, hf.Part); sb.Append("</div>\n"); }
 			sb.Append("</body>\n</html>\n");
 			return sb.ToString();
 		}
@@ -444,10 +447,10 @@ namespace TXTextControl
 				var nf = fields.Where(f => f.S > i && f.S < end).Select(f => f.S).DefaultIfEmpty(end).Min();
 				var nimg = frames.Where(f => f.S > i && f.S < end).Select(f => f.S).DefaultIfEmpty(end).Min();
 				end = Math.Min(end, Math.Min(nf, nimg));
-				if (fld is HypertextLink h) sb.Append("<a href=\"").Append(WebUtility.HtmlEncode(h.Target)).Append("\">");
-				else if (fld is DocumentLink d) sb.Append("<a href=\"#").Append(WebUtility.HtmlEncode(d.DocumentTarget?.TargetName)).Append("\">");
-				else if (fld is ApplicationField a) sb.Append("<span class=\"field\" title=\"").Append(WebUtility.HtmlEncode(a.Name)).Append("\">");
-				foreach (var t in p.Objs.OfType<DocumentTarget>().Where(t => t.S == i)) sb.Append("<a name=\"").Append(WebUtility.HtmlEncode(t.TargetName)).Append("\"></a>");
+				if (fld is HypertextLink h) sb.Append("<a href=\"").Append(Enc(h.Target)).Append("\">");
+				else if (fld is DocumentLink d) sb.Append("<a href=\"#").Append(Enc(d.DocumentTarget?.TargetName)).Append("\">");
+				else if (fld is ApplicationField a) sb.Append("<span class=\"field\" title=\"").Append(Enc(a.Name)).Append("\">");
+				foreach (var t in p.Objs.OfType<DocumentTarget>().Where(t => t.S == i)) sb.Append("<a name=\"").Append(Enc(t.TargetName)).Append("\"></a>");
 				int k = i;
 				while (k < end)
 				{
@@ -462,7 +465,7 @@ namespace TXTextControl
 		}
 		static void Run(StringBuilder sb, Bag b, string text)
 		{
-			string t = WebUtility.HtmlEncode(text).Replace("\t", "&emsp;").Replace("\v", "<br>").Replace("\n", "");
+			string t = Enc(text).Replace("\t", "&emsp;").Replace("\v", "<br>").Replace("\n", "");
 			var style = new StringBuilder();
 			style.Append("font-family:'").Append(b.Get("FontName", "Arial")).Append("';font-size:").Append((b.Get("FontSize", 240) / 20.0).ToString(CultureInfo.InvariantCulture)).Append("pt;");
 			if (b["ForeColor"] is Color fc) style.Append("color:").Append(Css(fc)).Append(';');
@@ -516,6 +519,13 @@ namespace TXTextControl
 			int i = 0;
 			void Emit(string s) { if (skip || s.Length == 0) return; p.Replace(p.Len, 0, s, cf, pf); }
 			var fields = new Stack<Tuple<int, int, string>>();
+			Table tbl = null; int cellStart = 0, rowEnd = -1, lastX = 0; var widths = new List<int>();
+			Action finish = () =>
+			{
+				if (tbl == null) return;
+				if (tbl.CellList.Count > 0) { p.Objs.Add(tbl); TableOps.Renumber(tbl); for (int k = 0; k < tbl.ColList.Count && k < widths.Count; k++) tbl.ColList[k].W = widths[k]; }
+				tbl = null;
+			};
 			while (i < rtf.Length)
 			{
 				char c = rtf[i];
@@ -579,8 +589,20 @@ namespace TXTextControl
 						case "par": Emit("\n"); break;
 						case "line": Emit("\v"); break;
 						case "tab": Emit("\t"); break;
-						case "cell": Emit("\t"); break;
-						case "row": if (p.Len > 0 && p.T[p.Len - 1] == '\t') p.Replace(p.Len - 1, 1, "\n", cf, pf); else Emit("\n"); break;
+						case "trowd":
+							if (tbl != null && rowEnd != p.Len) finish();
+							if (tbl == null) { tbl = new Table { ID = 10 + p.Objs.OfType<Table>().Count(), Part = p }; widths.Clear(); }
+							cellStart = p.Len; lastX = 0;
+							break;
+						case "cellx": if (tbl != null && tbl.CellList.Count == 0) widths.Add(v - lastX); lastX = v; break;
+						case "cell":
+							Emit("\t");
+							if (tbl != null) { tbl.CellList.Add(new TableCell(tbl) { S = cellStart, L = p.Len - cellStart }); cellStart = p.Len; }
+							break;
+						case "row":
+							if (p.Len > 0 && p.T[p.Len - 1] == '\t') p.Replace(p.Len - 1, 1, "\n", cf, pf); else Emit("\n");
+							rowEnd = p.Len;
+							break;
 						case "pard": pf = Bag.Empty; break;
 						case "plain": cf = p.InCF.With("Bold", null).With("Italic", null); break;
 						case "f": cf = cf.With("FontName", fonts.ContainsKey(v) ? fonts[v] : cf.Get("FontName", "Arial")); break;
@@ -622,7 +644,8 @@ namespace TXTextControl
 				if (skipChars > 0) { skipChars--; i++; continue; }
 				Emit(c.ToString()); i++;
 			}
-			if (p.Len > 0 && p.T[p.Len - 1] == '\n') p.Replace(p.Len - 1, 1, "", null);
+			finish();
+			if (p.Len > 0 && p.T[p.Len - 1] == '\n' && !p.Objs.OfType<Table>().Any(t => t.Start0 + t.Span == p.Len)) p.Replace(p.Len - 1, 1, "", null);
 			return p;
 		}
 		static void ReadFontTable(string rtf, ref int i, Dictionary<int, string> fonts)
@@ -753,15 +776,16 @@ namespace TXTextControl
 			var body = Regex.Match(html, @"<body[^>]*>(.*)</body>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
 			if (body.Success) html = body.Groups[1].Value;
 			html = Regex.Replace(html, @"<(script|style|head)[^>]*>.*?</\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+			html = Regex.Replace(html, @"<div class=""(header|footer)"">(.*?)</div>", m => { p.HFs.Add(Tuple.Create(m.Groups[1].Value == "header" ? HeaderFooterType.Header : HeaderFooterType.Footer, Html(tc, m.Groups[2].Value))); return ""; }, RegexOptions.Singleline);
 			var stack = new Stack<Bag>(); Bag cf = p.InCF; Bag pf = Bag.Empty;
-			string href = null; int linkStart = 0;
+			string href = null; int linkStart = 0, cellStart = 0; Table tbl = null; bool inCell = false;
 			void Para() { if (p.Len > 0 && p.T[p.Len - 1] != '\n') p.Replace(p.Len, 0, "\n", cf, pf); }
 			foreach (Match m in Regex.Matches(html, @"<(/?)([a-zA-Z0-9]+)([^>]*)>|([^<]+)"))
 			{
 				if (m.Groups[4].Success)
 				{
 					var t = WebUtility.HtmlDecode(Regex.Replace(m.Groups[4].Value, @"\s+", " "));
-					if (p.Len == 0 || p.T[p.Len - 1] == '\n') t = t.TrimStart();
+					if (p.Len == 0 || p.T[p.Len - 1] == '\n' || (tbl != null && !inCell)) t = t.TrimStart();
 					p.Replace(p.Len, 0, t, cf, pf); continue;
 				}
 				bool close = m.Groups[1].Value == "/"; string tag = m.Groups[2].Value.ToLower(), attr = m.Groups[3].Value;
@@ -773,7 +797,13 @@ namespace TXTextControl
 						if (src.Success) try { var img = new Image(Convert.FromBase64String(src.Groups[1].Value)) { S = p.Len, Part = p }; p.Objs.Add(img); } catch { }
 						continue;
 					case "tr" when close: if (p.Len > 0 && p.T[p.Len - 1] == '\t') p.Replace(p.Len - 1, 1, "\n", cf, pf); continue;
-					case "p": case "div": case "h1": case "h2": case "h3": case "h4": case "h5": case "h6": case "li": case "tr": case "table":
+					case "table":
+						Para();
+						if (!close) tbl = new Table { ID = 10 + p.Objs.OfType<Table>().Count(), Part = p };
+						else if (tbl != null) { if (tbl.CellList.Count > 0) { p.Objs.Add(tbl); TableOps.Renumber(tbl); } tbl = null; }
+						continue;
+					case "p": case "div": case "h1": case "h2": case "h3": case "h4": case "h5": case "h6": case "li": case "tr":
+						if (tbl != null && tag == "tr") continue;
 						Para();
 						if (!close)
 						{
@@ -784,7 +814,12 @@ namespace TXTextControl
 						}
 						if (tag.StartsWith("h") && tag.Length == 2) { if (close) { cf = stack.Count > 0 ? stack.Pop() : cf; } else { stack.Push(cf); cf = cf.With("Bold", true).With("FontSize", (int)(240 * (1 + (7 - (tag[1] - '0')) * 0.15))); } }
 						continue;
-					case "td": case "th": if (close) p.Replace(p.Len, 0, "\t", cf, pf); continue;
+					case "td": case "th":
+						inCell = !close;
+						if (!close) { cellStart = p.Len; continue; }
+						p.Replace(p.Len, 0, "\t", cf, pf);
+						if (tbl != null) tbl.CellList.Add(new TableCell(tbl) { S = cellStart, L = p.Len - cellStart });
+						continue;
 					case "b": case "strong": case "i": case "em": case "u": case "s": case "strike": case "del": case "sup": case "sub": case "span": case "font": case "a":
 						if (close) { if (tag == "a" && href != null) { var h = new HypertextLink("", href); h.S = linkStart; h.L = p.Len - linkStart; h.Part = p; p.Objs.Add(h); href = null; } cf = stack.Count > 0 ? stack.Pop() : cf; continue; }
 						stack.Push(cf);
@@ -803,7 +838,7 @@ namespace TXTextControl
 						continue;
 				}
 			}
-			while (p.Len > 0 && p.T[p.Len - 1] == '\n') p.Replace(p.Len - 1, 1, "", null);
+			while (p.Len > 0 && p.T[p.Len - 1] == '\n' && !p.Objs.OfType<Table>().Any(t => t.Start0 + t.Span == p.Len)) p.Replace(p.Len - 1, 1, "", null);
 			return p;
 		}
 	}

@@ -68,6 +68,18 @@ namespace TXTextControl
 		public bool ShowSection { get; set; }
 		public bool ShowSectionCounter { get; set; }
 		public bool ShowLanguage { get; set; }
+		internal void Show(int line, int column)
+		{
+			Text = (ShowPage ? PageText + "1" + (ShowPageCounter ? PageCounterText + "1" : "") + "   " : "")
+				+ (ShowSection ? SectionText + "1" + (ShowSectionCounter ? SectionCounterText + "1" : "") + "   " : "")
+				+ (ShowLine ? LineText + line + "   " : "") + (ShowColumn ? ColumnText + column : "");
+			Invalidate();
+		}
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+		}
 	}
 
 	public class ButtonBar : Control

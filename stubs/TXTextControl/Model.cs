@@ -32,6 +32,10 @@ namespace TXTextControl
 			foreach (var kv in o.V) d[kv.Key] = kv.Value;
 			return new Bag(d);
 		}
+		public static bool Equal(Bag a, Bag b)
+		{
+			return a == b || (a.V.Count == b.V.Count && a.V.All(kv => b.V.ContainsKey(kv.Key) && Same(kv.Value, b.V[kv.Key])));
+		}
 		public static bool Same(object a, object b)
 		{
 			if (a is Array x && b is Array y) return x.Length == y.Length && x.Cast<object>().SequenceEqual(y.Cast<object>());
@@ -91,7 +95,14 @@ namespace TXTextControl
 			if (pf == null) pf = PfAt(start);
 			if (len > 0)
 			{
+				bool merge = T.ToString(start, len).Contains('\n');
 				T.Remove(start, len); CF.RemoveRange(start, len); PF.RemoveRange(start, len);
+				if (merge && start > 0 && T[start - 1] != '\n')
+				{
+					// zusammengeführter Absatz übernimmt das Format des ersten Absatzes
+					var first = PF[start - 1];
+					for (int i = start; i < Len && T[i - 1] != '\n'; i++) PF[i] = first;
+				}
 				foreach (var o in Ranges().ToList())
 				{
 					var r = (IRange)o; int s0 = r.S, e0 = r.S + r.L;
@@ -134,31 +145,34 @@ namespace TXTextControl
 
 		internal void SetCF(int start, int len, Func<Bag, Bag> f)
 		{
-			Owner?.BeforeChange();
 			if (len <= 0) { InCF = f(InCF); Owner?.AfterChange(this, false); return; }
-			var cache = new Dictionary<Bag, Bag>();
-			for (int i = start; i < start + len && i < CF.Count; i++)
-			{
-				Bag b; if (!cache.TryGetValue(CF[i], out b)) cache[CF[i]] = b = f(CF[i]);
-				CF[i] = b;
-			}
+			if (Apply(CF, start, Math.Min(start + len, CF.Count) - 1, f)) Owner?.AfterChange(this);
 			InCF = f(InCF);
-			Owner?.AfterChange(this);
 		}
 		internal void SetPF(int start, int len, Func<Bag, Bag> f)
 		{
-			Owner?.BeforeChange();
 			int a = ParaStart(start), e = ParaEnd(start + len);
 			var cell = CellAt(start);
 			if (cell != null && start + len <= cell.S + cell.L) { a = cell.S; e = cell.S + cell.L - 1; }
+			var end = e >= Len ? f(EndPF) : EndPF;
+			bool ch = Apply(PF, a, Math.Min(e, PF.Count - 1), f, !Bag.Equal(end, EndPF));
+			EndPF = end;
+			if (ch) Owner?.AfterChange(this);
+		}
+		/// <summary>Wendet f auf list[a..e] an; nur bei einer echten Änderung wird ein Rückgängig-Schritt angelegt.</summary>
+		bool Apply(List<Bag> list, int a, int e, Func<Bag, Bag> f, bool changed = false)
+		{
 			var cache = new Dictionary<Bag, Bag>();
-			for (int i = a; i <= e && i < PF.Count; i++)
+			var res = new Bag[Math.Max(0, e - a + 1)];
+			for (int i = a; i <= e; i++)
 			{
-				Bag b; if (!cache.TryGetValue(PF[i], out b)) cache[PF[i]] = b = f(PF[i]);
-				PF[i] = b;
+				Bag b; if (!cache.TryGetValue(list[i], out b)) cache[list[i]] = b = f(list[i]);
+				res[i - a] = b; changed |= !Bag.Equal(b, list[i]);
 			}
-			if (e >= Len) EndPF = f(EndPF);
-			Owner?.AfterChange(this);
+			if (!changed) return false;
+			Owner?.BeforeChange();
+			for (int i = a; i <= e; i++) list[i] = res[i - a];
+			return true;
 		}
 		/// <summary>Werte eines Schlüssels über den Bereich (Zeichen bzw. Absätze).</summary>
 		internal IEnumerable<object> Values(string key, bool para, int start, int len)

@@ -117,8 +117,8 @@ namespace TXTextControl
 		int IRange.L { get { return L; } set { L = value; } }
 		bool IRange.Grow { get { return false; } }
 		public SubTextPart(string name, int id, int textPosition, int length) { Name = name; ID = id; S = Math.Max(0, textPosition - 1); L = length; }
-		public string Name { get; internal set; }
-		public int ID { get; internal set; }
+		internal string Name;
+		internal int ID;
 		public HighlightMode HighlightMode { get; set; }
 		public int Start { get { return S + 1; } }
 	}
@@ -385,6 +385,20 @@ namespace TXTextControl
 			int line = LineOf(p, pos), s = LineStart(p, line);
 			var lb = LineBounds(p, line);
 			return new Rectangle(Width(p, s, pos - s), lb.Y, Math.Max(1, Width(p, pos, 1)), lb.Height);
+		}
+		/// <summary>Geschätzte Seite einer Textposition (Absätze umbrechen nach der nutzbaren Breite).</summary>
+		internal static int PageOf(SecFmt f, Part p, int pos)
+		{
+			double w = Math.Max(1, f.W - f.ML - f.MR), h = Math.Max(1, f.H - f.MT - f.MB), y = 0; int page = 1;
+			for (int s = 0; s <= p.Len; s = p.ParaEnd(s) + 1)
+			{
+				int e = p.ParaEnd(s);
+				double ph = Height(p, s) * Math.Max(1, Math.Ceiling(Width(p, s, e - s) / w));
+				if (y > 0 && (y + ph > h || (s < p.Len && p.PF[s].Get("PageBreakBefore", false)))) { page++; y = 0; }
+				if (pos <= e) break;
+				y += ph;
+			}
+			return page;
 		}
 		internal static int PosAt(Part p, Point pt)
 		{

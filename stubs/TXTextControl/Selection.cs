@@ -135,10 +135,6 @@ namespace TXTextControl
 		{
 			File.WriteAllBytes(path, Exporter.Bytes(TC, P.Extract(P.SelStart, P.SelLength), type, settings, true));
 		}
-		public void Save(out string text, StringStreamType type)
-		{
-			text = Exporter.String(TC, P.Extract(P.SelStart, P.SelLength), type, true);
-		}
 		public void Load(byte[] data, BinaryStreamType type, LoadSettings settings)
 		{
 			var src = Store.IsInternal(data) ? Store.Load(TC, data, false, settings?.UserDefinedDocumentProperties) : Importer.Read(TC, data, StreamType.RichTextFormat);
@@ -149,7 +145,7 @@ namespace TXTextControl
 			var data = File.ReadAllBytes(path);
 			Insert(type == StreamType.InternalUnicodeFormat ? Store.Load(TC, data, false, settings?.UserDefinedDocumentProperties) : Importer.Read(TC, data, type));
 		}
-		public void Load(string text, StringStreamType type)
+		internal void Load(string text, StringStreamType type)
 		{
 			Insert(Importer.Read(TC, Encoding.UTF8.GetBytes(text ?? ""), Importer.Map(type)));
 		}
@@ -172,18 +168,29 @@ namespace TXTextControl
 	{
 		readonly TextControl tc;
 		Dictionary<string, object> last = new Dictionary<string, object>();
+		static readonly System.Reflection.PropertyInfo[] Props = typeof(InputFormat).GetProperties();
 		internal InputFormat(TextControl tc) { this.tc = tc; }
 		public event PropertyChangedEventHandler PropertyChanged;
+		// Mono bindet über die Ereignisse <Name>Changed (nicht über INotifyPropertyChanged)
+		public event EventHandler FontSizeChanged, FontFamilyChanged, BoldChanged, ItalicChanged, UnderlineChanged, StrikeoutChanged, SubscriptChanged, SuperscriptChanged,
+			NumberedListChanged, BulletedListChanged, StructuredListChanged, LeftToRightChanged, RightToLeftChanged, LeftAlignedChanged, CenteredChanged, RightAlignedChanged, JustifiedChanged,
+			TopFrameLineChanged, LeftFrameLineChanged, BottomFrameLineChanged, RightFrameLineChanged, BoxFrameChanged, AllFrameLinesChanged, InnerHorizontalFrameLinesChanged, InnerVerticalFrameLinesChanged;
 		Selection S { get { return tc.Selection; } }
 
 		internal void Refresh()
 		{
-			if (PropertyChanged == null) return;
-			foreach (var p in typeof(InputFormat).GetProperties())
+			foreach (var p in Props)
 			{
+				var ev = typeof(InputFormat).GetField(p.Name + "Changed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) as EventHandler;
+				if (PropertyChanged == null && ev == null) continue;
 				object v; try { v = p.GetValue(this); } catch { v = null; }
 				object o;
-				if (!last.TryGetValue(p.Name, out o) || !Bag.Same(o, v)) { last[p.Name] = v; PropertyChanged(this, new PropertyChangedEventArgs(p.Name)); }
+				if (!last.TryGetValue(p.Name, out o) || !Bag.Same(o, v))
+				{
+					last[p.Name] = v;
+					PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(p.Name));
+					ev?.Invoke(this, EventArgs.Empty);
+				}
 			}
 		}
 		T? C<T>(string k, T def) where T : struct
@@ -396,7 +403,6 @@ namespace TXTextControl
 	{
 		double l, t, r, b;
 		internal Action<PageMargins> OnChange;
-		public PageMargins() { }
 		public PageMargins(double left, double top, double right, double bottom) { l = left; t = top; r = right; b = bottom; }
 		public double Left { get { return l; } set { l = value; OnChange?.Invoke(this); } }
 		public double Top { get { return t; } set { t = value; OnChange?.Invoke(this); } }
@@ -418,7 +424,7 @@ namespace TXTextControl
 		readonly TextControl tc;
 		public InputPosition(int textPosition, TextFieldPosition fieldPosition) { TextPosition = textPosition; }
 		internal InputPosition(TextControl tc, int pos) { this.tc = tc; TextPosition = pos; }
-		public int Page { get { return 1; } }
+		public int Page { get { return tc == null ? 1 : Layout.PageOf(tc.SectionFmt, tc.Main, tc.Active == tc.Main ? TextPosition : 0); } }
 		public Point Location
 		{
 			get { if (tc == null) return Point.Empty; var b = Layout.CharBounds(tc.Active, TextPosition); return new Point(b.X, b.Y); }

@@ -96,29 +96,40 @@ namespace TXTextControl
 		bool syncingUndo;
 		void PushUndo()
 		{
-			undo.Add(Snapshot()); if (undo.Count > 50) undo.RemoveAt(0);
+			undo.Add(Snapshot());
+			while (undo.Count > 50 || (undo.Count > 1 && undo.Sum(u => (long)u.Length) > 64 << 20)) undo.RemoveAt(0);
 			redo.Clear();
-			RaisePC("CanUndo");
+			UndoState();
 		}
 		byte[] Snapshot() { var b = Store.Save(this, Main, null); return b; }
 		void Restore(byte[] b)
 		{
 			syncingUndo = true;
+			int s = Active.SelStart, l = Active.SelLength;
 			var p = Store.Load(this, b, true, null);
 			ReplaceMain(p);
 			syncingUndo = false;
-			AfterChange(Main);
+			Main.SelStart = Math.Min(s, Main.Len); Main.SelLength = Math.Min(l, Main.Len - Main.SelStart);
+			AfterChange(Main); SelectionMoved();
 		}
-		public void Undo()
+		internal void Undo()
 		{
 			if (undo.Count == 0) return;
 			redo.Add(Snapshot()); var b = undo[undo.Count - 1]; undo.RemoveAt(undo.Count - 1); Restore(b);
-			RaisePC("CanRedo");
+			UndoState();
 		}
-		public void Redo()
+		internal void Redo()
 		{
 			if (redo.Count == 0) return;
 			undo.Add(Snapshot()); var b = redo[redo.Count - 1]; redo.RemoveAt(redo.Count - 1); Restore(b);
+			UndoState();
+		}
+		bool canUndo, canRedo;
+		/// <summary>Meldet CanUndo/CanRedo nur, wenn sich der Wert ändert.</summary>
+		void UndoState()
+		{
+			if (canUndo != undo.Count > 0) { canUndo = !canUndo; RaisePC("CanUndo"); }
+			if (canRedo != redo.Count > 0) { canRedo = !canRedo; RaisePC("CanRedo"); }
 		}
 		internal void AfterChange(Part p, bool text = true)
 		{
@@ -140,6 +151,7 @@ namespace TXTextControl
 			if (p.SelLength == 0 && (p.SelStart != p.LastS || p.LastL != 0)) p.InCF = p.CfAt(p.SelStart);
 			p.LastS = p.SelStart; p.LastL = p.SelLength;
 			if (CanCopy != lastCanCopy) { lastCanCopy = CanCopy; RaisePC("CanCopy"); }
+			if (StatusBar != null) { int ps = p.ParaStart(p.SelStart); StatusBar.Show(TXTextControl.Layout.LineOf(p, p.SelStart) + 1, p.SelStart - ps + 1); }
 			bool canAdd = Tables.CanAdd;
 			if (canAdd != lastCanAdd) { lastCanAdd = canAdd; RaisePC("CanAdd"); }
 			if (!fromView && view.IsHandleCreated && !syncing && !viewDirty && FindForm() != null)
@@ -193,9 +205,13 @@ namespace TXTextControl
 		void View_TextChanged(object sender, EventArgs e)
 		{
 			if (syncing) return;
-			string now = view.Text.Replace("\r\n", "\n"), old = Active.T.ToString();
+			string now = view.Text.Replace("\r\n", "\n"), old = Active.T.ToString().Replace('\v', '\n');
 			int a = 0; while (a < now.Length && a < old.Length && now[a] == old[a]) a++;
 			int b = 0; while (b < now.Length - a && b < old.Length - a && now[now.Length - 1 - b] == old[old.Length - 1 - b]) b++;
+			int de = old.Length - b;
+			// Felder, die nicht bearbeitet oder nicht gelöscht werden dürfen, schützen: Änderung verwerfen
+			if (Active.Objs.OfType<TextField>().Any(f => (!f.Editable && f.S < de && a < f.S + f.L) || (!f.Deleteable && a <= f.S && f.S + f.L <= de && f.L > 0)))
+			{ viewDirty = false; SyncView(); return; }
 			var cf = Active.InCF; bool differs = now.Length - a - b > 0 && cf != Active.CfAt(a);
 			fromView = true;
 			try { Active.Replace(a, old.Length - a - b, now.Substring(a, now.Length - a - b), cf); Active.SelStart = view.SelectionStart; Active.SelLength = 0; Active.LastS = Active.SelStart; SelectionMoved(); Active.InCF = cf; }
@@ -246,7 +262,12 @@ namespace TXTextControl
 		public event DataVisualization.DrawingEventHandler DrawingSelected;
 		public event DataVisualization.DrawingEventHandler DrawingDeleted;
 		public event DataVisualization.DrawingEventHandler DrawingDoubleClicked;
-		internal void RaisePC(string n) { PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(n)); }
+		public event EventHandler ControlCharsChanged, IsSpellCheckingEnabledChanged, IsHyphenationEnabledChanged, IsLanguageDetectionEnabledChanged;
+		internal void RaisePC(string n)
+		{
+			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(n));
+			(typeof(TextControl).GetField(n + "Changed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) as EventHandler)?.Invoke(this, EventArgs.Empty);
+		}
 		internal void RaiseFrameSelected(FrameBase f) { FrameSelected?.Invoke(this, new FrameEventArgs { Frame = f }); }
 		internal void RaiseFrameSized(FrameBase f) { FrameSized?.Invoke(this, new FrameEventArgs { Frame = f }); }
 		internal void RaiseDrawingSelected(FrameBase f) { DrawingSelected?.Invoke(this, new DataVisualization.DrawingEventArgs()); }
@@ -293,14 +314,13 @@ namespace TXTextControl
 		}
 
 		public bool AllowUndo { get; set; } = true;
-		public bool CanUndo { get { return undo.Count > 0; } }
-		public bool CanRedo { get { return redo.Count > 0; } }
 		public bool CanCopy { get { return Selection.Length > 0; } }
 		public bool CanPaste { get { try { return Clipboard.ContainsText() || Clipboard.ContainsData(ClipFormat); } catch { return false; } } }
 		public bool ControlChars { get { return controlChars; } set { controlChars = value; RaisePC("ControlChars"); } }
-		public bool IsSpellCheckingEnabled { get; set; }
-		public bool IsHyphenationEnabled { get; set; }
-		public bool IsLanguageDetectionEnabled { get; set; }
+		bool spell, hyph, lang;
+		public bool IsSpellCheckingEnabled { get { return spell; } set { spell = value; RaisePC("IsSpellCheckingEnabled"); } }
+		public bool IsHyphenationEnabled { get { return hyph; } set { hyph = value; RaisePC("IsHyphenationEnabled"); } }
+		public bool IsLanguageDetectionEnabled { get { return lang; } set { lang = value; RaisePC("IsLanguageDetectionEnabled"); } }
 		public bool IsTrackChangesEnabled { get; set; }
 		public bool DocumentTargetMarkers { get; set; }
 		public bool TableGridLines { get; set; } = true;
@@ -453,7 +473,7 @@ namespace TXTextControl
 		// ---------------- Rückgängig ----------------
 		public void BeginUndoAction(string name) { if (undoDepth == 0 && AllowUndo) PushUndo(); undoDepth++; }
 		public void EndUndoAction() { if (undoDepth > 0) undoDepth--; }
-		public void ClearUndo() { undo.Clear(); redo.Clear(); RaisePC("CanUndo"); }
+		public void ClearUndo() { undo.Clear(); redo.Clear(); UndoState(); }
 
 		// ---------------- Zurücksetzen ----------------
 		public void ResetContents()
@@ -521,15 +541,26 @@ namespace TXTextControl
 		}
 
 		// ---------------- Dialoge, Drucken ----------------
-		public void FontDialog() { FormatDialog.Show(this, "Zeichen", new FontProps(this)); }
-		public void ParagraphFormatDialog() { FormatDialog.Show(this, "Absatz", Selection.ParagraphFormat); }
-		public void SectionFormatDialog(int page) { FormatDialog.Show(this, "Abschnitt", new SectionProps(this)); }
-		public void TableFormatDialog(int page) { var t = Tables.GetItem(); if (t != null) { var c = t.Cells.GetItem() ?? t.Cells.GetItem(1, 1); var f = c.CellFormat; if (FormatDialog.Show(this, "Tabelle", f)) c.CellFormat = f; } }
-		public void ImageAttributesDialog(int page) { var f = Frames.GetItem(); if (f != null) FormatDialog.Show(this, "Bild", f); }
-		public void TextFrameAttributesDialog(int page) { var f = Frames.GetItem(); if (f != null) FormatDialog.Show(this, "Textrahmen", f); }
-		public void ChartLayoutDialog(int page) { var f = Frames.GetItem(); if (f != null) FormatDialog.Show(this, "Diagramm", f); }
-		public void DrawingLayoutDialog(int page) { var f = Frames.GetItem(); if (f != null) FormatDialog.Show(this, "Zeichnung", f); }
-		public void BarcodeLayoutDialog(int page) { var f = Frames.GetItem(); if (f != null) FormatDialog.Show(this, "Barcode", f); }
+		/// <summary>Formatdialog; bei Abbruch wird die Änderung zurückgenommen.</summary>
+		bool Dialog(string title, object obj)
+		{
+			int n = undo.Count;
+			BeginUndoAction(title);
+			bool ok = FormatDialog.Show(this, title, obj);
+			EndUndoAction();
+			if (!ok && undo.Count > n) { Undo(); redo.Clear(); }
+			else SyncView();
+			return ok;
+		}
+		public void FontDialog() { Dialog("Zeichen", new FontProps(this)); }
+		public void ParagraphFormatDialog() { Dialog("Absatz", Selection.ParagraphFormat); }
+		public void SectionFormatDialog(int page) { Dialog("Abschnitt", new SectionProps(this)); }
+		public void TableFormatDialog(int page) { var t = Tables.GetItem(); if (t != null) { var c = t.Cells.GetItem() ?? t.Cells.GetItem(1, 1); var f = c.CellFormat; if (Dialog("Tabelle", f)) c.CellFormat = f; } }
+		public void ImageAttributesDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Bild", f); }
+		public void TextFrameAttributesDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Textrahmen", f); }
+		public void ChartLayoutDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Diagramm", f); }
+		public void DrawingLayoutDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Zeichnung", f); }
+		public void BarcodeLayoutDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Barcode", f); }
 		public void AddSymbolDialog()
 		{
 			var s = FormatDialog.Symbol(this);
@@ -543,25 +574,37 @@ namespace TXTextControl
 		PrintDocument PrintDoc(string name)
 		{
 			var doc = new PrintDocument { DocumentName = name };
-			var lines = Main.T.ToString().Split('\n'); int li = 0;
+			var starts = new List<int>(); for (int i = 0; i <= Main.Len; i = Main.ParaEnd(i) + 1) starts.Add(i);
+			int li = 0;
 			doc.PrintPage += (s, e) =>
 			{
-				float y = (float)(SectionFmt.MT / 14.4), x = (float)(SectionFmt.ML / 14.4);
-				using (var font = new Font(Font.FontFamily, 11))
-					while (li < lines.Length && y < e.PageBounds.Height - SectionFmt.MB / 14.4)
-					{ e.Graphics.DrawString(lines[li++], font, Brushes.Black, x, y); y += font.GetHeight(e.Graphics); }
-				e.HasMorePages = li < lines.Length;
+				float y = (float)(SectionFmt.MT / 14.4), x = (float)(SectionFmt.ML / 14.4), w = (float)((SectionFmt.W - SectionFmt.ML - SectionFmt.MR) / 14.4);
+				while (li < starts.Count)
+				{
+					int a = starts[li], b = Main.ParaEnd(a); var cf = Main.CfAt(a + 1);
+					using (var font = new Font(cf.Get("FontName", "Arial"), cf.Get("FontSize", 240) / 20f, (cf.Get("Bold", false) ? FontStyle.Bold : 0) | (cf.Get("Italic", false) ? FontStyle.Italic : 0)))
+					{
+						string t = (Exporter.ListLabel(Main, a) is string lb ? lb + " " : "") + Main.T.ToString(a, b - a).Replace('\v', '\n');
+						float h = Math.Max(font.GetHeight(e.Graphics), e.Graphics.MeasureString(t, font, (int)w).Height);
+						if (y + h > e.PageBounds.Height - SectionFmt.MB / 14.4 && y > SectionFmt.MT / 14.4 + 1) break;
+						e.Graphics.DrawString(t, font, Brushes.Black, new RectangleF(x, y, w, h));
+						y += h; li++;
+					}
+				}
+				e.HasMorePages = li < starts.Count;
 			};
 			return doc;
 		}
 		public void Print(string name)
 		{
 			var doc = PrintDoc(name);
-			using (var d = new PrintDialog { Document = doc }) if (d.ShowDialog(this) == DialogResult.OK) doc.Print();
+			try { using (var d = new PrintDialog { Document = doc }) if (d.ShowDialog(this) == DialogResult.OK) doc.Print(); }
+			catch (InvalidPrinterException ex) { MessageBox.Show(ex.Message, name); }
 		}
 		public void PrintPreview(string name)
 		{
-			using (var d = new PrintPreviewDialog { Document = PrintDoc(name) }) d.ShowDialog(this);
+			try { using (var d = new PrintPreviewDialog { Document = PrintDoc(name) }) d.ShowDialog(this); }
+			catch (InvalidPrinterException ex) { MessageBox.Show(ex.Message, name); }
 		}
 	}
 

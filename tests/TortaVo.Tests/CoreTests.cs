@@ -82,6 +82,37 @@ namespace TortaVo.Tests
         private static decimal[] values(Exercise exercise) => exercise.Variables.Select(v => v.Value).ToArray();
 
         [Fact]
+        public void Exercise_Elements_UniqueNames_RenamedInEquations_ChangesMarkDirty()
+        {
+            Exercise exercise = new Exercise(null);
+            Variable a = exercise.AddNewVariable("a");
+            Variable a1 = exercise.AddNewVariable("a");
+            exercise.AddNewVariable("c");
+            TextContent text = exercise.AddNewTextContent(TextContent.eTextContentType.Lastname);
+            Assert.Equal("a1", a1.DisplayName);
+            Assert.NotEqual(a.Name, a1.Name);
+            Assert.Equal("T1", text.DisplayName);
+            Assert.Contains("Müller", text.Corpora);
+
+            Equation g1 = exercise.AddNewEquation("a*2", "a1");
+            Equation g2 = exercise.AddNewEquation("a1+1", "c");
+            Assert.Equal(new[] { "G1", "G2" }, exercise.Equations.Select(e => e.DisplayName));
+            exercise.RenameEquationVariables("a1", "b");
+            a1.DisplayName = "b";
+            Assert.Equal("b + 1", g2.EquationTextUserInput);
+            Assert.Same(a1, g2.GetVariables(false).Single());
+
+            exercise.DirtyFlag = false;
+            a.Maximum = 20;
+            Assert.True(exercise.DirtyFlag);
+
+            using (new CoreDialogAnswer())
+                Assert.False(exercise.RemoveVariable(a));
+            Assert.True(exercise.RemoveEquation(g2));
+            Assert.Same(g1, exercise.Equations.Single());
+        }
+
+        [Fact]
         public void Exercise_Calculate_ResultsSatisfyEquations_ReproducibleWithSeed_DivisionByZeroReported()
         {
             Exercise exercise = newExercise(null);

@@ -133,6 +133,44 @@ namespace TortaVo.Tests
         }
 
         [Fact]
+        public void NewExercise_CalculatedAndAccepted_ProjectOutputShowsValues()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var (exercise, editor) = withVariableField(main, ecc);
+                editor.Selection.Text = ", b: ";
+                main.btnInsertExerciseVariable.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Text == "b").RaiseClick();
+                main.btnExerciseCalc.RaiseClick();
+                main.btnExerciseClosingAccept.RaiseClick();
+                Assert.Equal(MyVars.eContextType.Project, MyVars.CurrentContextType);
+                Assert.Single(MyVars.CurrentProject.Exercises);
+                Assert.Contains("Wert: 3, b: 6", main.ProjectContext.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
+            });
+        }
+
+        [Fact]
+        public void ExerciseFromNavigator_EditedAndCancelled()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                withVariableField(main, ecc);
+                main.btnExerciseClosingAccept.RaiseClick();
+                var original = MyVars.CurrentProject.Exercises.Single();
+                main.spgProject.FindEnumeratorByTagObjekt(original, true);
+                main.btnProjectExerciseEdit.RaiseClick();
+                Assert.Equal(MyVars.eContextType.Exercise, MyVars.CurrentContextType);
+                var copy = ExerciseEditorHost.Exercise(ecc);
+                Assert.NotSame(original, copy);
+                Assert.StartsWith("Wert: 3", ecc.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
+                Assert.Equal("a * 2", ((GridRow)ExerciseEditorHost.Find<SuperGridControl>(ecc, "gridEquations").PrimaryGrid.Rows[0]).Cells[0].Value);
+                copy.Variables.Clear();
+                main.btnExerciseClosingCancel.RaiseClick();
+                Assert.Same(original, MyVars.CurrentProject.Exercises.Single());
+                Assert.Equal(2, original.Variables.Count);
+            });
+        }
+
+        [Fact]
         public void VariableField_InsertedAndShownWithItsValue()
         {
             ExerciseEditorHost.Run((main, ecc) =>
@@ -214,6 +252,28 @@ namespace TortaVo.Tests
                 Assert.Equal(new[] { "Apfel", "Birne" }, text.Corpora);
                 var field = editor.ApplicationFields.Cast<ApplicationField>().Single();
                 Assert.Contains(field.Text, new[] { "Apfel", "Birne" });
+            });
+        }
+
+        [Fact]
+        public void ExportToHtml_GetsTheExerciseWithItsCurrentText()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                BasicExercise exported = null;
+                ExerciseEditorHost.Answer = f =>
+                {
+                    if (!(f is Forms.frmExportToHTML export)) return false;
+                    exported = export.Container;
+                    f.DialogResult = DialogResult.Cancel;
+                    return true;
+                };
+                ecc.Editors.SelectedEditor.Selection.Text = "Aufgabentext";
+                main.btnExerciseToHTML.RaiseClick();
+                Assert.Same(ExerciseEditorHost.Exercise(ecc), exported);
+                var text = new TextControl();
+                AlleTec.TXTextControl2.TextControl2.Load(text, exported.StreamExercise);
+                Assert.Equal("Aufgabentext", text.Text);
             });
         }
 

@@ -214,6 +214,8 @@ namespace TortaVo.Core
                         appField.Text = this.PointsMax == 0 ? "___" : this.PointsMax.ToString();
                         break;
                     case "Topic": appField.Text = this.Topic; break;
+                    case "Subject": appField.Text = this.Subject; break;
+                    case "SubSubject": appField.Text = this.SubSubject; break;
                     case "Institute": appField.Text = this.Institute; break;
                     case "Author": appField.Text = this.Author; break;
                 }

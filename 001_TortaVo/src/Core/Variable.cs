@@ -104,7 +104,17 @@ namespace TortaVo.Core
         public decimal Maximum { get { return _maximum; } set { _maximum = value; OnPropertyChanged("Maximum"); } }
 
         [Category("Variable"), DisplayName("Wert (Zeit)"), Description("Aktueller Wert als Zeit")]
-        public DateTime ValueDateTime { get { return Value.FromDecimalOADate(); } set { Value = value.ToDecimalOADate(); } }
+        public DateTime ValueDateTime
+        {
+            get { return Value.FromDecimalOADate(); }
+            set
+            {
+                // Uhrzeiten (und Zeiten ohne gültiges Datum) zählen ab dem OLE-Nullpunkt 30.12.1899
+                if (value.Year < 100 || Unit?.PhysicalQuantityType == UnitsOfMeasurement.ePhysicalQuantityType.Time)
+                    value = new DateTime(1899, 12, 30).Add(value.TimeOfDay);
+                Value = value.ToDecimalOADate();
+            }
+        }
 
         [Category("Variable"), DisplayName("Minimum (Zeit)"), Description("Kleinste zulässige Zeit")]
         public DateTime MinimumDateTime { get { return Minimum.FromDecimalOADate(); } set { Minimum = value.ToDecimalOADate(); } }

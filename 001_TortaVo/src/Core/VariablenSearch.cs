@@ -65,13 +65,13 @@ namespace TortaVo.Core
             prepareText(editor);
             string dummyText = editor.Text;
             searchResults = new List<searchResult>();
-            // Order matters: patterns earlier in the list take their text first, so physical
-            // quantities and number words win over the plain number patterns that follow.
+            // Order matters: patterns earlier in the list take their text first, so number words
+            // win over the plain number patterns that follow. Units are found with their number.
             var ptList = new List<Pattern.eType>()
             {
-                Pattern.eType.TextFactor, Pattern.eType.TextNumberDuration
+                Pattern.eType.TextFactor, Pattern.eType.TextOrdinal
                 ,Pattern.eType.TextQuotient, Pattern.eType.TextNumber, Pattern.eType.NumberDuration
-                , Pattern.eType.NumberTime, Pattern.eType.NumberDecimalUnit, Pattern.eType.NumberUnit, Pattern.eType.NumberQuotient
+                , Pattern.eType.NumberTime, Pattern.eType.NumberDecimalUnit, Pattern.eType.NumberQuotient
             };
 
             foreach (var pt in ptList)
@@ -95,7 +95,7 @@ namespace TortaVo.Core
                     case Pattern.eType.NumberInteger:
                         analyseNumberMatches(r, pt);
                         break;
-                    case Pattern.eType.TextNumberDuration:
+                    case Pattern.eType.TextOrdinal:
                     case Pattern.eType.TextFactor:
                     case Pattern.eType.TextQuotient:
                     case Pattern.eType.TextNumber:
@@ -214,7 +214,8 @@ namespace TortaVo.Core
                 {
                     case Pattern.eType.NumberTime:
                     case Pattern.eType.NumberDate:
-                        DateTime? ldt = m.Groups[groupname].Value.ToDateTime();
+                        // A time may be written with a dot ("8.15 Uhr"), which DateTime parsing takes for a date.
+                        DateTime? ldt = (patternType == Pattern.eType.NumberTime ? m.Groups[groupname].Value.Replace('.', ':') : m.Groups[groupname].Value).ToDateTime();
                         if (ldt == null)
                         {
                             ldt = m.Groups[groupname].Value.ToDateTimeCultureChanged();
@@ -248,10 +249,10 @@ namespace TortaVo.Core
                 switch (patternType)
                 {
                     case Pattern.eType.TextNumber:
-                    case Pattern.eType.TextNumberDuration:
+                    case Pattern.eType.TextOrdinal:
                     case Pattern.eType.TextFactor:
                     case Pattern.eType.TextQuotient:
-                    case Pattern.eType.TextOrdinal:
+                    case Pattern.eType.TextNumberDuration:
                         variable.Value = number.Value;
                         // The value may range from 2 up to the maximum derived from the found
                         // value with a ceiling of 20, in steps of 1.

@@ -580,6 +580,7 @@ namespace TortaVo.UserControls
 			this.btnCalcEquationsGrid.Image = ((System.Drawing.Image)(resources.GetObject("btnCalcEquationsGrid.Image")));
 			this.btnCalcEquationsGrid.Name = "btnCalcEquationsGrid";
 			this.btnCalcEquationsGrid.Text = "Berechnen";
+			this.btnCalcEquationsGrid.Click += new System.EventHandler(this.buttonsEquation_Click);
 			// 
 			// splitterEquation
 			// 

@@ -425,12 +425,12 @@ namespace TortaVo.UserControls
 				case "btnExerciseCalc":
 				case "btnCalcEquationsGrid":
 					// The default is a full calculation. The grid button limits it to variables,
-					// and the main button drops one flag according to its check boxes.
+					// and the main button drops the flag of each unchecked box.
 					var calcMode = TortaVo.Core.Exercise.eCalcModes.ALL;
 					if (sender == btnCalcEquationsGrid) calcMode = TortaVo.Core.Exercise.eCalcModes.Variables;
 					else if (sender == MyVars.MainGUI.btnExerciseCalc && !MyVars.MainGUI.chkExerciseVariablesCalc.Checked)
 						calcMode = calcMode.ResetFlag(TortaVo.Core.Exercise.eCalcModes.Variables);
-					else if (sender == MyVars.MainGUI.btnExerciseCalc && !MyVars.MainGUI.chkExerciseTextContentsCalc.Checked)
+					if (sender == MyVars.MainGUI.btnExerciseCalc && !MyVars.MainGUI.chkExerciseTextContentsCalc.Checked)
 						calcMode = calcMode.ResetFlag(TortaVo.Core.Exercise.eCalcModes.TextContents);
 
 					// The wait cursor spans both the calculation and the field refresh.
@@ -1094,10 +1094,10 @@ namespace TortaVo.UserControls
 			textContent.SelectedText = selecttext;
 			foreach (var worker in Editors.WorkEditors)
 			{
-				// With no selection, a single field is created and the loop stops.
+				// With no selection, a single field is created in the selected editor and the loop stops.
 				if (string.IsNullOrWhiteSpace(selecttext))
 				{
-					var textObj = FieldObject.CreateTextContentField(worker.Value, textContent);
+					var textObj = FieldObject.CreateTextContentField(editor, textContent);
 					textObj.Text = textContent.ToString(Basic.eDisplayFormats.None);
 					break;
 				}
