@@ -67,7 +67,6 @@ namespace TXTextControl
 		internal Part(TextControl owner, HeaderFooter hf) { Owner = owner; HF = hf; Sel = new Selection(this); }
 
 		internal int Len { get { return T.Length; } }
-		internal bool Writable { get { return Owner == null || Owner.EditMode == EditMode.ReadWrite || Owner.EditMode == EditMode.Edit; } }
 		internal IEnumerable<T> Of<T>() where T : class { return Objs.OfType<T>().OrderBy(o => ((IRange)o).S).ToList(); }
 
 		internal Bag CfAt(int pos)

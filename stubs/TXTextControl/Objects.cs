@@ -139,7 +139,7 @@ namespace TXTextControl
 		}
 		public bool CanAdd
 		{
-			get { int c = P.SelStart; return P.Writable && !P.Of<TextField>().Any(f => f.S < c && c < f.S + f.L); }
+			get { int c = P.SelStart; return !P.Of<TextField>().Any(f => f.S < c && c < f.S + f.L); }
 		}
 		internal void AddField(TextField f) { f.InsertInto(P); }
 		internal bool RemoveField(TextField f, bool keepText) { if (f == null || f.Part != P) return false; f.RemoveFrom(keepText); return true; }
@@ -202,7 +202,7 @@ namespace TXTextControl
 		internal DocumentTargetCollection(Part p) { this.p = p; }
 		public IEnumerator GetEnumerator() { return p.Of<DocumentTarget>().ToList().GetEnumerator(); }
 		public int Count { get { return p.Objs.OfType<DocumentTarget>().Count(); } }
-		public bool CanAdd { get { return p.Writable; } }
+		public bool CanAdd { get { return true; } }
 		public void Add(DocumentTarget t) { p.Owner?.BeforeChange(); t.S = p.SelStart; t.Part = p; p.Objs.Add(t); p.Owner?.AfterChange(p); }
 		public void Remove(DocumentTarget t) { p.Owner?.BeforeChange(); p.Objs.Remove(t); t.Part = null; p.Owner?.AfterChange(p); }
 		public DocumentTarget GetItem() { return p.Of<DocumentTarget>().FirstOrDefault(t => t.S == p.SelStart); }

@@ -192,7 +192,7 @@ namespace TXTextControl
 			{
 				try { view.Rtf = Exporter.Rtf(this, Active, true, true); }
 				catch { view.Text = Active.T.ToString(); }
-				view.ReadOnly = editMode != EditMode.ReadWrite && editMode != EditMode.Edit;
+				view.ReadOnly = editMode == EditMode.ReadOnly;
 				view.Select(Math.Min(Active.SelStart, view.TextLength), Active.SelLength);
 			}
 			catch { }
@@ -350,7 +350,7 @@ namespace TXTextControl
 		public EditMode EditMode
 		{
 			get { return editMode; }
-			set { editMode = value; view.ReadOnly = value != EditMode.ReadWrite && value != EditMode.Edit; }
+			set { editMode = value; view.ReadOnly = value == EditMode.ReadOnly; }
 		}
 		public MeasuringUnit PageUnit { get { return pageUnit; } set { pageUnit = value; } }
 		internal double Fac { get { return Units.Factor(pageUnit); } }
