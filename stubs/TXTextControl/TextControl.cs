@@ -112,13 +112,13 @@ namespace TXTextControl
 			Main.SelStart = Math.Min(s, Main.Len); Main.SelLength = Math.Min(l, Main.Len - Main.SelStart);
 			AfterChange(Main); SelectionMoved();
 		}
-		internal void Undo()
+		public void Undo()
 		{
 			if (undo.Count == 0) return;
 			redo.Add(Snapshot()); var b = undo[undo.Count - 1]; undo.RemoveAt(undo.Count - 1); Restore(b);
 			UndoState();
 		}
-		internal void Redo()
+		public void Redo()
 		{
 			if (redo.Count == 0) return;
 			undo.Add(Snapshot()); var b = redo[redo.Count - 1]; redo.RemoveAt(redo.Count - 1); Restore(b);
