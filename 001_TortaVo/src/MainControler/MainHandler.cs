@@ -82,6 +82,14 @@ namespace TortaVo
                         MyVars.CurrentEditors?.SelectedEditor?.Print(MyVars.CurrentElement?.DisplayName ?? MyGlobals.Title);
                         return MyGlobals.eFunctionResult.Successful;
 
+                    case "btnMainProjectUndo":
+                        MyVars.CurrentEditors?.SelectedEditor?.Undo();
+                        return MyGlobals.eFunctionResult.Successful;
+
+                    case "btnMainProjectRedo":
+                        MyVars.CurrentEditors?.SelectedEditor?.Redo();
+                        return MyGlobals.eFunctionResult.Successful;
+
                     case "btnProjectToHTML":
                         if (MyVars.CurrentElement == MyVars.CurrentProject) MyVars.CurrentEditors.SaveAllEditors(MyVars.CurrentProject);
                         return ExportElementToHTML(MyVars.CurrentProject);
