@@ -2,7 +2,6 @@ namespace TortaVo.Properties
 {
     using System.Drawing;
     using System.Resources;
-    using System.Text;
 
     /// <summary>
     /// Stark typisierte Ressourcen (Seitenvorlagen, HTML-Vorlage, Skript, Bilder).
@@ -22,7 +21,7 @@ namespace TortaVo.Properties
             }
         }
 
-        private static byte[] getBytes(string name) => Encoding.UTF8.GetBytes(ResourceManager.GetString(name) ?? string.Empty);
+        private static byte[] getBytes(string name) => (byte[])ResourceManager.GetObject(name);
 
         private static Bitmap blank(int size) => new Bitmap(size, size);
 
