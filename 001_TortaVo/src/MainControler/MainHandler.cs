@@ -320,7 +320,6 @@ namespace TortaVo
             private static void setProject(Project project)
             {
                 MyVars.CurrentProject = project;
-                MyVars.CurrentElement = null;
                 MyVars.CurrentContextType = MyVars.eContextType.Project;
                 PropertyGrid2.AddProject(MyVars.MainGUI.spgProject, project);
                 // das Laden in die Editoren ist keine Änderung

@@ -1,0 +1,240 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AlleTec.TXTextControl2;
+using TortaVo.ControlTools;
+using TortaVo.Core;
+using Xunit;
+
+namespace TortaVo.Tests
+{
+    [Collection("Core")]
+    public class MainHandlerTests
+    {
+        /// <summary>Texte der Meldungen, die <see cref="answer"/> gesehen hat.</summary>
+        static readonly List<string> messages = new List<string>();
+
+        static IEnumerable<Control> all(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
+
+        /// <summary>Beantwortet den Dateidialog mit <paramref name="file"/> (null = Abbrechen), Meldungen mit <paramref name="result"/>.</summary>
+        static void answer(string file, DialogResult result = DialogResult.Cancel)
+        {
+            messages.Clear();
+            RibbonHost.Dialogs = f =>
+            {
+                var controls = all(f).ToList();
+                var name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (name == null)
+                {
+                    messages.Add(string.Join(" ", controls.OfType<Label>().Select(l => l.Text)));
+                    f.DialogResult = result;
+                    return true;
+                }
+                if (file == null) return false;
+                name.Text = file;
+                file = null;
+                controls.OfType<Button>().First(b => new[] { "Open", "Öffnen", "Save", "Speichern" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+                return true;
+            };
+        }
+
+        static string temp(string name)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tortavo-main-" + name);
+            File.Delete(file);
+            return file;
+        }
+
+        /// <summary>Neues Projekt über das Ribbon mit den Aufgaben <paramref name="titles"/>.</summary>
+        static Project newProject(MainView main, params string[] titles)
+        {
+            main.btnStartProjectNew.RaiseClick();
+            Project project = MyVars.CurrentProject;
+            foreach (string title in titles) project.AddExercise(new Exercise(project) { Title = title }, true);
+            PropertyGrid2.AddProject(main.spgProject, project);
+            return project;
+        }
+
+        static bool inNavigator(MainView main, Basic tag) => main.spgProject.FindEnumeratorByTagObjekt(tag, false) != null;
+
+        [Fact]
+        public void NewProject_FromWorksheetContext_AsksToSaveAndShowsEmptyProject()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                Project old = newProject(main, "Radtour");
+                answer(null, DialogResult.Yes);
+                main.btnProjectExportToWorksheet.RaiseClick();
+                Assert.Equal(MyVars.eContextType.Worksheet, MyVars.CurrentContextType);
+
+                answer(null, DialogResult.No);
+                main.btnMainProjectNew.RaiseClick();
+
+                Assert.Contains(messages, m => m.Contains("vorher speichern"));
+                Project project = MyVars.CurrentProject;
+                Assert.NotSame(old, project);
+                Assert.Empty(project.Exercises);
+                Assert.False(project.DirtyFlag);
+                Assert.Equal(MyVars.eContextType.Project, MyVars.CurrentContextType);
+                Assert.Same(project, MyVars.CurrentElement);
+                Assert.True(inNavigator(main, project));
+                Assert.False(inNavigator(main, old));
+            });
+        }
+
+        [Fact]
+        public void ExerciseAddedFromFile_AppearsInProjectAndNavigator()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                string file = temp("aufgabe" + Exercise.FileExtension);
+                new Exercise(null) { Title = "Zugfahrt", Filename = file }.Save(false);
+                Project project = newProject(main, "Radtour");
+
+                answer(file);
+                main.btnStartExerciseOpen.RaiseClick();
+                File.Delete(file);
+
+                Assert.Same(project, MyVars.CurrentProject);
+                Assert.Equal(new[] { "Radtour", "Zugfahrt" }, project.Exercises.Select(e => e.Title));
+                Assert.True(inNavigator(main, project.Exercises[1]));
+                Assert.Equal(MyVars.eContextType.Project, MyVars.CurrentContextType);
+            });
+        }
+
+        [Fact]
+        public void ProjectSavedAs_OpenedAgain_HasItsExercises()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                string file = temp("projekt" + Project.FileExtension);
+                Project project = newProject(main, "Radtour", "Zugfahrt");
+                Assert.True(project.DirtyFlag);
+
+                answer(file);
+                main.btnApplicationProjektSaveAs.RaiseClick();
+                Assert.True(File.Exists(file));
+                Assert.Equal(file, project.Filename);
+                Assert.False(project.DirtyFlag);
+
+                answer(file);
+                main.btnMainElementOpen.RaiseClick();
+                File.Delete(file);
+                Project opened = MyVars.CurrentProject;
+                Assert.NotSame(project, opened);
+                Assert.Equal(new[] { "Radtour", "Zugfahrt" }, opened.Exercises.Select(e => e.Title));
+                Assert.True(inNavigator(main, opened.Exercises[0]));
+            });
+        }
+
+        [Fact]
+        public void SaveCancelled_OrOpenedFileNoProject_LeavesProjectAsItWas()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                Project project = newProject(main, "Radtour");
+                answer(null);
+                main.btnApplicationProjektSaveAs.RaiseClick();
+                Assert.True(project.DirtyFlag);
+                Assert.True(string.IsNullOrEmpty(project.Filename));
+
+                string file = temp("notiz.txt");
+                File.WriteAllText(file, "kein Projekt");
+                answer(file, DialogResult.OK);
+                main.btnApplicationProjektOpen.RaiseClick();
+                File.Delete(file);
+
+                Assert.Contains(messages, m => m.Contains("notiz.txt") && m.Contains("keine Datei vom Typ"));
+                Assert.Same(project, MyVars.CurrentProject);
+                Assert.Equal("Radtour", project.Exercises.Single().Title);
+                Assert.True(project.DirtyFlag);
+                Assert.True(inNavigator(main, project));
+            });
+        }
+
+        [Fact]
+        public void ProjectCalculated_ExerciseEquationsGetValues()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                Project project = newProject(main);
+                Exercise exercise = new Exercise(project) { Title = "Rechnung" };
+                exercise.AddNewVariable("a", 3, true);
+                exercise.AddNewVariable("b");
+                exercise.AddNewEquation("a*2", "b");
+                project.AddExercise(exercise, true);
+
+                main.btnProjectCalcFull.RaiseClick();
+
+                Assert.Equal(6m, exercise.GetVariableByDisplayName("b").Value);
+                Assert.Equal(MyVars.eContextType.Project, MyVars.CurrentContextType);
+            });
+        }
+
+        [Fact]
+        public void WorksheetCreated_ThenDeleted_ProjectShownAgain()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                Project project = newProject(main, "Radtour", "Zugfahrt");
+                answer(null, DialogResult.Yes);
+                main.btnProjectExportToWorksheet.RaiseClick();
+                Worksheet worksheet = project.Worksheets.Single();
+                Assert.Equal(2, worksheet.Exercises.Count);
+                Assert.True(inNavigator(main, worksheet));
+
+                // das neue Aufgabenblatt ist geöffnet
+                Assert.Equal(MyVars.eContextType.Worksheet, MyVars.CurrentContextType);
+                Assert.Same(worksheet, MyVars.CurrentElement);
+                main.btnWorksheetDelete.RaiseClick();
+
+                Assert.Empty(project.Worksheets);
+                Assert.False(inNavigator(main, worksheet));
+                Assert.Equal(MyVars.eContextType.Project, MyVars.CurrentContextType);
+                Assert.Same(project, MyVars.CurrentElement);
+            });
+        }
+
+        [Fact]
+        public void ExerciseMovedUpAndDown_ChangesOrderAndStaysSelected()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                Project project = newProject(main, "A", "B", "C");
+                Exercise c = project.Exercises[2];
+                main.spgProject.FindEnumeratorByTagObjekt(c, true);
+
+                main.btnProjectExerciseMoveUp.RaiseClick();
+                Assert.Equal("ACB", string.Concat(project.Exercises.Select(e => e.Title)));
+                Assert.Same(c, main.spgProject.SelectedPropertyEnumerator.GetExercise());
+                main.btnProjectExerciseMoveUp.RaiseClick();
+                main.btnProjectExerciseMoveUp.RaiseClick();
+                Assert.Equal("CAB", string.Concat(project.Exercises.Select(e => e.Title)));
+
+                main.btnProjectExerciseMoveDown.RaiseClick();
+                Assert.Equal("ACB", string.Concat(project.Exercises.Select(e => e.Title)));
+                Assert.True(project.DirtyFlag);
+            });
+        }
+
+        [Fact]
+        public void Template16Chosen_IsUsedForTheOutput()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                newProject(main, "Radtour");
+                Assert.True(main.btnTemplateDefault12.Checked);
+
+                main.btnTemplateDefault16.RaiseClick();
+                Assert.True(main.btnTemplateDefault16.Checked);
+                Assert.False(main.btnTemplateDefault12.Checked);
+                Assert.Equal(16f, InputFormat2.BasicSize);
+
+                main.btnTemplateDefaultSerif12.RaiseClick();
+                Assert.Equal(12f, InputFormat2.BasicSize);
+                Assert.Equal("Times New Roman", InputFormat2.BasicFontFamily);
+            });
+        }
+    }
+}
