@@ -446,7 +446,7 @@ namespace TortaVo.ControlTools
                         MyVars.CurrentEditors.LoadAllEditors(worksheet);
                         MyVars.CurrentElement = worksheet;
                     }
-                    else
+                    else if (worksheet == null)
                     {
                         MyVars.CurrentElement = null;
                     }
