@@ -68,7 +68,7 @@ namespace AlleTec.System2.Data2
             try
             {
                 string thisConnectionString = defaultConnectionString;
-                if (password != null) thisConnectionString = thisConnectionString + thisConnectionString + "; Password=" + password;
+                if (password != null) thisConnectionString = thisConnectionString + "; Password=" + password;
 
                 SQLiteConnection connection = new SQLiteConnection("Data Source=" + dbFile + thisConnectionString);
 
@@ -191,7 +191,7 @@ namespace AlleTec.System2.Data2
         public static void CopyMemoryToFile(SQLiteConnection memoryDB, string dbFile, string key = null)
         {
             string thisConnectionString = defaultConnectionString;
-            if (key != null) thisConnectionString += thisConnectionString + "; Password=" + key;
+            if (key != null) thisConnectionString += "; Password=" + key;
 
             SQLiteConnection fileDB = new SQLiteConnection("Data Source=" + dbFile + thisConnectionString);
 
@@ -208,7 +208,7 @@ namespace AlleTec.System2.Data2
         {
             string thisConnectionString = defaultConnectionString;
 
-            if (key != null) thisConnectionString += thisConnectionString + "; Password=" + key;
+            if (key != null) thisConnectionString += "; Password=" + key;
 
             using (SQLiteConnection fileDB = new SQLiteConnection("Data Source=" + dbFile + thisConnectionString))
             {
