@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.SuperGrid;
 using TortaVo.ControlTools;
@@ -25,44 +23,19 @@ namespace TortaVo.Tests
 
         public static void Run(Action<MainView, ExerciseContextControl> test)
         {
-            Exception error = null;
-            var thread = new Thread(() =>
-            {
-                MainView previous = MyVars.MainGUI;
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+            Messages.Clear();
+            RibbonHost.RunMainView(f =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    {
-                        Messages.Add(f.Text + ": " + string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
-                        if (Answer == null || !Answer(f)) f.DialogResult = (f.AcceptButton as Button)?.DialogResult ?? DialogResult.OK;
-                    }
-                };
-                MainView main = null;
-                try
+                    Messages.Add(f.Text + ": " + string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
+                    if (Answer == null || !Answer(f)) f.DialogResult = (f.AcceptButton as Button)?.DialogResult ?? DialogResult.OK;
+                },
+                main =>
                 {
-                    Messages.Clear();
-                    main = MyVars.MainGUI = new MainView();
-                    main.Show();
-                    Application.DoEvents();
-                    timer.Start();
                     main.btnStartExerciseNew.RaiseClick();
                     Application.DoEvents();
                     test(main, main.ExerciseContext);
-                }
-                catch (Exception ex) { error = ex; }
-                finally
-                {
-                    timer.Stop();
-                    Answer = null;
-                    main?.Dispose();
-                    MyVars.MainGUI = previous;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+                },
+                () => Answer = null);
         }
 
         /// <summary>Die im Editor bearbeitete Kopie der Aufgabe.</summary>

@@ -20,6 +20,23 @@ namespace TortaVo.Tests
 
         public static void Run(Action<MainView, TextControl> test)
         {
+            RunMainView(f => { if (Dialogs == null || !Dialogs(f)) { Closed.Add(f.Text); f.DialogResult = DialogResult.Cancel; } },
+                main =>
+                {
+                    MyVars.CurrentContextType = MyVars.eContextType.Exercise;
+                    MyVars.CurrentEditors.SelectedEditorType = MyVars.eEditorType.Exercise;
+                    Application.DoEvents();
+                    test(main, MyVars.CurrentEditors.SelectedEditor);
+                },
+                () => Dialogs = null);
+        }
+
+        /// <summary>
+        /// Startet das Hauptfenster auf einem STA-Thread, reicht jeden offenen modalen Dialog an <paramref name="onDialog"/>
+        /// und führt den Test aus; danach <paramref name="reset"/> und das Fenster schließen.
+        /// </summary>
+        public static void RunMainView(Action<Form> onDialog, Action<MainView> test, Action reset)
+        {
             Exception error = null;
             var thread = new Thread(() =>
             {
@@ -28,7 +45,7 @@ namespace TortaVo.Tests
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                        if (Dialogs == null || !Dialogs(f)) { Closed.Add(f.Text); f.DialogResult = DialogResult.Cancel; }
+                        onDialog(f);
                 };
                 MainView main = null;
                 try
@@ -37,16 +54,13 @@ namespace TortaVo.Tests
                     main.Show();
                     Application.DoEvents();
                     timer.Start();
-                    MyVars.CurrentContextType = MyVars.eContextType.Exercise;
-                    MyVars.CurrentEditors.SelectedEditorType = MyVars.eEditorType.Exercise;
-                    Application.DoEvents();
-                    test(main, MyVars.CurrentEditors.SelectedEditor);
+                    test(main);
                 }
                 catch (Exception ex) { error = ex; }
                 finally
                 {
                     timer.Stop();
-                    Dialogs = null;
+                    reset();
                     main?.Dispose();
                     MyVars.MainGUI = previous;
                 }
