@@ -63,6 +63,25 @@ INSERT INTO TokensXL VALUES (1, 'Der'), (2, 'kleine'), (3, 'Hund'), (4, 'bellt')
         }
 
         [Fact]
+        public void KeepsOneCharacterTokens()
+        {
+            var tokenizer = new Tokenizer("Wir treffen uns um 8 Uhr am Punkt A. Es gilt x = 5 und es kostet 3 €.");
+            tokenizer.TokenizeToObject();
+            string tokens = string.Join("|", tokenizer.Paragraphs[0].Sentences.SelectMany(s => s.Tokens).Select(t => t.Text));
+            Assert.Equal("Wir|treffen|uns|um|8|Uhr|am|Punkt|A|.|Es|gilt|x|=|5|und|es|kostet|3|€|.", tokens);
+            tokenizer.TokenizeToFileDB();
+            Assert.Equal(tokens, SQLiteTests.Scalar(tokenizer.DBConnection, "SELECT group_concat(Token, '|') FROM (SELECT Token FROM Tokens ORDER BY Start)"));
+        }
+
+        [Fact]
+        public void ParagraphMayBeginWithQuotationMark()
+        {
+            var tokenizer = new Tokenizer("Er kam näher.\n„Komm her“, rief er.");
+            tokenizer.TokenizeToObject();
+            Assert.Equal(new[] { "Er kam näher.", "„Komm her“, rief er." }, tokenizer.Paragraphs.Select(p => p.Text));
+        }
+
+        [Fact]
         public void AbbreviationDoesNotEndSentence()
         {
             var tokenizer = new Tokenizer("Er kauft Äpfel, Birnen usw. für den Kuchen. Dann backt er z.B. einen Zopf.");

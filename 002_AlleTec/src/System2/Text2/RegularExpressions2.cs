@@ -57,10 +57,11 @@ namespace AlleTec.System2.Text2
                     patternType == RegularExpressions2.Pattern.eType.TextQuotient) lookAhead = string.Empty;
 
                 string pattern = RegularExpressions2.Pattern.GetPattern(patternType);
-                // The leading \b anchors every cached pattern at a word start. Patterns are
+                // The leading \b anchors every cached pattern at a word start, except a paragraph,
+                // which may begin with a quotation mark. Patterns are
                 // combined with IgnorePatternWhitespace by default, so literal spaces inside a
                 // pattern are ignored unless written as \s or escaped.
-                Regex regex = new Regex(@"\b" + pattern + lookAhead, options);
+                Regex regex = new Regex((patternType == RegularExpressions2.Pattern.eType.StringParapgraph ? "" : @"\b") + pattern + lookAhead, options);
                 regExpressions.Add(key, regex);
             }
             return regExpressions[key];
@@ -262,7 +263,7 @@ namespace AlleTec.System2.Text2
                         return @"(?<=[\^\s]*)([\|«»„'""([{])?(\w.*?)(([\.\!\?\:\;][\|«»“'""\)\]\}]?)| (?=\r ?\n)|$)";
 
                     case Pattern.eType.StringToken:
-                        return @"(\w+[\-\w\d]+)|([\p{P}\p{S}\p{M}\d+])";
+                        return @"(\w[\-\w\d]*)|([\p{P}\p{S}\p{M}\d+])";
 
                     case Pattern.eType.StringEmail:
                         return @"(?<" + Pattern.eType.StringEmail.ToString() + @">[0-9a-zA-Z]+([0-9a-zA-Z]*[-._+])*[0-9a-zA-Z]+@[0-9a-zA-Z]+([-.][0-9a-zA-Z]+)*([0-9a-zA-Z]*[.])[a-zA-Z]{2,6})";
