@@ -41,6 +41,15 @@ namespace AlleTec.Tests
         }
 
         [Fact]
+        public void ListsOnlyBoldWords()
+        {
+            var editor = NewEditor("Das Dreieck hat drei gleich lange Seiten.");
+            editor.Select(0, 11);
+            editor.Selection.Bold = true;
+            Assert.Equal("Das, Dreieck", string.Join(", ", TextControl2.GetWordsByFormat(editor, Selection.Attribute.Bold).Select(m => m.Value)));
+        }
+
+        [Fact]
         public void AddsMergeAndSpecialFields()
         {
             var editor = NewEditor();

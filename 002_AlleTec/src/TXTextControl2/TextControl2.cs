@@ -1114,19 +1114,19 @@ namespace AlleTec.TXTextControl2
         switch (attribut)
         {
           case Selection.Attribute.Bold:
-            if (editor.Selection.IsCommonValueSelected(Selection.Attribute.Bold))
+            if (editor.Selection.IsCommonValueSelected(Selection.Attribute.Bold) && editor.Selection.Bold)
               yield return match;
             break;
           case Selection.Attribute.Underline:
-            if (editor.Selection.IsCommonValueSelected(Selection.Attribute.Underline))
+            if (editor.Selection.IsCommonValueSelected(Selection.Attribute.Underline) && editor.Selection.Underline != FontUnderlineStyle.None)
               yield return match;
             break;
           case Selection.Attribute.Italic:
-            if (editor.Selection.IsCommonValueSelected(Selection.Attribute.Italic))
+            if (editor.Selection.IsCommonValueSelected(Selection.Attribute.Italic) && editor.Selection.Italic)
               yield return match;
             break;
           case Selection.Attribute.Baseline:
-            if (editor.Selection.IsCommonValueSelected(Selection.Attribute.Baseline))
+            if (editor.Selection.IsCommonValueSelected(Selection.Attribute.Baseline) && editor.Selection.Baseline != 0)
               yield return match;
             break;
           case Selection.Attribute.FontSize:
