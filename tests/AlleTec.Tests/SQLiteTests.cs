@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using AlleTec.System2.Data2;
 using Xunit;
 
@@ -99,6 +101,36 @@ namespace AlleTec.Tests
             using (var connection = new SQLiteConnection("Data Source=" + file))
                 Assert.Throws<SQLiteException>(() => { connection.Open(); Scalar(connection, "SELECT Note FROM Noten"); });
             File.Delete(file);
+        }
+
+        [Fact]
+        public void WrongPasswordIsReportedAsSuch()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "alletec-wrong.db"), shown = null;
+            using (var connection = SQLiteHandler.CreateEmptyDB(file, "geheim")) { connection.Open(); Scalar(connection, "CREATE TABLE Noten(Note INTEGER)"); }
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => { foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { shown = string.Join(" ", form.Controls.OfType<Label>().Select(l => l.Text)); form.Close(); } };
+                timer.Start();
+                Assert.Null(SQLiteHandler.OpenConnection(file, "falsch"));
+            }
+            Assert.Equal("Wrong password", shown);
+        }
+
+        [Fact]
+        public void CopiesEncryptedDatabaseWithKey()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "alletec-key.db");
+            using (var connection = SQLiteHandler.CreateEmptyDB(file, "geheim")) { connection.Open(); Scalar(connection, "CREATE TABLE Noten(Note INTEGER); INSERT INTO Noten VALUES (2);"); }
+            using (var memory = SQLiteHandler.CopyDatabaseFileToMemory(file, "geheim"))
+            {
+                Scalar(memory, "INSERT INTO Noten VALUES (3)");
+                SQLiteHandler.CopyMemoryToFile(memory, file, "geheim");
+            }
+            using (var connection = SQLiteHandler.OpenConnection(file, "geheim"))
+                Assert.Equal("2,3", Scalar(connection, "SELECT group_concat(Note) FROM Noten"));
+            using (var connection = new SQLiteConnection("Data Source=" + file))
+                Assert.Throws<SQLiteException>(() => { connection.Open(); Scalar(connection, "SELECT Note FROM Noten"); });
         }
     }
 }

@@ -77,9 +77,9 @@ namespace AlleTec.System2.Data2
             }
             catch (Exception errI)
             {
-                // This HResult is reported as a wrong password; any other failure shows the full
-                // error, and the caller gets null.
-                if (errI.HResult == -2147467259)
+                // "file is not a database" (SQLITE_NOTADB) is reported as a wrong password; any
+                // other failure shows the full error, and the caller gets null.
+                if ((errI as SQLiteException)?.ResultCode == SQLiteErrorCode.NotADb)
                     ShowMessage.Warning("Wrong password");
                 else
                     ShowMessage.Error(errI, MethodBase.GetCurrentMethod());
@@ -198,9 +198,13 @@ namespace AlleTec.System2.Data2
             using (fileDB)
             {
                 fileDB.Open();
+                // SQLite3MC copies only between databases encrypted alike and never encrypts a
+                // memory database: the file is made plain for the copy and encrypted afterwards.
+                if (key != null) fileDB.ChangePassword((string)null);
                 // Page count -1 copies the whole database in one step; memoryDB must already be
                 // open, and only the file connection is disposed.
                 memoryDB.BackupDatabase(fileDB, "main", "main", -1, null, 0);
+                if (key != null) fileDB.ChangePassword(key);
             }
         }
 
@@ -212,12 +216,14 @@ namespace AlleTec.System2.Data2
 
             using (SQLiteConnection fileDB = new SQLiteConnection("Data Source=" + dbFile + thisConnectionString))
             {
-                SQLiteConnection memoryDB = new SQLiteConnection("Data Source=:memory:" + thisConnectionString);
+                // A memory database takes no key (SQLite3MC), and a backup from an encrypted file
+                // is refused: the decrypted pages are handed over by Serialize instead.
+                SQLiteConnection memoryDB = new SQLiteConnection("Data Source=:memory:" + defaultConnectionString);
 
                 fileDB.Open();
                 memoryDB.Open();
 
-                fileDB.BackupDatabase(memoryDB, "main", "main", -1, null, 0);
+                memoryDB.Deserialize("main", fileDB.Serialize("main"), false);
 
                 // memoryDB is returned open and not disposed; the caller owns it and must keep it
                 // open to keep the copied data.
