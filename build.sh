@@ -3,7 +3,8 @@
 # Letzte Zeile: "N passed, N failed". Braucht ein DISPLAY für die WinForms-Tests (siehe .ci/run).
 set -euo pipefail
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
+# Die Tests laufen unter dem deutschen Locale, das das Programm erwartet (.ci/run erzeugt es).
+export MONO_IOMAP=all LANG=de_DE.UTF-8
 RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 passed=0; failed=0; status=0
 for t in tests/*/; do

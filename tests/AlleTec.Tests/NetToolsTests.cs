@@ -55,7 +55,7 @@ namespace AlleTec.Tests
                 });
                 Assert.Equal("<p>Größe: /aufgabe.html</p>", NetTools.GetWebContent(url));
                 Assert.Equal("<p>Größe: /aufgabe.html</p>", NetTools.GetWebContentUTF8(url));
-                Assert.Contains("/aufgabe.html</p>", NetTools.GetWebContent2(url));
+                Assert.Equal("<p>Größe: /aufgabe.html</p>", NetTools.GetWebContent2(url));
             }
             Assert.True(NetTools.CheckInternetConnection("http://127.0.0.1/"));
         }
