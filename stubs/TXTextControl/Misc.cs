@@ -195,19 +195,32 @@ namespace TXTextControl.Proofing
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
 	}
 
-	/// <summary>Prüft Wörter gegen die hinzugefügten Wörterbücher.</summary>
+	/// <summary>Prüft Wörter mit dem Hunspell-Wörterbuch der Sprache (Paket WeCantSpell.Hunspell, Wörterbücher aus Debians hunspell-*) und den hinzugefügten Wörterbüchern.</summary>
 	public class TXSpellChecker : Component
 	{
 		public TXSpellChecker() { }
 		public TXSpellChecker(IContainer container) { container?.Add(this); }
 		public CultureInfo[] DetectableLanguageScopes { get; set; }
 		public DictionaryCollection Dictionaries { get; } = new DictionaryCollection();
-		internal bool IsKnown(string word) { return Dictionaries.Any(d => d.Words.Contains(word)); }
-		public string[] Suggestions(string word)
+		const string hunspellFolder = "/usr/share/hunspell";
+		static readonly Dictionary<string, WeCantSpell.Hunspell.WordList> wordLists = new Dictionary<string, WeCantSpell.Hunspell.WordList>();
+		/// <summary>Hunspell-Wörterbuch der Sprache (z. B. de_DE.dic für "de-DE" oder "de"), null ohne eines.</summary>
+		static WeCantSpell.Hunspell.WordList WordList(CultureInfo language)
+		{
+			string name = language.TwoLetterISOLanguageName;
+			if (!wordLists.TryGetValue(name, out var list))
+			{
+				string dic = Directory.Exists(hunspellFolder) ? Directory.GetFiles(hunspellFolder, name + "*.dic").OrderBy(f => f).FirstOrDefault() : null;
+				wordLists[name] = list = dic == null ? null : WeCantSpell.Hunspell.WordList.CreateFromFiles(dic);
+			}
+			return list;
+		}
+		internal bool IsKnown(string word, CultureInfo language) { return Dictionaries.Any(d => d.Words.Contains(word)) || WordList(language)?.Check(word) == true; }
+		public string[] Suggestions(string word, CultureInfo language)
 		{
 			var all = Dictionaries.SelectMany(d => d.Words).Distinct(StringComparer.OrdinalIgnoreCase);
-			return all.Select(w => new { w, d = Distance(w.ToLowerInvariant(), word.ToLowerInvariant()) }).Where(x => x.d <= Math.Max(1, word.Length / 3))
-				.OrderBy(x => x.d).ThenBy(x => x.w).Take(8).Select(x => x.w).ToArray();
+			return (WordList(language)?.Suggest(word) ?? Enumerable.Empty<string>()).Concat(all.Select(w => new { w, d = Distance(w.ToLowerInvariant(), word.ToLowerInvariant()) }).Where(x => x.d <= Math.Max(1, word.Length / 3))
+				.OrderBy(x => x.d).ThenBy(x => x.w).Select(x => x.w)).Distinct().Take(8).ToArray();
 		}
 		static int Distance(string a, string b)
 		{
@@ -219,10 +232,10 @@ namespace TXTextControl.Proofing
 					d[i, j] = Math.Min(Math.Min(d[i - 1, j] + 1, d[i, j - 1] + 1), d[i - 1, j - 1] + (a[i - 1] == b[j - 1] ? 0 : 1));
 			return d[a.Length, b.Length];
 		}
-		public IEnumerable<string> Misspelled(string text)
+		public IEnumerable<string> Misspelled(string text, CultureInfo language)
 		{
-			if (!Dictionaries.Any(d => d.Words.Count > 0)) return Enumerable.Empty<string>();
-			return System.Text.RegularExpressions.Regex.Matches(text, @"\p{L}+").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).Where(w => !IsKnown(w)).Distinct();
+			if (WordList(language) == null && !Dictionaries.Any(d => d.Words.Count > 0)) return Enumerable.Empty<string>();
+			return System.Text.RegularExpressions.Regex.Matches(text, @"\p{L}+").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).Where(w => !IsKnown(w, language)).Distinct();
 		}
 	}
 }

@@ -23,10 +23,42 @@ namespace TortaVo.Tests
 
                 editor.PageUnit = MeasuringUnit.Millimeter;
                 SectionFormat section = editor.Selection.SectionFormat;
-                Assert.Equal(new[] { 50.0, 25, 50, 25 }, new[] { section.PageMargins.Left, section.PageMargins.Top, section.PageMargins.Right, section.PageMargins.Bottom }.Select(v => Math.Round(v, 1)));
+                Assert.Equal(new[] { 50.0, 25, 50, 20 }, new[] { section.PageMargins.Left, section.PageMargins.Top, section.PageMargins.Right, section.PageMargins.Bottom }.Select(v => Math.Round(v, 1)));
                 Assert.True(section.Landscape);
                 Assert.True(section.PageSize.Width > section.PageSize.Height);
                 Assert.Equal(2, section.Columns);
+            });
+        }
+
+        [Fact]
+        public void PageMargins_TheFourButtonsSetTheirPresets()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                TextControl editor = ecc.Editors.SelectedEditor;
+                editor.PageUnit = MeasuringUnit.Millimeter;
+                foreach (var (button, mm) in new[] { (main.btnPageSettingsMarginsNormal, new[] { 25, 25, 25, 20.0 }), (main.btnPageSettingsMarginsSmall, new[] { 12.5, 12.5, 12.5, 12.5 }),
+                                                     (main.btnPageSettingsMarginsMiddle, new[] { 20, 25, 20, 25.0 }), (main.btnPageSettingsMarginsLarge, new[] { 50, 25, 50, 20.0 }) })
+                {
+                    button.RaiseClick();
+                    PageMargins m = editor.Selection.SectionFormat.PageMargins;
+                    Assert.Equal(mm, new[] { m.Left, m.Top, m.Right, m.Bottom }.Select(v => Math.Round(v, 1)));
+                }
+            });
+        }
+
+        [Fact]
+        public void PageFrame_FirstClickInNewWorksheetAddsTheFrame()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                main.btnPageFrameAll.RaiseClick();
+                Assert.Equal(Frame.BoxFrame, ecc.Editors.SelectedEditor.Selection.SectionFormat.PageFrame);
+                main.btnExerciseClosingAccept.RaiseClick();
+                main.btnProjectExportToWorksheet.RaiseClick();
+                Assert.Equal(MyVars.eContextType.Worksheet, MyVars.CurrentContextType);
+                main.btnPageFrameAll.RaiseClick();
+                Assert.Equal(Frame.BoxFrame, MyVars.CurrentEditors.SelectedEditor.Selection.SectionFormat.PageFrame);
             });
         }
 
@@ -57,44 +89,39 @@ namespace TortaVo.Tests
         }
 
         [Fact]
-        public void Spelling_AddUnknownWordToUserDictionary()
+        public void Spelling_FreshUser_HunspellFindsMisspellingsAndAddedWordIsKept()
         {
-            // ein Wort, das in keinem Wörterbuch steht
-            string word = "Qzx" + string.Concat(Guid.NewGuid().ToString("N").Take(8).Select(c => (char)('k' + c % 10)));
             var shown = new List<string>();
-            // eigener Einstellungsordner, darin ein Benutzerwörterbuch mit zwei Wörtern
+            // eigener, leerer Einstellungsordner: ein neuer Benutzer ohne Benutzerwörterbuch
             string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             string folder = Path.Combine(Path.GetTempPath(), "tortavo_" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
             try
             {
-                string userDictionary = MyGlobals.GetSpecialFile(MyGlobals.eSpecialFile.FileUserDictionary);
-                File.WriteAllLines(userDictionary, new[] { "Das", "ist" });
-
-                RibbonHost.Run((main, editor) =>
+                ExerciseEditorHost.Run((main, ecc) =>
                 {
-                    RibbonHost.Type(editor, "Das ist " + word + ".", 0, 0);
-                    // Prüfdialog: das neue Wort aufnehmen, andere ignorieren, am Ende schließen
-                    RibbonHost.Dialogs = f =>
+                    ecc.Editors.SelectedEditor.Selection.Text = "Der Zug fährt schnel nach Hamburgg rnud.";
+                    // Prüfdialog: "Hamburgg" aufnehmen, andere ignorieren, am Ende schließen
+                    ExerciseEditorHost.Answer = f =>
                     {
                         if (f.Name != "frmSpelling") return false;
                         Control find(string name) => f.Controls.Find(name, true).First();
-                        string shownWord = find("lblWord").Text;
-                        if (!find("btnAdd").Enabled) { shown.Add("-"); ((Button)find("btnClose")).PerformClick(); return true; }
-                        shown.Add(shownWord);
-                        ((Button)find(shownWord == word ? "btnAdd" : "btnIgnore")).PerformClick();
+                        string word = find("lblWord").Text;
+                        if (!find("btnAdd").Enabled) { ((Button)find("btnClose")).PerformClick(); return true; }
+                        shown.Add(word);
+                        ((Button)find(word == "Hamburgg" ? "btnAdd" : "btnIgnore")).PerformClick();
                         return true;
                     };
                     main.btnSpellingManuell.RaiseClick();
-                    Assert.Equal(new[] { word, "-" }, shown);
+                    Assert.Equal(new[] { "schnel", "Hamburgg", "rnud" }, shown);
 
                     shown.Clear();
                     main.btnSpellingManuell.RaiseClick();
-                    Assert.Equal(new[] { "-" }, shown);
+                    Assert.Equal(new[] { "schnel", "rnud" }, shown);
                 });
 
                 // beim Schließen des Hauptfensters gespeichert
-                Assert.Contains(word, File.ReadAllLines(userDictionary));
+                Assert.Contains("Hamburgg", File.ReadAllLines(MyGlobals.GetSpecialFile(MyGlobals.eSpecialFile.FileUserDictionary)));
             }
             finally
             {

@@ -1,8 +1,7 @@
 using System;
-using System.Linq;
-using System.Text.RegularExpressions;
 using AlleTec;
 using AlleTec.Extensions;
+using AlleTec.TXTextControl2;
 using DevComponents.DotNetBar;
 using TXTextControl;
 
@@ -21,21 +20,21 @@ namespace TortaVo
 
                 switch (sender.Name)
                 {
-                    // Seitenrahmen: die Linien schalten mit dem Element um (AutoCheckOnClick)
+                    // Seitenrahmen: die Linien schalten vom Rahmen des Abschnitts aus um
                     case "btnPageFrameRight":
-                        setPageFrame(section, TXTextControl.Frame.RightLine, ((ButtonItem)sender).Checked);
+                        setPageFrame(section, TXTextControl.Frame.RightLine, (ButtonItem)sender);
                         break;
                     case "btnPageFrameBottom":
-                        setPageFrame(section, TXTextControl.Frame.BottomLine, ((ButtonItem)sender).Checked);
+                        setPageFrame(section, TXTextControl.Frame.BottomLine, (ButtonItem)sender);
                         break;
                     case "btnPageFrameLeft":
-                        setPageFrame(section, TXTextControl.Frame.LeftLine, ((ButtonItem)sender).Checked);
+                        setPageFrame(section, TXTextControl.Frame.LeftLine, (ButtonItem)sender);
                         break;
                     case "btnPageFrameTop":
-                        setPageFrame(section, TXTextControl.Frame.TopLine, ((ButtonItem)sender).Checked);
+                        setPageFrame(section, TXTextControl.Frame.TopLine, (ButtonItem)sender);
                         break;
                     case "btnPageFrameAll":
-                        setPageFrame(section, TXTextControl.Frame.BoxFrame, ((ButtonItem)sender).Checked);
+                        setPageFrame(section, TXTextControl.Frame.BoxFrame, (ButtonItem)sender);
                         break;
                     // Linienstärke: CommandParameter in 1/100 pt, 1 pt = 20 Twips
                     case "btnPageFrameWidth025":
@@ -78,13 +77,18 @@ namespace TortaVo
                         editor.Sections.Add(SectionBreakKind.BeginAtNewLine);
                         break;
 
-                    // Seitenränder: die Werte stehen im Text (mm, links - oben - rechts - unten)
+                    // Seitenränder
                     case "btnPageSettingsMarginsNormal":
+                        editor.SetPageMargins(ePageMargins.Normal);
+                        break;
                     case "btnPageSettingsMarginsSmall":
+                        editor.SetPageMargins(ePageMargins.Small);
+                        break;
                     case "btnPageSettingsMarginsMiddle":
+                        editor.SetPageMargins(ePageMargins.Middle);
+                        break;
                     case "btnPageSettingsMarginsLarge":
-                        double[] mm = Regex.Matches(sender.Text, @"(\d+)mm").Cast<Match>().Select(m => double.Parse(m.Groups[1].Value)).ToArray();
-                        editor.SetPageMargins(mm[0], mm[1], mm[2], mm[3]);
+                        editor.SetPageMargins(ePageMargins.Wide);
                         break;
                     case "btnPageSettingsMarginsUserDefined":
                         editor.SectionFormatDialog(0);
@@ -105,9 +109,10 @@ namespace TortaVo
                 return MyGlobals.eFunctionResult.Successful;
             }
 
-            private static void setPageFrame(SectionFormat section, TXTextControl.Frame lines, bool on)
+            private static void setPageFrame(SectionFormat section, TXTextControl.Frame lines, ButtonItem sender)
             {
-                section.PageFrame = on ? section.PageFrame | lines : section.PageFrame & ~lines;
+                sender.Checked = (section.PageFrame & lines) != lines;
+                section.PageFrame = sender.Checked ? section.PageFrame | lines : section.PageFrame & ~lines;
                 MyVars.MainGUI.btnPageFrameAll.Checked = section.PageFrame == TXTextControl.Frame.BoxFrame;
             }
         }

@@ -100,6 +100,8 @@ namespace TortaVo
             private static void checkManually(TextControl editor, TXSpellChecker checker)
             {
                 UserDictionary userDictionary = MyVars.MainGUI.SpellChecker.Dictionaries.OfType<UserDictionary>().FirstOrDefault();
+                // Text ohne Sprache (unter Linux mit LANG=C): die Sprache des Programms
+                CultureInfo language = editor.Selection.Culture.Name == "" ? MyVars.Culture : editor.Selection.Culture;
                 var ignored = new HashSet<string>();
                 int position = 0;
                 Match current = null;
@@ -124,7 +126,7 @@ namespace TortaVo
                     {
                         string text = editor.Text.Replace("\r\n", "\n");
                         current = Regex.Matches(text, @"\p{L}+").Cast<Match>()
-                            .FirstOrDefault(m => m.Index >= position && !ignored.Contains(m.Value) && checker.Misspelled(m.Value).Any());
+                            .FirstOrDefault(m => m.Index >= position && !ignored.Contains(m.Value) && checker.Misspelled(m.Value, language).Any());
                         lstSuggestions.Items.Clear();
                         btnReplace.Enabled = btnIgnore.Enabled = current != null;
                         btnAdd.Enabled = current != null && userDictionary != null;
@@ -136,7 +138,7 @@ namespace TortaVo
                         }
                         editor.Select(current.Index, current.Length);
                         lblWord.Text = current.Value;
-                        lstSuggestions.Items.AddRange(checker.Suggestions(current.Value));
+                        lstSuggestions.Items.AddRange(checker.Suggestions(current.Value, language));
                         txtReplace.Text = lstSuggestions.Items.Count > 0 ? lstSuggestions.Items[0].ToString() : current.Value;
                     };
 
