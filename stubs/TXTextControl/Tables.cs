@@ -283,6 +283,7 @@ namespace TXTextControl
 			int s = t.Start0, l = t.Span;
 			t.Part.Objs.Remove(t);
 			t.Part.Replace(s, l, "", null);
+			if (t.Part.Owner?.Active == t.Part) t.Part.Owner.SelectionMoved();
 			return true;
 		}
 		/// <summary>Verbindet die ausgewählten Zellen je Zeile; Trennzeichen werden zu Leerzeichen.</summary>

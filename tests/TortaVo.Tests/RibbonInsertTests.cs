@@ -20,12 +20,20 @@ namespace TortaVo.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        internal static string TempImage()
+        internal static string TempImage(int width = 96, int height = 48)
         {
             string file = Path.Combine(Path.GetTempPath(), "tortavo-ribbon2.png");
-            using (var bmp = new Bitmap(96, 48)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            using (var bmp = new Bitmap(width, height)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Png);
             return file;
         }
+
+        /// <summary>Beantwortet den Dateidialog mit <paramref name="file"/> (für ExerciseEditorHost.Answer).</summary>
+        internal static Func<Form, bool> ChooseFile(string file) => once<Form>(f =>
+        {
+            var controls = all(f).ToList();
+            controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            controls.OfType<Button>().First(b => new[] { "Open", "Öffnen" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+        });
 
         /// <summary>Beantwortet einen Dialog einmal (der Timer fragt, solange er offen ist).</summary>
         static Func<Form, bool> once<TForm>(Action<TForm> answer) where TForm : Form

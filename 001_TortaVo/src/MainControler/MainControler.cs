@@ -186,8 +186,13 @@ namespace TortaVo
         {
             FrameBase frame = MyVars.CurrentEditors?.SelectedEditor?.Frames.GetItem();
             if (isUpdatingTools || frame == null) return;
-            frame.Size = new Size(Converter.Millimeter2Twips(MyVars.MainGUI.dblFrameSizeWidth.Value),
-                                  Converter.Millimeter2Twips(MyVars.MainGUI.dblFrameSizeHeight.Value));
+            var size = new Size(Converter.Millimeter2Twips(MyVars.MainGUI.dblFrameSizeWidth.Value),
+                                Converter.Millimeter2Twips(MyVars.MainGUI.dblFrameSizeHeight.Value));
+            // "Verhältnis sperren": die andere Seite folgt im Verhältnis
+            if (MyVars.MainGUI.chkFrameScalingProportional.Checked)
+                if (sender == MyVars.MainGUI.dblFrameSizeWidth) size.Height = frame.Size.Height * size.Width / frame.Size.Width;
+                else size.Width = frame.Size.Width * size.Height / frame.Size.Height;
+            frame.Size = size;
         }
 
         /// <summary>Ein Rahmen des Editors wurde ausgewählt oder in der Größe geändert.</summary>

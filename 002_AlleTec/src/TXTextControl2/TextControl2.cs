@@ -801,15 +801,7 @@ namespace AlleTec.TXTextControl2
     {
       // Bilder dürfen nicht größer als DIN A4 sein. Verkleinert das Bild auf die zugrundeliegende Größe der Seite;
       double scaleFactor = GetScaleFactorForPageFitFrame(doc, frame);
-      if (frame is TXTextControl.Image)
-      {
-        (frame as TXTextControl.Image).HorizontalScaling = (int)(scaleFactor * 100);
-        (frame as TXTextControl.Image).VerticalScaling = (int)(scaleFactor * 100);
-      }
-      else
-      {
-        frame.Size = new Size((int)(frame.Size.Width * scaleFactor), (int)(frame.Size.Height * scaleFactor));
-      }
+      frame.Size = new Size((int)(frame.Size.Width * scaleFactor), (int)(frame.Size.Height * scaleFactor));
     }
 
     public static bool SaveImageToFile(TextControl doc, string file)
@@ -1395,11 +1387,12 @@ namespace AlleTec.TXTextControl2
         MyGlobals.HiddenEditor.ResetContents();
         cell.Select();
         // An empty cell gets a "W" in the hidden editor so that a line width can still be
-        // measured. Otherwise the cell's trailing end mark is dropped from the selection.
+        // measured. Otherwise the cell's text, without its trailing end mark, is copied there.
+        byte[] cellText = null;
         if (cell.Text == "")
           MyGlobals.HiddenEditor.Selection.Text = "W";
-        else editor.Selection.Length--;
-        var txtBounds = MyGlobals.HiddenEditor.Lines.GetItem(editor.Selection.Start).TextBounds;
+        else { editor.Selection.Length--; Save(editor, ref cellText, eTextRange.Selection); MyGlobals.HiddenEditor.Load(cellText); }
+        var txtBounds = MyGlobals.HiddenEditor.Lines.GetItem(0).TextBounds;
         int width = txtBounds.Width;
         // Text distances and border widths on both sides are added, so the result is the full
         // column width needed, in twips.
