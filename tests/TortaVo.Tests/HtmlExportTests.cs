@@ -75,11 +75,14 @@ namespace TortaVo.Tests
                     }
                 }
             };
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", "/nonexistent");    //kein Browser im Test
             timer.Start();
-            try { Assert.Equal(AlleTec.MyGlobals.eFunctionResult.Successful, MainControler.MainHandler.ExportElementToHTML(element)); }
-            finally { timer.Stop(); timer.Dispose(); Environment.SetEnvironmentVariable("PATH", path); }
+            //die exportierte Seite geht an xdg-open
+            string opened = XdgOpen.Record(() =>
+            {
+                try { Assert.Equal(AlleTec.MyGlobals.eFunctionResult.Successful, MainControler.MainHandler.ExportElementToHTML(element)); }
+                finally { timer.Stop(); timer.Dispose(); }
+            });
+            Assert.Equal(file, opened);
             string html = File.ReadAllText(file);
             File.Delete(file);
             return html;

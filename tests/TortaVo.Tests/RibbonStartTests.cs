@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -80,6 +81,26 @@ namespace TortaVo.Tests
         }
     }
 
+    /// <summary>Ein falsches xdg-open vorn in PATH, das sein Argument aufschreibt.</summary>
+    static class XdgOpen
+    {
+        /// <summary>Führt <paramref name="test"/> aus und gibt das Argument zurück, mit dem xdg-open gerufen wurde (sonst null).</summary>
+        public static string Record(Action test)
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tortavo-xdg-" + Guid.NewGuid().ToString("N"))).FullName;
+            string script = Path.Combine(dir, "xdg-open"), record = Path.Combine(dir, "arg"), path = Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" \"" + record + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try { test(); }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            for (int i = 0; i < 50 && !File.Exists(record); i++) Thread.Sleep(100);
+            string arg = File.Exists(record) ? File.ReadAllText(record).TrimEnd('\n') : null;
+            Directory.Delete(dir, true);
+            return arg;
+        }
+    }
+
     [Collection("Core")]
     public class RibbonStartTests
     {
@@ -118,6 +139,13 @@ namespace TortaVo.Tests
                 Assert.Equal(709, editor.Selection.ParagraphFormat.LeftIndent);
                 Assert.True(main.btnStartParagraphNumberedList.Checked);
             });
+        }
+
+        [Fact]
+        public void Help_HomepageOpenedWithXdgOpen()
+        {
+            string url = XdgOpen.Record(() => ExerciseEditorHost.Run((main, ecc) => main.btnStartHelpHomepage.RaiseClick()));
+            Assert.Equal("https://worksheets.example", url);
         }
 
         [Fact]

@@ -355,8 +355,8 @@ namespace TortaVo.ControlTools
 
             System.IO.File.WriteAllText(filename, out_html);    //HTML-Datei mit gesetztem Filter exportieren
 
-            try { System.Diagnostics.Process.Start(filename); }   //Standardbrowser öffnen und Formular anzeigen
-            catch (System.ComponentModel.Win32Exception) { }      //kein Browser vorhanden: die Datei ist das Ergebnis
+            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + filename + "\"");   //Linux: Standardbrowser über xdg-open
+            else System.Diagnostics.Process.Start(filename);   //Standardbrowser öffnen und Formular anzeigen
         }
     }
 }

@@ -28,7 +28,10 @@ namespace TortaVo
                     case "btnStartHelpForum":
                         try
                         {
-                            Process.Start(sender.CommandParameter.ToString().Replace('\\', '/'));
+                            string url = sender.CommandParameter.ToString().Replace('\\', '/');
+                            // unter Linux öffnet xdg-open die Adresse im Standardbrowser
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + url + "\"");
+                            else Process.Start(url);
                         }
                         catch (Exception ex)
                         {
