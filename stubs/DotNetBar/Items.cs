@@ -321,7 +321,9 @@ namespace DevComponents.DotNetBar
         public int ComboWidth { get => Combo.Width; set => Combo.Width = value; }
         public int DropDownHeight { get => Combo.DropDownHeight; set => Combo.DropDownHeight = Math.Max(1, value); }
         public int DropDownWidth { get => Combo.DropDownWidth; set => Combo.DropDownWidth = Math.Max(1, value); }
-        public bool FontCombo { get; set; }
+        private bool fontCombo;
+        /// <summary>Listet die installierten Schriftfamilien.</summary>
+        public bool FontCombo { get => fontCombo; set { fontCombo = value; if (value && Items.Count == 0) foreach (var f in FontFamily.Families) if (!Items.Contains(f.Name)) Items.Add(f.Name); } }
         public int ItemHeight { get; set; }
         internal override Control CreateView() => Combo;
         internal override ToolStripItem CreateMenuItem() => new ToolStripControlHost(Combo);

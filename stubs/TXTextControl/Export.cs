@@ -179,7 +179,7 @@ namespace TXTextControl
 				for (int i = 0; i < tc.StyleNames.Count; i++)
 				{
 					var st = tc.StyleBag(tc.StyleNames[i]); bool cs = st.Get("#cs", false);
-					sb.Append(cs ? @"{\*\cs" : @"{\s").Append(i).Append(@"\sbasedon0\snext0");
+					sb.Append(cs ? @"{\*\cs" : @"{\s").Append(i).Append(@"\sbasedon").Append(Math.Max(0, tc.StyleNames.IndexOf(st.Get("#basedon", "")))).Append(@"\snext0");
 					if (st.Get("Bold", false)) sb.Append(@"\b"); if (st.Get("Italic", false)) sb.Append(@"\i"); if (st.V.ContainsKey("FontSize")) sb.Append(@"\fs").Append(st.Get("FontSize", 240) / 10);
 					sb.Append(' ').Append(tc.StyleNames[i] == "[Normal]" ? "Normal" : tc.StyleNames[i]).Append(";}");
 				}
@@ -716,11 +716,11 @@ namespace TXTextControl
 		}
 		static void ReadStyles(string rtf, ref int i, Part p, Dictionary<int, string> fonts, List<Color> colors)
 		{
-			int depth = 1; var cur = new StringBuilder(); var bag = Bag.Empty;
+			int depth = 1, num = 0; var cur = new StringBuilder(); var bag = Bag.Empty; var names = new Dictionary<int, string>();
 			while (i < rtf.Length && depth > 0)
 			{
 				char c = rtf[i];
-				if (c == '{') { depth++; cur.Clear(); bag = Bag.Empty; i++; }
+				if (c == '{') { depth++; cur.Clear(); bag = Bag.Empty; num = 0; i++; }
 				else if (c == '}') { depth--; i++; }
 				else if (c == '\\')
 				{
@@ -731,7 +731,9 @@ namespace TXTextControl
 					if (i < rtf.Length && rtf[i] == ' ') i++;
 					switch (w)
 					{
-						case "cs": bag = bag.With("#cs", true); break;
+						case "s": num = v; break;
+						case "cs": num = v; bag = bag.With("#cs", true); break;
+						case "sbasedon": bag = bag.With("#basedon", v); break;
 						case "b": bag = bag.With("Bold", v != 0); break;
 						case "i": bag = bag.With("Italic", v != 0); break;
 						case "ul": bag = bag.With("Underline", FontUnderlineStyle.Single); break;
@@ -743,12 +745,16 @@ namespace TXTextControl
 				}
 				else if (c == ';')
 				{
-					var n = cur.ToString().Trim();
+					var n = cur.ToString().Trim(); names[num] = n;
 					if (n != "" && n != "Normal" && !p.Styles.Any(x => x.Key == n)) p.Styles.Add(new KeyValuePair<string, Bag>(n, bag));
 					cur.Clear(); i++;
 				}
 				else { if (c != '\r' && c != '\n') cur.Append(c); i++; }
 			}
+			// \sbasedon nennt die Nummer der Grundvorlage; gemerkt wird ihr Name
+			for (int k = 0; k < p.Styles.Count; k++)
+				if (p.Styles[k].Value["#basedon"] is int b)
+				{ string bn; p.Styles[k] = new KeyValuePair<string, Bag>(p.Styles[k].Key, p.Styles[k].Value.With("#basedon", names.TryGetValue(b, out bn) && bn != "Normal" ? bn : null)); }
 		}
 		static void ReadColorTable(string rtf, ref int i, List<Color> colors)
 		{

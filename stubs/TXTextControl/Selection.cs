@@ -76,7 +76,9 @@ namespace TXTextControl
 			{
 				if (TC != null && value != "Normal" && !TC.StyleNames.Contains(value)) throw new ArgumentException("Unbekannte Formatvorlage: " + value);
 				var st = TC?.StyleBag(value) ?? Bag.Empty;
-				ApplyChar(b => b.WithAll(new Bag(st.V.Where(kv => !kv.Key.StartsWith("#")).ToDictionary(kv => kv.Key, kv => kv.Value))).With("FormattingStyle", value == "Normal" ? "[Normal]" : value));
+				// die Vorlage bringt ihre eigenen Attribute mit (auf der Grundschrift), nicht die bisherigen; die Sprache bleibt
+				var basis = TC?.DefaultCF() ?? Bag.Empty;
+				ApplyChar(b => basis.With("Culture", b["Culture"]).WithAll(new Bag(st.V.Where(kv => !kv.Key.StartsWith("#")).ToDictionary(kv => kv.Key, kv => kv.Value))).With("FormattingStyle", value == "Normal" ? "[Normal]" : value));
 			}
 		}
 		public void GrowFont() { ApplyChar(b => b.With("FontSize", b.Get("FontSize", 240) + 40)); }
@@ -168,6 +170,9 @@ namespace TXTextControl
 	{
 		readonly TextControl tc;
 		Dictionary<string, object> last = new Dictionary<string, object>();
+		// Mono schreibt jeden an ein Steuerelement gemeldeten Wert zurück (auch über ältere Bindungen anderer Editoren):
+		// solange gemeldet wird, wirkt kein Setzen
+		static bool echo;
 		static readonly System.Reflection.PropertyInfo[] Props = typeof(InputFormat).GetProperties();
 		internal InputFormat(TextControl tc) { this.tc = tc; }
 		public event PropertyChangedEventHandler PropertyChanged;
@@ -188,8 +193,10 @@ namespace TXTextControl
 				if (!last.TryGetValue(p.Name, out o) || !Bag.Same(o, v))
 				{
 					last[p.Name] = v;
+					bool was = echo; echo = true;
 					PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(p.Name));
 					ev?.Invoke(this, EventArgs.Empty);
+					echo = was;
 				}
 			}
 		}
@@ -203,8 +210,8 @@ namespace TXTextControl
 			if (!S.Common(k, true)) return null;
 			var o = S.P.PfAt(S.Start)[k]; return o is T ? (T)o : def;
 		}
-		void SC(string k, object v) { S.SetChar(k, v); Refresh(); }
-		void SP(string k, object v) { S.ApplyPara(b => b.With(k, v)); Refresh(); }
+		void SC(string k, object v) { if (echo) return; S.SetChar(k, v); Refresh(); }
+		void SP(string k, object v) { if (echo) return; S.ApplyPara(b => b.With(k, v)); Refresh(); }
 
 		public bool? Bold { get { return C("Bold", false); } set { if (value.HasValue) SC("Bold", value.Value); } }
 		public bool? Italic { get { return C("Italic", false); } set { if (value.HasValue) SC("Italic", value.Value); } }
@@ -218,19 +225,20 @@ namespace TXTextControl
 		public bool? Superscript
 		{
 			get { var b = C("Baseline", 0); return b.HasValue ? b.Value > 0 : (bool?)null; }
-			set { if (value.HasValue) { S.ApplyChar(b => value.Value ? b.With("Baseline", 60) : b.Get("Baseline", 0) > 0 ? b.With("Baseline", null) : b); Refresh(); } }
+			set { if (value.HasValue && !echo) { S.ApplyChar(b => value.Value ? b.With("Baseline", 60) : b.Get("Baseline", 0) > 0 ? b.With("Baseline", null) : b); Refresh(); } }
 		}
 		public bool? Subscript
 		{
 			get { var b = C("Baseline", 0); return b.HasValue ? b.Value < 0 : (bool?)null; }
-			set { if (value.HasValue) { S.ApplyChar(b => value.Value ? b.With("Baseline", -60) : b.Get("Baseline", 0) < 0 ? b.With("Baseline", null) : b); Refresh(); } }
+			set { if (value.HasValue && !echo) { S.ApplyChar(b => value.Value ? b.With("Baseline", -60) : b.Get("Baseline", 0) < 0 ? b.With("Baseline", null) : b); Refresh(); } }
 		}
 		public string FontFamily
 		{
 			get { return S.Common("FontName", false) ? S.FontName : null; }
 			set { if (!string.IsNullOrEmpty(value)) SC("FontName", value); }
 		}
-		public int? FontSize { get { return C("FontSize", 240); } set { if (value.HasValue) SC("FontSize", value.Value); } }
+		// gemischt: die Größe am Anfang der Auswahl (das Schriftgrößenfeld formatiert null nicht)
+		public int? FontSize { get { return C("FontSize", 240) ?? S.FontSize; } set { if (value.HasValue) SC("FontSize", value.Value); } }
 		public Color? TextColor { get { return C("ForeColor", Color.Black); } set { if (value.HasValue) SC("ForeColor", value.Value); } }
 		public Color? TextBackColor { get { return C("TextBackColor", Color.Transparent); } set { if (value.HasValue) SC("TextBackColor", value.Value); } }
 		public object[] GetFontSizes() { return new object[] { "8", "9", "10", "11", "12", "14", "16", "18", "20", "22", "24", "26", "28", "36", "48", "72" }; }
@@ -241,8 +249,8 @@ namespace TXTextControl
 		public bool? Centered { get { return Align(HorizontalAlignment.Center); } set { SetAlign(value, HorizontalAlignment.Center); } }
 		public bool? RightAligned { get { return Align(HorizontalAlignment.Right); } set { SetAlign(value, HorizontalAlignment.Right); } }
 		public bool? Justified { get { return Align(HorizontalAlignment.Justify); } set { SetAlign(value, HorizontalAlignment.Justify); } }
-		public bool? LeftToRight { get { var d = PV("Direction", Direction.LeftToRight); return d.HasValue ? d == Direction.LeftToRight : (bool?)null; } }
-		public bool? RightToLeft { get { var d = PV("Direction", Direction.LeftToRight); return d.HasValue ? d == Direction.RightToLeft : (bool?)null; } }
+		public bool? LeftToRight { get { var d = PV("Direction", Direction.LeftToRight); return d.HasValue ? d == Direction.LeftToRight : (bool?)null; } set { if (value == true) SP("Direction", Direction.LeftToRight); } }
+		public bool? RightToLeft { get { var d = PV("Direction", Direction.LeftToRight); return d.HasValue ? d == Direction.RightToLeft : (bool?)null; } set { if (value == true) SP("Direction", Direction.RightToLeft); } }
 
 		public int? LeftIndent { get { return PV("LeftIndent", 0); } set { if (value.HasValue) SP("LeftIndent", value.Value); } }
 		public int? RightIndent { get { return PV("RightIndent", 0); } set { if (value.HasValue) SP("RightIndent", value.Value); } }
@@ -254,7 +262,7 @@ namespace TXTextControl
 		bool? FL(Frame f) { var v = PV("Frame", Frame.None); return v.HasValue ? (v.Value & f) == f : (bool?)null; }
 		void SetFL(bool? on, Frame f)
 		{
-			if (!on.HasValue) return;
+			if (!on.HasValue || echo) return;
 			S.ApplyPara(b => { var cur = b.Get("Frame", Frame.None); return b.With("Frame", on.Value ? cur | f : cur & ~f); });
 			Refresh();
 		}
@@ -274,7 +282,7 @@ namespace TXTextControl
 		bool? LT(ListType t) { var v = PV("L.Type", ListType.None); return v.HasValue ? v.Value == t : (bool?)null; }
 		void SetLT(bool? on, ListType t)
 		{
-			if (!on.HasValue) return;
+			if (!on.HasValue || echo) return;
 			S.ApplyPara(b => on.Value ? b.With("L.Type", t) : b.Get("L.Type", ListType.None) == t ? b.With("L.Type", null) : b);
 			Refresh();
 		}

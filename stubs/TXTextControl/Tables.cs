@@ -433,7 +433,26 @@ namespace TXTextControl
 
 namespace TXTextControl.Drawing
 {
-	public enum ShapeType { SingleCornerRectangle }
+	/// <summary>Die Formen, die die Schaltflächen der Formen-Galerie (btnInsertShape_*) anfordern.</summary>
+	public enum ShapeType
+	{
+		SingleCornerRectangle, AccentBorderCallout1, AccentBorderCallout2, BentArrow, BentConnector3, Bevel, BlockArc,
+		BracePair, BracketPair, Can, Chevron, Chord, CircularArrow, Cloud, CloudCallout, Corner, Cube, CurvedConnector2,
+		CurvedConnector3, CurvedDownArrow, CurvedLeftArrow, CurvedRightArrow, CurvedUpArrow, DiagonalStripe, Diamond, Donut,
+		DoubleWave, DownArrow, DownArrowCallout, Ellipse, EllipseRibbon, EllipseRibbon2, FlowChartAlternateProcess,
+		FlowChartCollate, FlowChartConnector, FlowChartDecision, FlowChartDelay, FlowChartDisplay, FlowChartDocument,
+		FlowChartInputOutput, FlowChartMagneticDrum, FlowChartManualInput, FlowChartManualOperation, FlowChartMultidocument,
+		FlowChartOfflineStorage, FlowChartOnlineStorage, FlowChartOr, FlowChartPredefinedProcess, FlowChartPreparation,
+		FlowChartProcess, FlowChartPunchedCard, FlowChartPunchedTape, FlowChartSort, FlowChartSummingJunction, FoldedCorner,
+		Frame, Funnel, HalfFrame, Heart, Heptagon, Hexagon, HorizontalScroll, LeftArrow, LeftArrowCallout, LeftCircularArrow,
+		LeftRightArrowCallout, LeftRightUpArrow, LeftUpArrow, LightningBolt, MathPlus, Moon, NoSmoking, NonIsoscelesTrapezoid,
+		NotchedRightArrow, Parallelogram, Pentagon, Pie, Plaque, Plus, QuadArrow, QuadArrowCallout, Rectangle, Ribbon, Ribbon2,
+		RightArrow, RightArrowCallout, RightTriangle, Round1Rectangle, Round2DiagonalRectangle, Round2SameRectangle,
+		RoundRectangle, SmileyFace, Snip1Rectangle, Snip2DiagonalRectangle, Snip2SameRectangle, SnipRoundRectangle, Star10,
+		Star12, Star16, Star24, Star32, Star4, Star5, Star6, Star7, Star8, StraightConnector1, SwooshArrow, Teardrop, Triangle,
+		UTurnArrow, UpArrow, UpArrowCallout, VerticalScroll, Wave, WedgeEllipseCallout, WedgeRectangleCallout,
+		WedgeRoundRectangleCallout
+	}
 	public class ShapeFill { public Color Color { get; set; } }
 	public class ShapeOutline { public Color Color { get; set; } }
 	public class Shape

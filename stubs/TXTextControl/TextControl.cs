@@ -544,11 +544,11 @@ namespace TXTextControl
 		/// <summary>Formatdialog; bei Abbruch wird die Änderung zurückgenommen.</summary>
 		bool Dialog(string title, object obj)
 		{
-			int n = undo.Count;
+			var top = undo.LastOrDefault();
 			BeginUndoAction(title);
 			bool ok = FormatDialog.Show(this, title, obj);
 			EndUndoAction();
-			if (!ok && undo.Count > n) { Undo(); redo.Clear(); }
+			if (!ok && undo.LastOrDefault() != top) { Undo(); redo.Clear(); }
 			else SyncView();
 			return ok;
 		}

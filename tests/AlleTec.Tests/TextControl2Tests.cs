@@ -21,14 +21,16 @@ namespace AlleTec.Tests
         public void StyleSpyReadsStylesOfRtf()
         {
             var editor = NewEditor();
-            editor.Load(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}{\stylesheet{\s0 Normal;}{\s1\sbasedon0\snext0\b\fs32 Überschrift 1;}{\*\cs2\sbasedon0\snext0\i Betont;}}"
-                + @"\pard\s1 Titel\par\pard\s0 Ein {\cs2\i Wort}.\par}", StringStreamType.RichTextFormat);
+            editor.Load(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}{\stylesheet{\s0 Normal;}{\s1\sbasedon0\snext0\b\fs32 Aufgabe;}{\s2\sbasedon1\snext0 Loesung;}"
+                + @"{\*\cs3\sbasedon0\snext0\b Wichtig;}{\*\cs4\sbasedon0\snext0\i Fachwort;}}\pard\s1 Titel\par\pard\s0 Ein {\cs3\b Wort}.\par}", StringStreamType.RichTextFormat);
             var spy = new StyleSpyRTF(editor);
             var styles = spy.GetFormattingStyles();
-            Assert.Equal("Betont", styles[0].DisplayName);
-            Assert.NotNull(styles[0].InlineStyle);
-            Assert.NotNull(styles.Single(s => s.DisplayName == "Überschrift 1").ParagraphStyle);
-            Assert.Contains("<b>Betont</b>", spy.ToString());
+            Assert.Equal("Fachwort", styles[0].DisplayName);
+            Assert.NotNull(styles.Single(s => s.DisplayName == "Aufgabe").ParagraphStyle);
+            Assert.Contains("<b>Loesung</b> (BasedOn:Aufgabe)", spy.ToString());
+            var inline = spy.GetInlineStyles();
+            Assert.Equal(new bool?[] { false, true }, inline.Select(s => s.Bold));
+            Assert.Equal(new bool?[] { true, false }, inline.Select(s => s.Italic));
         }
 
         [Fact]

@@ -87,6 +87,19 @@ namespace TortaVo.Tests
             });
         }
 
+        [Fact]
+        public void Shapes_CloudAndCubeDiffer()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                main.btnInsertShape_Cloud.RaiseClick();
+                main.btnInsertShape_Cube.RaiseClick();
+                var drawing = (TXTextControl.Drawing.TXDrawingControl)ecc.Editors.SelectedEditor.Drawings.GetActivatedItem().Drawing;
+                var shapes = Field<System.Collections.IEnumerable>(drawing.Shapes, "List").Cast<object>().Select(s => Field<object>(s, "Type").ToString());
+                Assert.Equal(new[] { "Cloud", "Cube" }, shapes);
+            });
+        }
+
         static System.Collections.Generic.IEnumerable<Control> all(Control parent)
         {
             foreach (Control c in parent.Controls)

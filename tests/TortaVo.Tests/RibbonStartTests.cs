@@ -121,6 +121,92 @@ namespace TortaVo.Tests
         }
 
         [Fact]
+        public void MixedSelection_KeepsBoldBulletsAndSizes()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var editor = ecc.Editors.SelectedEditor;
+                RibbonHost.Type(editor, "Hallo Welt\nZweite Zeile\nDritte Zeile", 0, 5);
+                main.btnStartFontBold.RaiseClick();
+                editor.Select(0, 10);
+                editor.Select(26, 0);
+                main.btnStartParagraphBulletedList.RaiseClick();
+                editor.Select(11, 20);
+                editor.Select(11, 6);
+                main.cboStartFontSize.SelectedItem = "16";
+                editor.Select(11, 20);
+                editor.Select(0, 5);
+                Assert.True(editor.Selection.Bold);
+                editor.Select(6, 4);
+                Assert.False(editor.Selection.Bold);
+                editor.Select(11, 6);
+                Assert.Equal(ListType.None, editor.Selection.ListFormat.Type);
+                Assert.Equal(320, editor.Selection.FontSize);
+                editor.Select(24, 6);
+                Assert.Equal(ListType.Bulleted, editor.Selection.ListFormat.Type);
+                Assert.Equal(240, editor.Selection.FontSize);
+            });
+        }
+
+        [Fact]
+        public void Underline_DoubledOnPlainWord()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var editor = ecc.Editors.SelectedEditor;
+                RibbonHost.Type(editor, "Hallo Welt", 6, 4);
+                main.btnStartFontUnderlineDoubled.RaiseClick();
+                Assert.Equal(FontUnderlineStyle.Doubled, editor.Selection.Underline);
+            });
+        }
+
+        [Fact]
+        public void Direction_RightToLeftButton()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var editor = ecc.Editors.SelectedEditor;
+                RibbonHost.Type(editor, "Hallo Welt", 0, 0);
+                main.btnStartParagraphDirectionRightLeft.RaiseClick();
+                Assert.Equal(Direction.RightToLeft, editor.Selection.ParagraphFormat.Direction);
+                main.btnStartParagraphDirectionLeftRight.RaiseClick();
+                Assert.Equal(Direction.LeftToRight, editor.Selection.ParagraphFormat.Direction);
+            });
+        }
+
+        [Fact]
+        public void FontBox_ListsInstalledFonts()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                Assert.Equal(System.Drawing.FontFamily.Families.Select(f => f.Name).Distinct(), main.cboStartFontFamily.Items.Cast<string>());
+            });
+        }
+
+        [Fact]
+        public void FontDialog_CancelledAfter60Edits_LeavesText()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var editor = ecc.Editors.SelectedEditor;
+                for (int i = 0; i < 60; i++) editor.Selection.Text = "a";
+                editor.SelectAll();
+                ExerciseEditorHost.Answer = f =>
+                {
+                    var props = f.Controls.OfType<PropertyGrid>().First().SelectedObject;
+                    System.ComponentModel.TypeDescriptor.GetProperties(props)["Bold"].SetValue(props, true);
+                    f.DialogResult = DialogResult.Cancel;
+                    return true;
+                };
+                var launcher = main.rbarStartFont.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).First(c => c.Text == "⇲");
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(launcher, new object[] { EventArgs.Empty });
+                Assert.Contains(ExerciseEditorHost.Messages, m => m.StartsWith("Zeichen"));
+                Assert.False(editor.Selection.Bold);
+                Assert.Equal(new string('a', 60), editor.Text);
+            });
+        }
+
+        [Fact]
         public void Clipboard_CutAndPaste()
         {
             RibbonHost.Run((main, editor) =>
