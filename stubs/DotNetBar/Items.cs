@@ -81,7 +81,13 @@ namespace DevComponents.DotNetBar
                 dataBindings.CollectionChanged += (s, e) =>
                 {
                     if (e.Action == CollectionChangeAction.Add && e.Element is Binding b)
-                        SynchronizationContext.Current?.Post(_ => { if (b.IsBinding) b.ReadValue(); }, null);
+                        SynchronizationContext.Current?.Post(_ => { if (b.IsBinding && b.ControlUpdateMode != ControlUpdateMode.Never) b.ReadValue(); }, null);
+                };
+                // Mono lässt entfernte Bindungen (Clear/Remove) an Quelle und Element hängen: sie lesen und schreiben nicht mehr.
+                dataBindings.CollectionChanging += (s, e) =>
+                {
+                    if (e.Action != CollectionChangeAction.Add)
+                        foreach (Binding b in e.Element != null ? new[] { e.Element } : (IEnumerable)dataBindings) { b.ControlUpdateMode = ControlUpdateMode.Never; b.DataSourceUpdateMode = DataSourceUpdateMode.Never; }
                 };
                 return dataBindings;
             }

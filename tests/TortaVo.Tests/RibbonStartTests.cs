@@ -203,6 +203,23 @@ namespace TortaVo.Tests
         }
 
         [Fact]
+        public void Bold_InSolutionEditor_LeavesExerciseEditor()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var exercise = ecc.Editors.SelectedEditor;
+                RibbonHost.Type(exercise, "Hallo Welt", 0, 5);
+                var tab = ExerciseEditorHost.Find<Control>(ecc, "tabsEditors").Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<CheckBox>()).First(c => c.Text == "Lösung");
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tab, new object[] { EventArgs.Empty });
+                RibbonHost.Type(ecc.Editors.SelectedEditor, "Lösung", 0, 6);
+                main.btnStartFontBold.RaiseClick();
+                Assert.True(ecc.Editors.SelectedEditor.Selection.Bold);
+                exercise.Select(0, 5);
+                Assert.False(exercise.Selection.Bold);
+            });
+        }
+
+        [Fact]
         public void FontBox_ListsInstalledFonts()
         {
             ExerciseEditorHost.Run((main, ecc) =>
