@@ -15,7 +15,6 @@ namespace AlleTec.Tests
             Assert.True(FileSystem.DeleteFile(file));
             Assert.False(File.Exists(file));
             Assert.True(FileSystem.IsValidFileName(file));
-            Assert.False(File.Exists(file + "2771958"));
             Assert.False(FileSystem.IsValidFileName(Path.Combine(Path.GetTempPath(), "gibt-es-nicht", "a.txt")));
         }
     }

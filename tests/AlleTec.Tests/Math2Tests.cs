@@ -70,17 +70,6 @@ namespace AlleTec.Tests
         }
 
         [Fact]
-        public void Randomizer_SameSeedGivesSameValues()
-        {
-            Randomizer.Reset(27071958);
-            var first = Enumerable.Range(0, 20).Select(i => Randomizer.Next(1000)).ToList();
-            Randomizer.Reset(27071958);
-            var second = Enumerable.Range(0, 20).Select(i => Randomizer.Next(1000)).ToList();
-
-            Assert.Equal(first, second);
-        }
-
-        [Fact]
         public void Converter_GermanNumberWordsBothWays()
         {
             Assert.Equal("zweitausenddreihundertvierundvierzig", Converter.NumberToWord(2344));

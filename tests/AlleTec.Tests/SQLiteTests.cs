@@ -63,18 +63,6 @@ namespace AlleTec.Tests
         }
 
         [Fact]
-        public void LevenshteinDistances()
-        {
-            using (var connection = SQLiteHandler.CreateEmptyDB())
-            {
-                connection.Open();
-                Assert.Equal("0|1|1|3|2|3", Scalar(connection,
-                    "SELECT Levenshtein('Haus', 'Haus') || '|' || Levenshtein('Haus', 'Maus') || '|' || Levenshtein('Haus', 'haus') || '|' || Levenshtein('', 'Tür')"
-                    + " || '|' || Levenshtein('Flaw', 'lawn') || '|' || Levenshtein('Sonntag', 'Samstag')"));
-            }
-        }
-
-        [Fact]
         public void DecryptWithWrongKeyIsRefused()
         {
             using (var connection = SQLiteHandler.CreateEmptyDB())

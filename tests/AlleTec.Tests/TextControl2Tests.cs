@@ -21,8 +21,11 @@ namespace AlleTec.Tests
         public void StyleSpyReadsStylesOfRtf()
         {
             var editor = NewEditor();
-            editor.Load(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}{\stylesheet{\s0 Normal;}{\s1\sbasedon0\snext0\b\fs32 Überschrift 1;}{\*\cs2\sbasedon0\snext0\i Betont;}}"
-                + @"\pard\s1 Titel\par\pard\s0 Ein {\cs2\i Wort}.\par}", StringStreamType.RichTextFormat);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "stylespy.rtf");
+            System.IO.File.WriteAllText(file, @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}{\stylesheet{\s0 Normal;}{\s1\sbasedon0\snext0\b\fs32 Überschrift 1;}{\*\cs2\sbasedon0\snext0\i Betont;}}"
+                + @"\pard\s1 Titel\par\pard\s0 Ein {\cs2\i Wort}.\par}");
+            TextControl2.Load(editor, ref file);
+            System.IO.File.Delete(file);
             var spy = new StyleSpyRTF(editor);
             var styles = spy.GetFormattingStyles();
             Assert.Equal("Betont", styles[0].DisplayName);
@@ -47,7 +50,7 @@ namespace AlleTec.Tests
             var merge = TextControl2.AddMergeField(editor, "Vorname");
             var user = TextControl2.AddSpecialField(editor, eFieldTypeName.USERNAME);
             var date = TextControl2.AddSpecialField(editor, eFieldTypeName.DATE);
-            Assert.Equal(3, editor.ApplicationFields.Count);
+            Assert.Equal(3, editor.ApplicationFields.Cast<ApplicationField>().Count());
             Assert.Equal(new[] { "MERGEFIELD", "USERNAME", "DATE" }, new[] { merge, user, date }.Select(f => f.TypeName));
             Assert.Equal("Vorname", merge.Parameters[0]);
             Assert.Equal(Environment.UserName, user.Text);
@@ -75,19 +78,6 @@ namespace AlleTec.Tests
             var widths = table.Columns.Cast<TableColumn>().Select(c => c.Width).ToArray();
             Assert.Equal(3, widths.Length);
             Assert.True(widths.Max() - widths.Min() <= 1 && widths[0] > 500);
-        }
-
-        [Fact]
-        public void InsertsAndDeletesPageNumberFields()
-        {
-            var editor = NewEditor("Text");
-            Assert.Equal(MyGlobals.eFunctionResult.OK, TextControl2.InsertPageNumberFields(editor, ePageNumberPosition.FooterCenter, true));
-            var footer = editor.HeadersAndFooters.GetItem(HeaderFooterType.Footer);
-            Assert.Equal(2, footer.PageNumberFields.Count);
-            Assert.Equal(MyGlobals.eFunctionResult.Failed, TextControl2.InsertPageNumberFields(editor, ePageNumberPosition.FooterLeft, false));
-            Assert.Equal(MyGlobals.eFunctionResult.OK, TextControl2.DeletePageNumberFields(editor));
-            Assert.Equal(0, footer.PageNumberFields.Count);
-            Assert.Equal(-1, footer.Find("/", 0, FindOptions.NoMessageBox));
         }
 
         [Fact]

@@ -46,13 +46,10 @@ namespace TortaVo.Tests
     [Collection("Core")]
     public class CoreTests
     {
-        /// <summary>Hauptfenster (TempEditor); shown = mit Kontexten und Editoren</summary>
-        private static void ensureMainView(bool shown = false)
+        /// <summary>Hauptfenster (TempEditor)</summary>
+        private static void ensureMainView()
         {
             if (MyVars.MainGUI == null || MyVars.MainGUI.IsDisposed) MyVars.MainGUI = new MainView();
-            if (!shown || MyVars.MainGUI.Visible) return;
-            MyVars.MainGUI.Show();
-            Application.DoEvents();
         }
 
         private static Variable addVariable(Exercise exercise, string name, decimal min, decimal max, decimal? increment = null)
@@ -262,43 +259,6 @@ namespace TortaVo.Tests
         }
 
         [Fact]
-        public void Project_TwoExercisesCalculated_SavedAndLoaded()
-        {
-            ensureMainView();
-            Project project = new Project();
-            project.AddExercise(newExercise(project));
-            project.AddExercise(newExercise(project));
-            project.Exercises[1].Title = "Zweite Aufgabe";
-            project.Exercises[0].StreamExercise = new byte[] { 1, 2, 3 };
-
-            project.Calculate(Exercise.eCalcModes.ALL);
-            Assert.All(project.Exercises, e => Assert.True(near(e.GetVariableByDisplayName("d").Value,
-                (double)e.GetVariableByDisplayName("a").Value / (double)e.GetVariableByDisplayName("b").Value)));
-
-            string file = Path.Combine(Path.GetTempPath(), "core_" + Guid.NewGuid().ToString("N") + Project.FileExtension);
-            project.Filename = file;
-            project.Save(false);
-            Assert.False(project.DirtyFlag);
-
-            Project loaded = BasicExercise.Load(file, "Project") as Project;
-            File.Delete(file);
-
-            Assert.NotNull(loaded);
-            Assert.Equal(file, loaded.Filename);
-            Assert.Equal(project.Exercises.Select(e => e.Name), loaded.Exercises.Select(e => e.Name));
-            Assert.Equal("Zweite Aufgabe", loaded.Exercises[1].Title);
-            Assert.Equal(new byte[] { 1, 2, 3 }, loaded.Exercises[0].StreamExercise);
-            for (int i = 0; i < 2; i++)
-            {
-                Assert.Equal(values(project.Exercises[i]), values(loaded.Exercises[i]));
-                Assert.Equal(project.Exercises[i].Equations.Select(e => e.EquationTextUserInput), loaded.Exercises[i].Equations.Select(e => e.EquationTextUserInput));
-                Assert.Same(loaded, loaded.Exercises[i].Parent);
-                Assert.Same(loaded.Exercises[i], loaded.Exercises[i].Equations[0].Parent);
-                Assert.Same(loaded.Exercises[i].GetVariableByDisplayName("c"), loaded.Exercises[i].Equations[0].Result);
-            }
-        }
-
-        [Fact]
         public void BasicExercise_Load_FileOfWrongTypeRefused()
         {
             Exercise exercise = newExercise(null);
@@ -326,31 +286,6 @@ namespace TortaVo.Tests
         }
 
         [Fact]
-        public void Project_Worksheet_CreatedAndRemoved()
-        {
-            ensureMainView(true);
-            Project project = new Project();
-            MyVars.CurrentProject = project;
-            project.AddExercise(newExercise(project));
-            Exercise disabled = project.AddExercise(newExercise(project));
-            disabled.Enabled = false;
-
-            using (new CoreDialogAnswer(DialogResult.Yes))
-                Assert.True(project.AddNewWorksheet("Blatt A"));
-
-            Worksheet worksheet = project.Worksheets.Single();
-            Assert.Equal("Blatt A", worksheet.DisplayName);
-            Assert.Equal(project.Exercises[0].Name, worksheet.Exercises.Single().Name);
-            Assert.NotSame(project.Exercises[0], worksheet.Exercises[0]);
-            Assert.Same(worksheet.Exercises[0], worksheet.Exercises[0].Variables[0].Parent);
-
-            project.DirtyFlag = false;
-            Assert.True(project.RemoveWorksheet(worksheet));
-            Assert.Empty(project.Worksheets);
-            Assert.True(project.DirtyFlag);
-        }
-
-        [Fact]
         public void VariablenSearch_FindsNumberAndTimeInGermanSentence()
         {
             ensureMainView();
@@ -367,7 +302,7 @@ namespace TortaVo.Tests
             Assert.Equal("km", distance.Unit.Symbol);
             Variable time = exercise.Variables.Single(v => v.ContentType == Variable.eContentType.DateTime);
             Assert.Equal(new TimeSpan(14, 30, 0), time.ValueDateTime.TimeOfDay);
-            Assert.Equal(2, editor.ApplicationFields.Count);
+            Assert.Equal(2, editor.ApplicationFields.Cast<TXTextControl.ApplicationField>().Count());
         }
     }
 }

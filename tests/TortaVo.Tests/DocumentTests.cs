@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using AlleTec;
 using AlleTec.Extensions;
 using AlleTec.TXTextControl2;
+using TortaVo.ControlTools;
 using TortaVo.Core;
 using TXTextControl;
 using Xunit;
@@ -15,40 +16,51 @@ namespace TortaVo.Tests
     public class DocumentTests
     {
         /// <summary>
-        /// Aufgabeneditor mit fettem 16-pt-Text, Anwendungsfeld, Tabelle, Kopfzeile mit Seitenzahl, Link und Bild:
-        /// über EditorTools in eine Aufgabe gespeichert und zurückgeladen, danach als HTML und RTF exportiert.
+        /// Aufgabeneditor mit fettem 16-pt-Text, Projektfeld, Link, Bild, Tabelle und Kopfzeile mit Seitenzahl über das Ribbon:
+        /// als Aufgabendatei gespeichert und wieder geöffnet, danach als HTML und RTF exportiert.
         /// </summary>
         [Fact]
         public void Document_SavedIntoExerciseLoadedEqual_ExportedToHtmlAndRtf()
         {
-            string image = Path.Combine(Path.GetTempPath(), "tortavo-doc.png");
-            using (var bmp = new Bitmap(80, 40)) bmp.Save(image, System.Drawing.Imaging.ImageFormat.Png);
-            RibbonHost.Run((main, editor) =>
+            string image = RibbonInsertTests.TempImage();
+            ExerciseEditorHost.Run((main, ecc) =>
             {
-                editor.EditMode = EditMode.Edit;
+                TextControl editor = ecc.Editors.SelectedEditor;
                 RibbonHost.Type(editor, "Fetter Titel\n", 0, 12);
-                editor.Selection.Bold = true;
-                editor.Selection.FontSize = 320;
+                main.btnStartFontBold.RaiseClick();
+                RibbonInsertTests.Field<ComboBox>(main.cboStartFontSize, "Combo").SelectedItem = "16";
                 editor.Select(13, 0);
-                TextControl2.AddApplicationField(editor, eFieldTypeName.MERGEFIELD, "Feld1", "Wert", new[] { "Title", "P2" });
+                main.btnInsertProjectTitle.RaiseClick();
                 editor.Selection.Text = " ";
-                TextControl2.AddHypertextLink(editor, "Webseite", "https://example.org/seite", eHypertextLinkType.Url);
+                ExerciseEditorHost.Answer = RibbonInsertTests.once<Forms.ShowHypertextLink>(f =>
+                {
+                    RibbonInsertTests.Field<TextBox>(f, "txtInternetDisplayText").Text = "Webseite";
+                    RibbonInsertTests.Field<TextBox>(f, "txtInternetTarget").Text = "https://example.org/seite";
+                    RibbonInsertTests.Field<Button>(f, "btnOK").PerformClick();
+                });
+                main.btnInsertHypertextLink.RaiseClick();
                 editor.Selection.Text = "\n";
-                Table table = TextControl2.AddTable(editor.Tables, 2, 2, 10);
+                main.btnInsertTableLayout22.RaiseClick();
+                Table table = editor.Tables.GetItem();
                 table.Cells.GetItem(1, 1).Text = "A1";
                 table.Cells.GetItem(2, 2).Text = "B2";
-                Assert.True(TextControl2.AddImage(editor, ImageInsertionMode.AsCharacter, image));
+                editor.Select(13, 0);
+                ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(image);
+                main.btnInsertImageAsCharacter.RaiseClick();
                 Size imageSize = editor.Images.Cast<TXTextControl.Image>().Single().Size;
-                Assert.Equal(MyGlobals.eFunctionResult.OK, TextControl2.InsertPageNumberFields(editor, ePageNumberPosition.HeaderCenter, false));
+                main.btnInsertPageNumberHeaderCenter.RaiseClick();
                 editor.ActivateMainText();
                 string text = editor.Text;
 
-                var exercise = new Exercise(null);
-                MyVars.CurrentEditors.SaveAllEditors(exercise);
-                MyVars.CurrentEditors.ResetAllEditorContents();
-                Assert.Empty(editor.ApplicationFields.Cast<ApplicationField>());
-                MyVars.CurrentEditors.LoadAllEditors(exercise);
-                editor = MyVars.CurrentEditors.GetEditor(MyVars.eEditorType.Exercise);
+                string file = Path.Combine(Path.GetTempPath(), "tortavo-doc" + Exercise.FileExtension);
+                File.Delete(file);
+                ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(file);
+                main.btnApplicationProjektSaveAs.RaiseClick();
+                ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(file);
+                main.btnMainElementOpen.RaiseClick();
+                File.Delete(file);
+                Exercise exercise = ExerciseEditorHost.Exercise(ecc);
+                editor = ecc.Editors.GetEditor(MyVars.eEditorType.Exercise);
 
                 Assert.Equal(text, editor.Text);
                 Assert.Contains("Fetter Titel", exercise.ExerciseText);
@@ -56,15 +68,15 @@ namespace TortaVo.Tests
                 Assert.True(editor.Selection.Bold);
                 Assert.Equal(320, editor.Selection.FontSize);
                 ApplicationField field = editor.ApplicationFields.Cast<ApplicationField>().Single();
-                Assert.Equal(("Feld1", "Wert", "MERGEFIELD"), (field.Name, field.Text, field.TypeName));
-                Assert.Equal(new[] { "Title", "P2" }, field.Parameters);
+                Assert.Equal(("Title", "Aufgaben", "MERGEFIELD"), (field.Name, field.Text, field.TypeName));
+                Assert.Equal(new[] { "Title" }, field.Parameters);
                 HypertextLink link = editor.HypertextLinks.Cast<HypertextLink>().Single();
                 Assert.Equal(("Webseite", "https://example.org/seite"), (link.Text, link.Target));
-                Table loaded = editor.Tables.GetItem(10);
+                Table loaded = editor.Tables.Cast<Table>().Single();
                 Assert.Equal(("A1", "B2"), (loaded.Cells.GetItem(1, 1).Text, loaded.Cells.GetItem(2, 2).Text));
                 Assert.Equal(imageSize, editor.Images.Cast<TXTextControl.Image>().Single().Size);
                 HeaderFooter header = editor.HeadersAndFooters.GetItem(HeaderFooterType.Header);
-                Assert.Single(header.PageNumberFields.Cast<PageNumberField>());
+                Assert.Equal(2, header.PageNumberFields.Count);
 
                 string html = Path.Combine(Path.GetTempPath(), "tortavo-doc.html"), rtf = Path.ChangeExtension(html, ".rtf");
                 Assert.Equal(MyGlobals.eFunctionResult.OK, TextControl2.Save(editor, ref html));
@@ -72,7 +84,7 @@ namespace TortaVo.Tests
                 string h = File.ReadAllText(html), r = File.ReadAllText(rtf);
                 File.Delete(html);
                 File.Delete(rtf);
-                foreach (string s in new[] { "Fetter Titel", "Wert", "Webseite", "A1", "B2" }) { Assert.Contains(s, h); Assert.Contains(s, r); }
+                foreach (string s in new[] { "Fetter Titel", "Aufgaben", "Webseite", "A1", "B2" }) { Assert.Contains(s, h); Assert.Contains(s, r); }
                 Assert.Matches("<(b|strong)[ >]", h);
                 Assert.Contains("href=\"https://example.org/seite\"", h);
                 Assert.Contains("<img", h);

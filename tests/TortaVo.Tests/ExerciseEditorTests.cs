@@ -62,18 +62,38 @@ namespace TortaVo.Tests
             view.Focus();
             Application.DoEvents();
         }
+
+        /// <summary>Wählt im Eigenschaftenraster die Zeile des Elements, geht mit Pfeil ab zur Eigenschaft und tippt den Wert (Enter, Text, Enter).</summary>
+        public static void TypeProperty(VisualHint.SmartPropertyGrid.PropertyGrid grid, Basic element, string property, string text)
+        {
+            grid.FindEnumeratorByTagObjekt(element, true, true);
+            for (int i = 0; i < 50 && grid.SelectedPropertyEnumerator.Property.Name != property; i++) NavigatorTests.Key(grid, Keys.Down);
+            NavigatorTests.Key(grid, Keys.Enter);
+            var box = grid.Controls.OfType<TextBox>().Single();
+            box.Text = text;
+            NavigatorTests.Key(box, Keys.Enter);
+        }
+
+        /// <summary>Feste Zahl für eine Variable: Minimum und Maximum gleich.</summary>
+        public static void FixValue(ExerciseContextControl ecc, string variable, string value)
+        {
+            var grid = Find<VisualHint.SmartPropertyGrid.PropertyGrid>(ecc, "spgExercise");
+            TypeProperty(grid, Exercise(ecc).GetVariableByDisplayName(variable), "Minimum", value);
+            TypeProperty(grid, Exercise(ecc).GetVariableByDisplayName(variable), "Maximum", value);
+        }
     }
 
     [Collection("Core")]
     public class ExerciseEditorTests
     {
-        /// <summary>Neue Aufgabe mit "b = a*2": Variable a und Text "Wert: " anlegen, Feld von a einfügen.</summary>
+        /// <summary>Neue Aufgabe mit "a = 3" und "b = a*2", berechnet: Text "Wert: " anlegen, Feld von a einfügen.</summary>
         static (Exercise, TextControl) withVariableField(MainView main, ExerciseContextControl ecc)
         {
             ExerciseEditorHost.TypeCell(ecc, 0, 0, "a*2");
             ExerciseEditorHost.TypeCell(ecc, 0, 1, "b");
+            ExerciseEditorHost.FixValue(ecc, "a", "3");
+            main.btnExerciseCalc.RaiseClick();
             var exercise = ExerciseEditorHost.Exercise(ecc);
-            exercise.GetVariableByDisplayName("a").SetValueConstant(3);
             var editor = ecc.Editors.SelectedEditor;
             editor.Selection.Text = "Wert: ";
             ExerciseEditorHost.Popup(main.btnInsertExerciseVariable);
@@ -93,7 +113,7 @@ namespace TortaVo.Tests
                 ExerciseEditorHost.TypeCell(ecc, 1, 0, "b+1");
                 var exercise = ExerciseEditorHost.Exercise(ecc);
                 Assert.Equal(new[] { "b", "c" }, exercise.Equations.Select(e => e.Result?.DisplayName));
-                exercise.GetVariableByDisplayName("a").SetValueConstant(3);
+                ExerciseEditorHost.FixValue(ecc, "a", "3");
                 main.btnExerciseCalc.RaiseClick();
                 Assert.Equal(6m, exercise.GetVariableByDisplayName("b").Value);
                 Assert.Equal(7m, exercise.GetVariableByDisplayName("c").Value);
@@ -113,7 +133,6 @@ namespace TortaVo.Tests
                 var (exercise, editor) = withVariableField(main, ecc);
                 editor.Selection.Text = ", b: ";
                 main.btnInsertExerciseVariable.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Text == "b").RaiseClick();
-                main.btnExerciseCalc.RaiseClick();
                 main.btnExerciseClosingAccept.RaiseClick();
                 Assert.Equal(MyVars.eContextType.Project, MyVars.CurrentContextType);
                 Assert.Single(MyVars.CurrentProject.Exercises);
@@ -157,20 +176,6 @@ namespace TortaVo.Tests
         }
 
         [Fact]
-        public void GapField_Created()
-        {
-            ExerciseEditorHost.Run((main, ecc) =>
-            {
-                var (exercise, editor) = withVariableField(main, ecc);
-                var field = editor.ApplicationFields.Cast<ApplicationField>().Single();
-                editor.Select(field.Start - 1, 0);
-                main.btnCreateGapField.RaiseClick();
-                Assert.True(FieldObject.GetFieldObject(field).IsGapField);
-                Assert.DoesNotContain("3", field.Text);
-            });
-        }
-
-        [Fact]
         public void Points_SetForAllGaps_WrittenAndRead()
         {
             ExerciseEditorHost.Run((main, ecc) =>
@@ -179,6 +184,7 @@ namespace TortaVo.Tests
                 var field = editor.ApplicationFields.Cast<ApplicationField>().Single();
                 editor.Select(field.Start - 1, 0);
                 main.btnCreateGapField.RaiseClick();
+                Assert.True(FieldObject.GetFieldObject(field).IsGapField);
                 editor.Select(editor.Text.Length, 0);
                 main.btnInsertRandomTextNameFem.RaiseClick();
                 main.txtPointsMaxPerField.Text = "2";

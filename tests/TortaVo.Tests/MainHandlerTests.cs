@@ -124,6 +124,7 @@ namespace TortaVo.Tests
                 Project opened = MyVars.CurrentProject;
                 Assert.NotSame(project, opened);
                 Assert.Equal(new[] { "Radtour", "Zugfahrt" }, opened.Exercises.Select(e => e.Title));
+                Assert.Same(opened, opened.Exercises[0].Parent);
                 Assert.True(inNavigator(main, opened.Exercises[0]));
             });
         }

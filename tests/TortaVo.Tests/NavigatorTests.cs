@@ -15,16 +15,14 @@ namespace TortaVo.Tests
     [Collection("Core")]
     public class NavigatorTests
     {
-        static IEnumerable<Control> all(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
-
-        static void key(Control c, Keys k)
+        internal static void Key(Control c, Keys k)
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(k) });
             Application.DoEvents();
         }
 
-        /// <summary>Neues Projekt mit zwei Aufgaben und einem Aufgabenblatt speichern und über "Öffnen" (Dateidialog) laden.</summary>
-        static Project openProject(MainView main)
+        /// <summary>Neues Projekt mit zwei Aufgaben und einem Aufgabenblatt.</summary>
+        static Project newProject(MainView main)
         {
             main.btnStartProjectNew.RaiseClick();
             Project project = MyVars.CurrentProject;
@@ -32,26 +30,9 @@ namespace TortaVo.Tests
             project.AddExercise(new Exercise(project) { Title = "Zugfahrt" }, true);
             RibbonHost.Dialogs = f => { f.DialogResult = DialogResult.Yes; return true; };
             main.btnProjectExportToWorksheet.RaiseClick();
-            main.spgProject.FindEnumeratorByTagObjekt(project, true);
-            string file = Path.Combine(Path.GetTempPath(), "tortavo-nav" + Project.FileExtension);
-            project.Filename = file;
-            project.Save(false);
-
-            bool done = false;
-            RibbonHost.Dialogs = f =>
-            {
-                if (done) return false;
-                done = true;
-                var controls = all(f).ToList();
-                controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                controls.OfType<Button>().First(b => new[] { "Open", "Öffnen" }.Contains(b.Text.Replace("&", ""))).PerformClick();
-                return true;
-            };
-            main.btnApplicationProjektOpen.RaiseClick();
             RibbonHost.Dialogs = null;
-            File.Delete(file);
-            Assert.NotSame(project, MyVars.CurrentProject);
-            return MyVars.CurrentProject;
+            main.spgProject.FindEnumeratorByTagObjekt(project, true);
+            return project;
         }
 
         /// <summary>Zeilen des Projektmanagers (Anzeigename, Tag, Tag der Elternzeile) in Baumreihenfolge.</summary>
@@ -65,11 +46,11 @@ namespace TortaVo.Tests
         }
 
         [Fact]
-        public void ProjectOpened_NavigatorShowsProjectExercisesAndWorksheets()
+        public void Project_NavigatorShowsProjectExercisesAndWorksheets()
         {
             RibbonHost.Run((main, editor) =>
             {
-                Project project = openProject(main);
+                Project project = newProject(main);
                 Assert.Equal(MyVars.eContextType.Project, MyVars.CurrentContextType);
                 Worksheet worksheet = project.Worksheets.Single();
                 var list = rows(main.spgProject);
@@ -90,7 +71,7 @@ namespace TortaVo.Tests
         {
             RibbonHost.Run((main, editor) =>
             {
-                Project project = openProject(main);
+                Project project = newProject(main);
                 Worksheet worksheet = project.Worksheets.Single();
 
                 main.spgProject.FindEnumeratorByTagObjekt(worksheet, true);
@@ -109,19 +90,25 @@ namespace TortaVo.Tests
         {
             RibbonHost.Run((main, editor) =>
             {
-                Project project = openProject(main);
+                Project project = newProject(main);
+                string file = Path.Combine(Path.GetTempPath(), "tortavo-nav" + Project.FileExtension);
+                File.Delete(file);
+                RibbonHost.Dialogs = RibbonInsertTests.FileDialog(file);
+                main.btnApplicationProjektSaveAs.RaiseClick();
+                RibbonHost.Dialogs = null;
+                File.Delete(file);
                 Assert.False(project.DirtyFlag);
                 PropertyGrid grid = main.spgProject;
 
                 // Projektzeile wählen, eine Zeile tiefer (Titel), Enter öffnet den Editor, Enter übernimmt
                 grid.FindEnumeratorByTagObjekt(project, true);
-                key(grid, Keys.Down);
+                Key(grid, Keys.Down);
                 PropertyEnumerator title = grid.SelectedPropertyEnumerator;
                 Assert.Equal("Title", title.Property.Name);
-                key(grid, Keys.Enter);
+                Key(grid, Keys.Enter);
                 TextBox box = grid.Controls.OfType<TextBox>().Single();
                 box.Text = "Mechanik";
-                key(box, Keys.Enter);
+                Key(box, Keys.Enter);
 
                 Assert.Equal("Mechanik", project.Title);
                 Assert.True(project.DirtyFlag);

@@ -28,7 +28,7 @@ namespace TortaVo.Tests
         }
 
         /// <summary>Beantwortet einen Dialog einmal (der Timer fragt, solange er offen ist).</summary>
-        static Func<Form, bool> once<TForm>(Action<TForm> answer) where TForm : Form
+        internal static Func<Form, bool> once<TForm>(Action<TForm> answer) where TForm : Form
         {
             bool done = false;
             return f =>
@@ -51,41 +51,36 @@ namespace TortaVo.Tests
         }
 
         [Fact]
-        public void Table_CellGridInsertsPickedSize()
-        {
-            RibbonHost.Run((main, editor) =>
-            {
-                MainControler.TableHandler.InsertTable_PopupOpen(editor);
-                main.itemsTableCells.SubItems["btnInsertTableCell4x3"].RaiseClick();
-
-                Table table = editor.Tables.GetItem();
-                Assert.NotNull(table);
-                Assert.Equal(4, table.Columns.Count);
-                Assert.Equal(3, table.Rows.Count);
-                Application.DoEvents();
-                Assert.True(main.rtabGroupTable.Visible);
-            });
-        }
-
-        [Fact]
-        public void Image_ChosenInFileDialogBecomesFrame()
+        public void Image_ChosenInFileDialogBecomesFrame_TransparentResizedAndBehindText()
         {
             string file = TempImage();
             RibbonHost.Run((main, editor) =>
             {
-                RibbonHost.Dialogs = once<Form>(f =>
-                {
-                    var controls = all(f).ToList();
-                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    controls.OfType<Button>().First(b => new[] { "Open", "Öffnen" }.Contains(b.Text.Replace("&", ""))).PerformClick();
-                });
+                RibbonHost.Dialogs = FileDialog(file);
                 main.btnInsertImageDisplaceText.RaiseClick();
 
                 FrameBase frame = editor.Frames.GetItem();
                 Assert.IsType<TXTextControl.Image>(frame);
                 Assert.Equal(FrameInsertionMode.DisplaceText, frame.InsertionMode);
+                Application.DoEvents();
+                Assert.True(main.rtabGroupFrame.Visible);
+
+                main.btnTextFrameTransparency50.RaiseClick();
+                main.dblFrameSizeWidth.Value = 50;
+                main.btnFrameArrangeAfterText.RaiseClick();
+                Assert.Equal(127, frame.BackColor.A);
+                Assert.Equal(2835, frame.Size.Width);
+                Assert.Equal(FrameInsertionMode.BelowTheText, frame.InsertionMode);
             });
         }
+
+        /// <summary>Beantwortet den Datei-Öffnen- oder -Speichern-Dialog einmal mit <paramref name="file"/>.</summary>
+        internal static Func<Form, bool> FileDialog(string file) => once<Form>(f =>
+        {
+            var controls = all(f).ToList();
+            controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            controls.OfType<Button>().First(b => new[] { "Open", "Öffnen", "Save", "Speichern" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+        });
 
         static System.Collections.Generic.IEnumerable<Control> all(Control parent)
         {
@@ -101,15 +96,13 @@ namespace TortaVo.Tests
         {
             RibbonHost.Run((main, editor) =>
             {
-                // der Aufgabeneditor startet in ReadAndSelect; Felder lässt der TX-Ersatz nur beim Bearbeiten zu
-                editor.EditMode = EditMode.Edit;
                 RibbonHost.Dialogs = once<ShowHypertextLink>(f =>
                 {
                     Field<TextBox>(f, "txtInternetDisplayText").Text = "Beispiel";
                     Field<TextBox>(f, "txtInternetTarget").Text = "http://example.org";
                     Field<Button>(f, "btnOK").PerformClick();
                 });
-                main.btnInsertHypertextLinkInternet.RaiseClick();
+                main.btnInsertHypertextLink.RaiseClick();
 
                 HypertextLink link = editor.HypertextLinks.Cast<HypertextLink>().Single();
                 Assert.Equal("Beispiel", link.Text);
@@ -122,8 +115,6 @@ namespace TortaVo.Tests
         {
             RibbonHost.Run((main, editor) =>
             {
-                // der Aufgabeneditor startet in ReadAndSelect; Felder lässt der TX-Ersatz nur beim Bearbeiten zu
-                editor.EditMode = EditMode.Edit;
                 RibbonHost.Type(editor, "Kapitel eins", 8, 0);
                 RibbonHost.Dialogs = once<ShowDocumentTarget>(f =>
                 {
@@ -131,7 +122,7 @@ namespace TortaVo.Tests
                     Field<Button>(f, "btnDocumentTargetAdd").PerformClick();
                     Field<Button>(f, "btnClose").PerformClick();
                 });
-                MainControler.InsertHandler.Insert(main.btnInsertDocumentTarget);
+                main.btnInsertDocumentTarget.RaiseClick();
 
                 DocumentTarget target = editor.DocumentTargets.Cast<DocumentTarget>().Single();
                 Assert.Equal("Kapitel1", target.TargetName);
@@ -140,7 +131,7 @@ namespace TortaVo.Tests
         }
 
         [Fact]
-        public void PageNumber_InFooterWithNumberOfPages()
+        public void PageNumber_InFooterWithNumberOfPages_Deleted()
         {
             RibbonHost.Run((main, editor) =>
             {
@@ -150,22 +141,8 @@ namespace TortaVo.Tests
                 Assert.NotNull(footer);
                 Assert.Equal(2, footer.PageNumberFields.Count);
                 Assert.Contains(footer.PageNumberFields.Cast<PageNumberField>(), f => f.ShowNumberOfPages);
-            });
-        }
-
-        [Fact]
-        public void ProjectField_ShowsTitle()
-        {
-            RibbonHost.Run((main, editor) =>
-            {
-                // der Aufgabeneditor startet in ReadAndSelect; Felder lässt der TX-Ersatz nur beim Bearbeiten zu
-                editor.EditMode = EditMode.Edit;
-                MyVars.CurrentProject.Title = "Mechanik";
-                main.btnInsertProjectTitle.RaiseClick();
-
-                ApplicationField field = editor.ApplicationFields.Cast<ApplicationField>().Single();
-                Assert.Equal("Mechanik", field.Text);
-                Assert.Equal("Title", field.Parameters[0]);
+                main.btnInsertPageNumberDelete.RaiseClick();
+                Assert.Equal(0, footer.PageNumberFields.Count);
             });
         }
     }

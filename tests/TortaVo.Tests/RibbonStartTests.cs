@@ -10,8 +10,8 @@ using Xunit;
 namespace TortaVo.Tests
 {
     /// <summary>
-    /// Startet das Hauptfenster wie Program.cs auf einem STA-Thread, wechselt in den Aufgabenkontext, wählt den
-    /// Aufgabeneditor und führt den Test aus. Modale Dialoge beantwortet <see cref="Dialogs"/> (sonst: Abbrechen).
+    /// Startet das Hauptfenster wie Program.cs auf einem STA-Thread, legt über "Aufgabe erstellen" eine neue Aufgabe an
+    /// und führt den Test mit dem gewählten Editor aus. Modale Dialoge beantwortet <see cref="Dialogs"/> (sonst: Abbrechen).
     /// </summary>
     static class RibbonHost
     {
@@ -23,8 +23,7 @@ namespace TortaVo.Tests
             RunMainView(f => { if (Dialogs == null || !Dialogs(f)) { Closed.Add(f.Text); f.DialogResult = DialogResult.Cancel; } },
                 main =>
                 {
-                    MyVars.CurrentContextType = MyVars.eContextType.Exercise;
-                    MyVars.CurrentEditors.SelectedEditorType = MyVars.eEditorType.Exercise;
+                    main.btnStartExerciseNew.RaiseClick();
                     Application.DoEvents();
                     test(main, MyVars.CurrentEditors.SelectedEditor);
                 },
@@ -90,7 +89,7 @@ namespace TortaVo.Tests
             {
                 RibbonHost.Type(editor, "Hallo Welt", 0, 5);
                 main.btnStartFontBold.RaiseClick();
-                main.cboStartFontSize.SelectedItem = "16";
+                RibbonInsertTests.Field<ComboBox>(main.cboStartFontSize, "Combo").SelectedItem = "16";
                 Application.DoEvents();
 
                 editor.Select(0, 5);

@@ -1,13 +1,11 @@
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using AlleTec.TXTextControl2;
 using TXTextControl;
 using Xunit;
 
 namespace TortaVo.Tests
 {
-    /// <summary>Tabellen-, Kopf-/Fußzeilen- und Rahmentools (cmdTable, cmdHeaderFooter, cmdImage).</summary>
+    /// <summary>Tabellen- und Kopf-/Fußzeilentools (cmdTable, cmdHeaderFooter).</summary>
     [Collection("Core")]
     public class RibbonTableTests
     {
@@ -16,15 +14,19 @@ namespace TortaVo.Tests
         {
             RibbonHost.Run((main, editor) =>
             {
-                MainControler.TableHandler.InsertTable(editor, 3, 3);
+                ExerciseEditorHost.Popup(main.btnInsertTable);
+                main.itemsTableCells.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Name == "btnInsertTableCell4x3").RaiseClick();
                 Table table = editor.Tables.GetItem();
+                Assert.Equal((4, 3), (table.Columns.Count, table.Rows.Count));
+                Application.DoEvents();
+                Assert.True(main.rtabGroupTable.Visible);
 
                 main.btnTableInsertRowBelow.RaiseClick();
                 Assert.Equal(4, table.Rows.Count);
 
                 table.Select(1, 1, 1, 2);
                 main.btnTableMergeCells.RaiseClick();
-                Assert.Equal(11, table.Cells.Count);
+                Assert.Equal(15, table.Cells.Count);
 
                 TableCell cell = table.Cells.GetItem(3, 3);
                 editor.Select(cell.Start - 1, 0);
@@ -58,27 +60,6 @@ namespace TortaVo.Tests
 
                 main.btnHeaderFooterClose.RaiseClick();
                 Assert.False(main.rtabGroupHeaderFooter.Visible);
-            });
-        }
-
-        [Fact]
-        public void Frame_TransparentResizedAndBehindText()
-        {
-            string file = RibbonInsertTests.TempImage();
-            RibbonHost.Run((main, editor) =>
-            {
-                Assert.True(TextControl2.AddImage(editor, ImageInsertionMode.DisplaceText, file));
-                Application.DoEvents();
-                Assert.True(main.rtabGroupFrame.Visible);
-
-                main.btnTextFrameTransparency50.RaiseClick();
-                main.dblFrameSizeWidth.Value = 50;
-                main.btnFrameArrangeAfterText.RaiseClick();
-
-                FrameBase frame = editor.Frames.GetItem();
-                Assert.Equal(127, frame.BackColor.A);
-                Assert.Equal(2835, frame.Size.Width);
-                Assert.Equal(FrameInsertionMode.BelowTheText, frame.InsertionMode);
             });
         }
     }

@@ -1,5 +1,4 @@
 using System.Linq;
-using TortaVo.Core;
 using TXTextControl;
 using Xunit;
 
@@ -11,9 +10,11 @@ namespace TortaVo.Tests
         [Fact]
         public void ProjectOutput_TemplateFillsTitleAndAuthorInHeaderFooter()
         {
-            RibbonHost.Run((main, editor) =>
+            RibbonHost.RunMainView(f => f.DialogResult = System.Windows.Forms.DialogResult.Cancel, main =>
             {
-                MyVars.CurrentProject = new Project { Title = "Bruchrechnen", Author = "M. Muster" };
+                main.btnStartProjectNew.RaiseClick();
+                ExerciseEditorHost.TypeProperty(main.spgProject, MyVars.CurrentProject, "Title", "Bruchrechnen");
+                ExerciseEditorHost.TypeProperty(main.spgProject, MyVars.CurrentProject, "Author", "M. Muster");
                 main.btnTemplateDefault16.RaiseClick();
 
                 TextControl output = main.ProjectContext.Editors.GetEditor(MyVars.eEditorType.Exercise);
@@ -21,7 +22,7 @@ namespace TortaVo.Tests
                     .Cast<ApplicationField>().Single(f => f.Parameters[0] == name).Text;
                 Assert.Equal("Bruchrechnen", field(HeaderFooterType.Header, "Title"));
                 Assert.Equal("M. Muster", field(HeaderFooterType.Footer, "Author"));
-            });
+            }, () => { });
         }
     }
 }
