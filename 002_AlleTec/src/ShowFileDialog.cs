@@ -15,7 +15,7 @@ namespace AlleTec
                   switch (filter)
                   {
                         case eFileNameFilter.SaveTexts:
-                              return "TX-Dokument|*.tx|Rich Text|*.rtf|Word|*.docx|Word 97-2003|*.doc|HTML|*.htm;*.html|Text|*.txt|PDF|*.pdf";
+                              return "TX-Dokument|*.tx|Rich Text|*.rtf|Word 97-2003|*.doc|HTML|*.htm;*.html|Text|*.txt";
                         case eFileNameFilter.LoadTexts:
                               return "Alle Texte|*.tx;*.txc;*.rtf;*.doc;*.dot;*.docx;*.dotm;*.htm;*.html;*.txt;*.asc;*.log;*.pdf|TX-Dokument|*.tx;*.txc|Rich Text|*.rtf|Word|*.doc;*.dot;*.docx;*.dotm|HTML|*.htm;*.html|Text|*.txt;*.asc;*.log|PDF|*.pdf";
                         case eFileNameFilter.LoadImagesRaw:

@@ -39,7 +39,6 @@ namespace DevComponents.DotNetBar
         public Font Font { get; set; }
         public int PaddingBottom { get; set; }
         public int PaddingLeft { get; set; }
-        public int PaddingRight { get; set; }
         public int PaddingTop { get; set; }
         public eStyleTextAlignment TextAlignment { get; set; }
         public Color TextColor { get; set; }
@@ -64,9 +63,6 @@ namespace DevComponents.DotNetBar
 
     public class ItemPadding
     {
-        public int Left { get; set; }
-        public int Right { get; set; }
-        public int Top { get; set; }
         public int Bottom { get; set; }
     }
 
@@ -464,10 +460,6 @@ namespace DevComponents.DotNetBar
             private readonly ListBoxAdv owner;
             internal ListBoxAdvItems(ListBoxAdv owner) { this.owner = owner; }
             private ListBox.ObjectCollection Base => ((ListBox)owner).Items;
-            public int Count => Base.Count;
-            public object this[int i] => Base[i];
-            public void Add(object o) => Base.Add(o);
-            public void Clear() { if (owner.DataSource != null) owner.DataSource = null; Base.Clear(); }
             public void Remove(object o)
             {
                 if (owner.DataSource is IList list)
@@ -657,7 +649,6 @@ namespace DevComponents.DotNetBar.Validator
     public class Highlighter : Component
     {
         public Highlighter() { }
-        public Highlighter(IContainer container) { container?.Add(this); }
         public ContainerControl ContainerControl { get; set; }
         public eHighlightColor FocusHighlightColor { get; set; }
         public string LicenseKey { get; set; }
@@ -666,7 +657,6 @@ namespace DevComponents.DotNetBar.Validator
     public class SuperValidator : Component
     {
         public SuperValidator() { }
-        public SuperValidator(IContainer container) { container?.Add(this); }
         public ContainerControl ContainerControl { get; set; }
         public ErrorProvider ErrorProvider { get; set; }
         public Highlighter Highlighter { get; set; }

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar
 {
     public delegate void PopupOpenEventHandler(object sender, PopupOpenEventArgs e);
-    public class PopupOpenEventArgs : EventArgs { public bool Cancel { get; set; } }
+    public class PopupOpenEventArgs : EventArgs { }
     public delegate void CheckBoxChangeEventHandler(object sender, CheckBoxChangeEventArgs e);
     public class CheckBoxChangeEventArgs : EventArgs
     {
@@ -104,12 +104,8 @@ namespace DevComponents.DotNetBar
         public SubItemsCollection(BaseItem owner) { this.owner = owner; }
         internal event EventHandler Changed;
         public BaseItem this[int index] => (BaseItem)List[index];
-        public BaseItem this[string name] { get { foreach (BaseItem i in List) if (i.Name == name) return i; return null; } }
         public int Add(BaseItem item) => List.Add(item);
         public void AddRange(BaseItem[] items) { foreach (var i in items) List.Add(i); }
-        public void Insert(int index, BaseItem item) => List.Insert(index, item);
-        public void Remove(object item) { if (List.Contains(item)) List.Remove(item); }
-        public bool Contains(BaseItem item) => List.Contains(item);
         public int IndexOf(BaseItem item) => List.IndexOf(item);
         protected override void OnInsertComplete(int index, object value) { var i = (BaseItem)value; i.Collection = this; if (owner != null) i.Parent = owner; Notify(); }
         protected override void OnRemoveComplete(int index, object value) => Notify();
@@ -316,8 +312,6 @@ namespace DevComponents.DotNetBar
         public event EventHandler TextChanged;
         public event EventHandler SelectedIndexChanged;
         public ComboBox.ObjectCollection Items => Combo.Items;
-        public int SelectedIndex { get => Combo.SelectedIndex; set => Combo.SelectedIndex = value; }
-        public object SelectedItem { get => Combo.SelectedItem; set => Combo.SelectedItem = value; }
         public int ComboWidth { get => Combo.Width; set => Combo.Width = value; }
         public int DropDownHeight { get => Combo.DropDownHeight; set => Combo.DropDownHeight = Math.Max(1, value); }
         public int DropDownWidth { get => Combo.DropDownWidth; set => Combo.DropDownWidth = Math.Max(1, value); }
@@ -341,7 +335,6 @@ namespace DevComponents.DotNetBar
         public HorizontalAlignment TextAlign { get => Box.TextAlign; set => Box.TextAlign = value; }
         public int TextBoxWidth { get => Box.Width; set => Box.Width = value; }
         public Color WatermarkColor { get; set; }
-        public string WatermarkText { get; set; }
         internal override Control CreateView() => Box;
         internal override ToolStripItem CreateMenuItem() => new ToolStripControlHost(Box);
     }

@@ -40,8 +40,6 @@ namespace DevComponents.DotNetBar
     public class RibbonTabItemGroupCollection : CollectionBase
     {
         internal event EventHandler Changed;
-        public RibbonTabItemGroup this[int i] => (RibbonTabItemGroup)List[i];
-        public void Add(RibbonTabItemGroup g) => List.Add(g);
         public void AddRange(RibbonTabItemGroup[] groups) { foreach (var g in groups) List.Add(g); }
         protected override void OnInsertComplete(int index, object value)
             => ((RibbonTabItemGroup)value).VisibleChanged += (s, e) => Changed?.Invoke(this, e);
@@ -463,7 +461,6 @@ namespace DevComponents.DotNetBar
     {
         private readonly ToolTip tip = new ToolTip();
         public SuperTooltip() { }
-        public SuperTooltip(IContainer container) { container?.Add(this); }
         public SuperTooltipInfo DefaultTooltipSettings { get; set; }
         public string LicenseKey { get; set; }
         public bool ShowTooltipImmediately { get => tip.InitialDelay == 0; set => tip.InitialDelay = value ? 0 : 500; }

@@ -56,10 +56,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         public object Tag { get; set; }
     }
 
-    public class GridContainer : GridElement
-    {
-        public virtual bool IsSelected => false;
-    }
+    public class GridContainer : GridElement { }
 
     public class GridTextRow
     {
@@ -80,7 +77,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         private Control editControl;
         internal GridPanel Panel;
 
-        public GridColumn() { }
         public GridColumn(string name) { Name = name; }
         public string Name { get; set; }
         public string HeaderText { get => headerText ?? Name; set { headerText = value; Panel?.Changed(); } }
@@ -93,7 +89,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public Type EditorType { get; set; } = typeof(GridTextBoxXEditControl);
         public Type RenderType { get; set; }
         public CellVisualStyles CellStyles { get; } = new CellVisualStyles();
-        public int ColumnIndex => Panel?.Columns.IndexOf(this) ?? -1;
 
         /// <summary>Das Bearbeitungssteuerelement der Spalte (eine Instanz je Spalte, vom Typ EditorType).</summary>
         public Control EditControl
@@ -111,7 +106,6 @@ namespace DevComponents.DotNetBar.SuperGrid
     {
         private readonly GridPanel panel;
         internal GridColumnCollection(GridPanel panel) { this.panel = panel; }
-        public GridColumn this[string name] => this.FirstOrDefault(c => c.Name == name);
         protected override void InsertItem(int index, GridColumn item) { item.Panel = panel; base.InsertItem(index, item); panel.Changed(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); panel.Changed(); }
         protected override void ClearItems() { base.ClearItems(); panel.Changed(); }
@@ -157,14 +151,13 @@ namespace DevComponents.DotNetBar.SuperGrid
         private string rowHeaderText;
         internal GridPanel Panel;
         public GridRow() { Cells = new GridCellCollection(this); }
-        public GridRow(params object[] values) : this() { foreach (var v in values ?? new object[0]) Cells.Add(new GridCell(v)); }
         public GridCellCollection Cells { get; }
         public GridCell this[int index] => Cells[index];
         public string RowHeaderText { get => rowHeaderText; set { rowHeaderText = value; Panel?.Changed(); } }
         public bool RowDirty { get; set; }
         public int Index => Panel?.Rows.IndexOf(this) ?? -1;
         public GridPanel GridPanel => Panel;
-        public override bool IsSelected => Panel?.Owner?.IsRowSelected(this) == true;
+        public bool IsSelected => Panel?.Owner?.IsRowSelected(this) == true;
 
         internal void EnsureCells(int count)
         {
@@ -483,7 +476,6 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
     public class Background
     {
         public Background() { }
-        public Background(Color color1) { Color1 = color1; }
         public Color Color1 { get; set; }
     }
 

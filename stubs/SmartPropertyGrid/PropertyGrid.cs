@@ -270,7 +270,6 @@ namespace VisualHint.SmartPropertyGrid
         private Rectangle ValueRect(Property p) { var r = RowRect(p); return new Rectangle(LabelWidth, r.Y, r.Width - LabelWidth, r.Height); }
         private Rectangle ButtonRect(Rectangle vr) => new Rectangle(vr.Right - vr.Height, vr.Y, vr.Height, vr.Height);
         private Rectangle CheckRect(Rectangle vr) => new Rectangle(vr.X + 3, vr.Y + (vr.Height - 13) / 2, 13, 13);
-        private int LabelX(Property p) => p.Depth * Indent + Indent;
 
         // ---------- Zeichnen ----------
 

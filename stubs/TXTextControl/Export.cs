@@ -22,8 +22,7 @@ namespace TXTextControl
 				case StreamType.PlainText: return Encoding.UTF8.GetBytes(Plain(p));
 				case StreamType.RichTextFormat:
 				case StreamType.MSWord: return Encoding.ASCII.GetBytes(Rtf(tc, p, fragment));
-				case StreamType.WordprocessingML: return Docx(p);
-				default: return Pdf(tc, p);
+				default: throw new NotSupportedException("Das Format " + type + " kann nicht gespeichert werden.");
 			}
 		}
 		internal static string String(TextControl tc, Part p, StringStreamType type, bool fragment)
@@ -40,120 +39,6 @@ namespace TXTextControl
 		internal static string Plain(Part p) { return p.T.ToString().Replace("\v", "\n").Replace("\n", "\r\n"); }
 
 		static IEnumerable<Table> TablesOf(Part p) { return p.Objs.OfType<Table>().Where(t => t.CellList.Count > 0).OrderBy(t => t.Start0); }
-
-		// ---------------- PDF (einfach: Text je Absatz mit Helvetica, Zeilenumbruch geschätzt) ----------------
-		static byte[] Pdf(TextControl tc, Part p)
-		{
-			var sec = tc?.SectionFmt ?? new SecFmt();
-			double pw = sec.W / 20, ph = sec.H / 20, ml = sec.ML / 20, mt = sec.MT / 20, mr = sec.MR / 20, mb = sec.MB / 20;
-			var pages = new List<StringBuilder> { new StringBuilder() }; double y = ph - mt;
-			var enc = Encoding.GetEncoding(1252);
-			for (int i = 0; i <= p.Len;)
-			{
-				int e = p.ParaEnd(i); var cf = p.CfAt(i + 1); var pf = p.PfAt(i);
-				double size = cf.Get("FontSize", 240) / 20.0, width = pw - ml - mr - pf.Get("LeftIndent", 0) / 20.0;
-				string font = cf.Get("Bold", false) ? "/F2" : "/F1";
-				string text = (Exporter.ListLabel(p, i) is string lb ? lb + " " : "") + p.T.ToString(i, e - i).Replace('\t', ' ').Replace('\v', ' ');
-				var words = text.Split(' '); var line = new StringBuilder();
-				Action flush = () =>
-				{
-					if (y - size * 1.2 < mb) { pages.Add(new StringBuilder()); y = ph - mt; }
-					y -= size * 1.2;
-					string esc = line.ToString().Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
-					pages[pages.Count - 1].AppendFormat(CultureInfo.InvariantCulture, "BT {0} {1:0.##} Tf {2:0.##} {3:0.##} Td ({4}) Tj ET\n", font, size, ml + pf.Get("LeftIndent", 0) / 20.0, y, esc);
-					line.Clear();
-				};
-				foreach (var w in words)
-				{
-					if (line.Length > 0 && (line.Length + w.Length + 1) * size * 0.5 > width) flush();
-					if (line.Length > 0) line.Append(' ');
-					line.Append(w);
-				}
-				flush();
-				if (e >= p.Len) break;
-				i = e + 1;
-			}
-			var ms = new System.IO.MemoryStream(); var offs = new List<long>();
-			Action<string> wr = s => { var b = enc.GetBytes(s); ms.Write(b, 0, b.Length); };
-			Action<int, string> obj = (n, body) => { offs.Add(ms.Position); wr(n + " 0 obj\n" + body + "\nendobj\n"); };
-			wr("%PDF-1.4\n");
-			int np = pages.Count;
-			obj(1, "<< /Type /Catalog /Pages 2 0 R >>");
-			obj(2, "<< /Type /Pages /Kids [" + string.Join(" ", Enumerable.Range(0, np).Select(k => (5 + 2 * k) + " 0 R")) + "] /Count " + np + " >>");
-			obj(3, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>");
-			obj(4, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica-Bold /Encoding /WinAnsiEncoding >>");
-			for (int k = 0; k < np; k++)
-			{
-				var content = pages[k].ToString();
-				obj(5 + 2 * k, string.Format(CultureInfo.InvariantCulture, "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0:0.##} {1:0.##}] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> /Contents {2} 0 R >>", pw, ph, 6 + 2 * k));
-				obj(6 + 2 * k, "<< /Length " + enc.GetByteCount(content) + " >>\nstream\n" + content + "endstream");
-			}
-			long xref = ms.Position;
-			wr("xref\n0 " + (offs.Count + 1) + "\n0000000000 65535 f \n");
-			foreach (var o in offs) wr(o.ToString("0000000000") + " 00000 n \n");
-			wr("trailer\n<< /Size " + (offs.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
-			return ms.ToArray();
-		}
-
-		// ---------------- DOCX (Absätze, Zeichenformate, Tabellen) ----------------
-		static byte[] Docx(Part p)
-		{
-			const string W = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
-			var body = new StringBuilder();
-			Func<string, string> x = s => System.Security.SecurityElement.Escape(s);
-			Action<int, int> runs = (a, b) =>
-			{
-				for (int k = a; k < b;)
-				{
-					int j = k; var cf = p.CF[k]; while (j < b && p.CF[j] == cf) j++;
-					var pr = new StringBuilder("<w:rFonts w:ascii=\"" + x(cf.Get("FontName", "Arial")) + "\" w:hAnsi=\"" + x(cf.Get("FontName", "Arial")) + "\"/>");
-					if (cf.Get("Bold", false)) pr.Append("<w:b/>"); if (cf.Get("Italic", false)) pr.Append("<w:i/>"); if (cf.Get("Strikeout", false)) pr.Append("<w:strike/>");
-					if (cf["ForeColor"] is Color c) pr.Append("<w:color w:val=\"" + c.R.ToString("X2") + c.G.ToString("X2") + c.B.ToString("X2") + "\"/>");
-					pr.Append("<w:sz w:val=\"" + cf.Get("FontSize", 240) / 10 + "\"/>");
-					if (cf.Get("Underline", FontUnderlineStyle.None) != FontUnderlineStyle.None) pr.Append("<w:u w:val=\"single\"/>");
-					int bl = cf.Get("Baseline", 0); if (bl != 0) pr.Append("<w:vertAlign w:val=\"" + (bl > 0 ? "superscript" : "subscript") + "\"/>");
-					body.Append("<w:r><w:rPr>").Append(pr).Append("</w:rPr><w:t xml:space=\"preserve\">").Append(x(p.T.ToString(k, j - k).Replace("\t", " ").Replace("\v", " "))).Append("</w:t></w:r>");
-					k = j;
-				}
-			};
-			Action<int, int> para = (a, b) =>
-			{
-				var al = p.PfAt(a).Get("Alignment", HorizontalAlignment.Left);
-				body.Append("<w:p><w:pPr><w:jc w:val=\"" + (al == HorizontalAlignment.Center ? "center" : al == HorizontalAlignment.Right ? "right" : al == HorizontalAlignment.Justify ? "both" : "left") + "\"/></w:pPr>");
-				runs(a, b); body.Append("</w:p>");
-			};
-			var tables = TablesOf(p).ToList();
-			for (int i = 0; i <= p.Len;)
-			{
-				var t = tables.FirstOrDefault(q => q.Start0 == i);
-				if (t != null && i < p.Len)
-				{
-					body.Append("<w:tbl><w:tblPr><w:tblBorders><w:top w:val=\"single\"/><w:left w:val=\"single\"/><w:bottom w:val=\"single\"/><w:right w:val=\"single\"/><w:insideH w:val=\"single\"/><w:insideV w:val=\"single\"/></w:tblBorders></w:tblPr>");
-					foreach (var row in t.RowList)
-					{
-						body.Append("<w:tr>");
-						foreach (var c in t.CellList.Where(c => c.Row == row.Row).OrderBy(c => c.Column))
-						{ body.Append("<w:tc><w:tcPr><w:tcW w:w=\"" + t.ColList[c.Column - 1].W + "\" w:type=\"dxa\"/></w:tcPr>"); para(c.S, c.S + c.L - 1); body.Append("</w:tc>"); }
-						body.Append("</w:tr>");
-					}
-					body.Append("</w:tbl>");
-					i = t.Start0 + t.Span; continue;
-				}
-				int e = p.ParaEnd(i);
-				para(i, e);
-				if (e >= p.Len) break;
-				i = e + 1;
-			}
-			var ms = new System.IO.MemoryStream();
-			using (var zip = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
-			{
-				Action<string, string> add = (n, c) => { using (var s = new System.IO.StreamWriter(zip.CreateEntry(n).Open(), new UTF8Encoding(false))) s.Write(c); };
-				add("[Content_Types].xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/></Types>");
-				add("_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"word/document.xml\"/></Relationships>");
-				add("word/document.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><w:document xmlns:w=\"" + W + "\"><w:body>" + body + "</w:body></w:document>");
-			}
-			return ms.ToArray();
-		}
 
 		// ---------------- RTF ----------------
 		internal static string Rtf(TextControl tc, Part p, bool fragment, bool view = false)

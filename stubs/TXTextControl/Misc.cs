@@ -199,7 +199,6 @@ namespace TXTextControl.Proofing
 	public class TXSpellChecker : Component
 	{
 		public TXSpellChecker() { }
-		public TXSpellChecker(IContainer container) { container?.Add(this); }
 		public CultureInfo[] DetectableLanguageScopes { get; set; }
 		public DictionaryCollection Dictionaries { get; } = new DictionaryCollection();
 		internal bool IsKnown(string word) { return Dictionaries.Any(d => d.Words.Contains(word)); }

@@ -131,7 +131,6 @@ namespace TXTextControl
 		internal virtual bool Match(TextField f) { return true; }
 		internal IEnumerable<TextField> All { get { return P.Of<TextField>().Where(Match); } }
 		public IEnumerator GetEnumerator() { return All.ToList().GetEnumerator(); }
-		public int Count { get { return All.Count(); } }
 		internal TextField At()
 		{
 			int c = P.SelStart;

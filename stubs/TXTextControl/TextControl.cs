@@ -503,10 +503,6 @@ namespace TXTextControl
 			var p = Store.IsInternal(data) ? Store.Load(this, data, true, settings?.UserDefinedDocumentProperties) : Importer.Read(this, data, StreamType.RichTextFormat);
 			LoadPart(p, false);
 		}
-		public void Load(string text, StringStreamType type)
-		{
-			LoadPart(Importer.Read(this, Encoding.UTF8.GetBytes(text ?? ""), Importer.Map(type)), true);
-		}
 		void LoadPart(Part p, bool clearRest)
 		{
 			BeforeChange(); busy++;
