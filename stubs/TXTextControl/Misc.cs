@@ -100,22 +100,6 @@ namespace TXTextControl
 				return f.ShowDialog(owner) == DialogResult.OK;
 			}
 		}
-		internal static string Symbol(IWin32Window owner)
-		{
-			using (var f = new Form { Text = "Symbol", Size = new Size(420, 300), StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
-			{
-				string res = null;
-				var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
-				foreach (var c in "©®™…–—•€£¥§¶°±×÷≤≥≠≈∞√∑∏∫αβγδεπσωΔΩ←→↑↓")
-				{
-					var b = new Button { Text = c.ToString(), Width = 32, Height = 32 };
-					b.Click += (s, e) => { res = b.Text; f.DialogResult = DialogResult.OK; };
-					flow.Controls.Add(b);
-				}
-				f.Controls.Add(flow);
-				return f.ShowDialog(owner) == DialogResult.OK ? res : null;
-			}
-		}
 	}
 
 	/// <summary>Zeichenformat der Auswahl für den Schriftdialog.</summary>

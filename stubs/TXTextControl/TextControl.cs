@@ -557,11 +557,6 @@ namespace TXTextControl
 		public void ChartLayoutDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Diagramm", f); }
 		public void DrawingLayoutDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Zeichnung", f); }
 		public void BarcodeLayoutDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Barcode", f); }
-		public void AddSymbolDialog()
-		{
-			var s = FormatDialog.Symbol(this);
-			if (!string.IsNullOrEmpty(s)) Selection.Text = s;
-		}
 		public PaperSize[] GetSupportedPaperSizes()
 		{
 			return new[] { new PaperSize("A3", 16838, 23811), new PaperSize("A4", 11906, 16838), new PaperSize("A5", 8391, 11906),

@@ -51,6 +51,21 @@ namespace TortaVo.Tests
         }
 
         [Fact]
+        public void Symbol_ChosenInDialog()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                RibbonHost.Dialogs = once<Form>(f =>
+                {
+                    all(f).OfType<ListBox>().Single().SelectedItem = "π";
+                    f.DialogResult = DialogResult.OK;
+                });
+                main.btnShowInsertSymbolDialog.RaiseClick();
+                Assert.Equal("π", editor.Text);
+            });
+        }
+
+        [Fact]
         public void Image_ChosenInFileDialogBecomesFrame_TransparentResizedAndBehindText()
         {
             string file = TempImage();

@@ -1,24 +1,10 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
 using TXTextControl;
 
 namespace AlleTec.WindowsForms2
 {
-    public static class RibbonControlExtensions
-    {
-        /// <summary>
-        /// Wählt die erste sichtbare Registerkarte des Menübands.
-        /// </summary>
-        public static void SelectFirstVisibleRibbonTab(this RibbonControl ribbon)
-        {
-            var tab = ribbon.Items.OfType<RibbonTabItem>().FirstOrDefault(t => t.Visible);
-            if (tab != null) ribbon.SelectedRibbonTabItem = tab;
-        }
-    }
-
     public static class SymbolDialog
     {
         /// <summary>
