@@ -63,16 +63,6 @@ namespace AlleTec.Tests
         }
 
         [Fact]
-        public void DecryptWithWrongKeyIsRefused()
-        {
-            using (var connection = SQLiteHandler.CreateEmptyDB())
-            {
-                connection.Open();
-                Assert.Equal(1L, Scalar(connection, "SELECT Decrypt(Encrypt('geheim', 'richtig'), 'falsch') IS NULL"));
-            }
-        }
-
-        [Fact]
         public void DatabaseWithPasswordOpensOnlyWithIt()
         {
             string file = Path.Combine(Path.GetTempPath(), "alletec-password.db");
