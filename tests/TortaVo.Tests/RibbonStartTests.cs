@@ -11,8 +11,8 @@ using Xunit;
 namespace TortaVo.Tests
 {
     /// <summary>
-    /// Startet das Hauptfenster wie Program.cs auf einem STA-Thread, wechselt in den Aufgabenkontext, wählt den
-    /// Aufgabeneditor und führt den Test aus. Modale Dialoge beantwortet <see cref="Dialogs"/> (sonst: Abbrechen).
+    /// Startet das Hauptfenster wie Program.cs auf einem STA-Thread, legt über "Aufgabe erstellen" eine neue Aufgabe an
+    /// und führt den Test mit dem gewählten Editor aus. Modale Dialoge beantwortet <see cref="Dialogs"/> (sonst: Abbrechen).
     /// </summary>
     static class RibbonHost
     {
@@ -24,8 +24,7 @@ namespace TortaVo.Tests
             RunMainView(f => { if (Dialogs == null || !Dialogs(f)) { Closed.Add(f.Text); f.DialogResult = DialogResult.Cancel; } },
                 main =>
                 {
-                    MyVars.CurrentContextType = MyVars.eContextType.Exercise;
-                    MyVars.CurrentEditors.SelectedEditorType = MyVars.eEditorType.Exercise;
+                    main.btnStartExerciseNew.RaiseClick();
                     Application.DoEvents();
                     test(main, MyVars.CurrentEditors.SelectedEditor);
                 },
@@ -111,7 +110,7 @@ namespace TortaVo.Tests
             {
                 RibbonHost.Type(editor, "Hallo Welt", 0, 5);
                 main.btnStartFontBold.RaiseClick();
-                main.cboStartFontSize.SelectedItem = "16";
+                RibbonInsertTests.Field<ComboBox>(main.cboStartFontSize, "Combo").SelectedItem = "16";
                 Application.DoEvents();
 
                 editor.Select(0, 5);
@@ -161,7 +160,7 @@ namespace TortaVo.Tests
                 main.btnStartParagraphBulletedList.RaiseClick();
                 editor.Select(11, 20);
                 editor.Select(11, 6);
-                main.cboStartFontSize.SelectedItem = "16";
+                RibbonInsertTests.Field<ComboBox>(main.cboStartFontSize, "Combo").SelectedItem = "16";
                 editor.Select(11, 20);
                 editor.Select(0, 5);
                 Assert.True(editor.Selection.Bold);
