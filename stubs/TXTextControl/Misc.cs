@@ -68,12 +68,19 @@ namespace TXTextControl
 		public bool ShowSection { get; set; }
 		public bool ShowSectionCounter { get; set; }
 		public bool ShowLanguage { get; set; }
-		internal void Show(int line, int column)
+		TextControl tc;
+		internal void Show(TextControl owner) { tc = owner; Invalidate(); }
+		/// <summary>Zeile und Spalte der Eingabeposition, Seite und Abschnitt im Haupttext; erst beim Lesen bzw. Zeichnen bestimmt.</summary>
+		public override string Text
 		{
-			Text = (ShowPage ? PageText + "1" + (ShowPageCounter ? PageCounterText + "1" : "") + "   " : "")
-				+ (ShowSection ? SectionText + "1" + (ShowSectionCounter ? SectionCounterText + "1" : "") + "   " : "")
-				+ (ShowLine ? LineText + line + "   " : "") + (ShowColumn ? ColumnText + column : "");
-			Invalidate();
+			get
+			{
+				if (tc == null) return base.Text;
+				Part p = tc.Active, m = tc.Main;
+				return (ShowPage ? PageText + TXTextControl.Layout.PageOf(tc.SectionFmt, m, m.SelStart) + (ShowPageCounter ? PageCounterText + TXTextControl.Layout.PageOf(tc.SectionFmt, m, m.Len) : "") + "   " : "")
+					+ (ShowSection ? SectionText + TXTextControl.Layout.SectionOf(m, m.SelStart) + (ShowSectionCounter ? SectionCounterText + TXTextControl.Layout.SectionOf(m, m.Len) : "") + "   " : "")
+					+ (ShowLine ? LineText + (TXTextControl.Layout.LineOf(p, p.SelStart) + 1) + "   " : "") + (ShowColumn ? ColumnText + (p.SelStart - p.ParaStart(p.SelStart) + 1) : "");
+			}
 		}
 		protected override void OnPaint(PaintEventArgs e)
 		{
@@ -148,6 +155,35 @@ namespace TXTextControl
 		public double MarginBottom { get { return F.PageMargins.Bottom; } set { F.PageMargins.Bottom = value; } }
 		public bool Landscape { get { return F.Landscape; } set { F.Landscape = value; } }
 		public MeasuringUnit Unit { get { return tc.PageUnit; } }
+	}
+
+	/// <summary>Spalten des Abschnitts (Seite 2 des Abschnittsdialogs).</summary>
+	internal class ColumnProps
+	{
+		readonly SectionFormat f;
+		internal ColumnProps(TextControl tc) { f = tc.Selection.SectionFormat; }
+		public int Columns { get { return f.Columns; } set { f.Columns = value; } }
+	}
+
+	/// <summary>Seitenrahmen und Hintergrund (Seite 3 des Abschnittsdialogs).</summary>
+	internal class PageFrameProps
+	{
+		readonly TextControl tc;
+		internal PageFrameProps(TextControl tc) { this.tc = tc; }
+		SectionFormat F { get { return tc.Selection.SectionFormat; } }
+		public Frame PageFrame { get { return F.PageFrame; } set { F.PageFrame = value; } }
+		public int PageFrameLineWidth { get { return F.PageFrameLineWidth; } set { F.PageFrameLineWidth = value; } }
+		public Color PageFrameColor { get { return tc.SectionFmt.X.Get("PageFrameColor", Color.Black); } set { tc.SectionFmt.X = tc.SectionFmt.X.With("PageFrameColor", value); } }
+		public Color BackColor { get { return tc.SectionFmt.X.Get("BackColor", Color.White); } set { tc.SectionFmt.X = tc.SectionFmt.X.With("BackColor", value); } }
+	}
+
+	/// <summary>Breite der Tabellenspalte an der Eingabeposition (Seite 1 des Tabellendialogs).</summary>
+	internal class ColumnWidthProps
+	{
+		readonly TableColumn c;
+		internal ColumnWidthProps(TableColumn c) { this.c = c; }
+		[DisplayName("Spaltenbreite (mm)")]
+		public double Width { get { return Math.Round(c.Width * 25.4 / 1440, 1); } set { c.Width = (int)Math.Round(value * 1440 / 25.4); } }
 	}
 }
 

@@ -91,7 +91,8 @@ namespace TXTextControl
 			if (len == 0 && s.Length == 0) return;
 			Owner?.BeforeChange();
 			if (cf == null) cf = len > 0 ? CF[start] : CfAt(start);
-			if (pf == null) pf = PfAt(start);
+			bool own = pf == null;
+			if (own) pf = PfAt(start);
 			if (len > 0)
 			{
 				bool merge = T.ToString(start, len).Contains('\n');
@@ -118,6 +119,16 @@ namespace TXTextControl
 				T.Insert(start, s);
 				CF.InsertRange(start, Enumerable.Repeat(cf, s.Length));
 				PF.InsertRange(start, Enumerable.Repeat(pf, s.Length));
+				int nl = s.IndexOf('\n');
+				if (own && nl >= 0)
+				{
+					// ein Umbruch (Seite, Spalte, Abschnitt) gehört nur zu seinem Absatz, nicht zu den neuen Absätzen dahinter
+					int e = ParaEnd(start + s.LastIndexOf('\n') + 1);
+					var map = new Dictionary<Bag, Bag>();
+					Func<Bag, Bag> nb = b => { Bag r; if (!map.TryGetValue(b, out r)) map[b] = r = b.With("PageBreakBefore", null).With("ColumnBreakBefore", null).With("#Section", null); return r; };
+					for (int i = start + nl + 1; i <= e && i < Len; i++) PF[i] = nb(PF[i]);
+					if (e >= Len) EndPF = nb(EndPF);
+				}
 				foreach (var o in Ranges())
 				{
 					var r = (IRange)o;
@@ -201,7 +212,7 @@ namespace TXTextControl
 			foreach (var o in Objs)
 			{
 				var r = (IRange)o;
-				if (r.S >= start && r.S + r.L <= start + len && (r.L > 0 || r.S < start + len || len == Len))
+				if (r.S >= start && r.S + r.L <= start + len && (r.L > 0 || r.S < start + len || start + len == Len))
 				{
 					var c = Store.CloneObj(o); var cr = (IRange)c; cr.S -= start; p.Objs.Add(c);
 				}

@@ -189,11 +189,13 @@ namespace TXTextControl
 		public int Count { get { return p.Objs.OfType<PageNumberField>().Count(); } }
 		public void Add(PageNumberField f)
 		{
-			int at = p.SelStart;
-			p.Replace(at, 0, "1", p.InCF);
-			f.S = at; f.L = 1; f.Part = p; p.Objs.Add(f);
-			p.SelStart = at + 1; p.SelLength = 0;
+			int at = p.SelStart; string t = Number(p.Owner, f.ShowNumberOfPages);
+			p.Replace(at, 0, t, p.InCF);
+			f.S = at; f.L = t.Length; f.Part = p; p.Objs.Add(f);
+			p.SelStart = at + t.Length; p.SelLength = 0;
 		}
+		/// <summary>Seite der Eingabeposition im Haupttext bzw. Seitenzahl des Dokuments.</summary>
+		internal static string Number(TextControl tc, bool pages) { return tc == null ? "1" : Layout.PageOf(tc.SectionFmt, tc.Main, pages ? tc.Main.Len : tc.Main.SelStart).ToString(); }
 		public void Remove(PageNumberField f) { if (p.Objs.Remove(f)) p.Replace(f.S, f.L, "", null); }
 	}
 	public class DocumentTargetCollection : IEnumerable
@@ -280,14 +282,14 @@ namespace TXTextControl
 	{
 		readonly Section s;
 		internal SectionCollection(Section s) { this.s = s; }
-		public IEnumerator GetEnumerator() { return new[] { s }.GetEnumerator(); }
+		public IEnumerator GetEnumerator() { return Enumerable.Repeat(s, Layout.SectionOf(s.Owner.Main, s.Owner.Main.Len)).GetEnumerator(); }
 		public Section GetItem() { return s; }
-		/// <summary>Nur ein Abschnitt im Modell: ein Abschnittswechsel wird als Absatzwechsel mit Seitenumbruch eingefügt.</summary>
+		/// <summary>Ein Abschnitt beginnt mit einem Absatz, der den Abschnittswechsel trägt; alle Abschnitte teilen Seitenformat und Kopf-/Fußzeilen.</summary>
 		public bool Add(SectionBreakKind kind)
 		{
 			var sel = s.Owner.Main.Sel;
 			sel.Text = "\n";
-			if (kind == SectionBreakKind.BeginAtNewPage) sel.ParagraphFormat.PageBreakBefore = true;
+			sel.ApplyPara(b => b.With("#Section", kind).With("PageBreakBefore", kind == SectionBreakKind.BeginAtNewPage ? (object)true : null));
 			return true;
 		}
 	}
@@ -394,11 +396,18 @@ namespace TXTextControl
 			{
 				int e = p.ParaEnd(s);
 				double ph = Height(p, s) * Math.Max(1, Math.Ceiling(Width(p, s, e - s) / w));
-				if (y > 0 && (y + ph > h || (s < p.Len && p.PF[s].Get("PageBreakBefore", false)))) { page++; y = 0; }
+				if (y > 0 && (y + ph > h || p.PfAt(s).Get("PageBreakBefore", false))) { page++; y = 0; }
 				if (pos <= e) break;
 				y += ph;
 			}
 			return page;
+		}
+		/// <summary>Abschnitt einer Textposition: jeder Absatz mit Abschnittswechsel bis zur Position beginnt einen neuen.</summary>
+		internal static int SectionOf(Part p, int pos)
+		{
+			int n = 1;
+			for (int i = 0; i < Math.Min(pos, p.Len); i++) if (p.T[i] == '\n' && p.PfAt(i + 1).V.ContainsKey("#Section")) n++;
+			return n;
 		}
 		internal static int PosAt(Part p, Point pt)
 		{

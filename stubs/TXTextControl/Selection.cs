@@ -129,7 +129,10 @@ namespace TXTextControl
 		// ---- Ausschnitt laden / speichern ----
 		public void Save(out byte[] data, BinaryStreamType type, SaveSettings settings)
 		{
-			data = Store.Save(TC, P.Extract(P.SelStart, P.SelLength), settings);
+			// die Absatzmarke am Ende der Auswahl schließt den letzten Absatz ab: sie wird keine weitere, leere Zeile
+			var part = P.Extract(P.SelStart, P.SelLength);
+			if (part.Len > 0 && part.T[part.Len - 1] == '\n') { part.Replace(part.Len - 1, 1, "", null); part.EndPF = part.PfAt(part.Len); }
+			data = Store.Save(TC, part, settings);
 		}
 		public void Save(string path, StreamType type, SaveSettings settings)
 		{

@@ -348,7 +348,8 @@ namespace TXTextControl
 		internal Dictionary<string, object> Props = new Dictionary<string, object>();
 		int IRange.S { get { return S; } set { S = value; } }
 		int IRange.L { get { return 0; } set { } }
-		bool IRange.Grow { get { return false; } }
+		// der Rahmen bleibt an seiner Stelle im Absatz, Text an seiner Position wird dahinter eingefügt
+		bool IRange.Grow { get { return true; } }
 		internal T P<T>(string k, T def) { object o; return Props.TryGetValue(k, out o) && o is T ? (T)o : def; }
 		public Size Size
 		{

@@ -137,6 +137,7 @@ namespace TXTextControl
 			if (text) Changed?.Invoke(this, EventArgs.Empty);
 			if (!fromView) SyncView();
 			inputFormat.Refresh();
+			StatusBar?.Show(this);
 		}
 		internal void Busy(Action a)
 		{
@@ -151,7 +152,7 @@ namespace TXTextControl
 			if (p.SelLength == 0 && (p.SelStart != p.LastS || p.LastL != 0)) p.InCF = p.CfAt(p.SelStart);
 			p.LastS = p.SelStart; p.LastL = p.SelLength;
 			if (CanCopy != lastCanCopy) { lastCanCopy = CanCopy; RaisePC("CanCopy"); }
-			if (StatusBar != null) { int ps = p.ParaStart(p.SelStart); StatusBar.Show(TXTextControl.Layout.LineOf(p, p.SelStart) + 1, p.SelStart - ps + 1); }
+			StatusBar?.Show(this);
 			bool canAdd = Tables.CanAdd;
 			if (canAdd != lastCanAdd) { lastCanAdd = canAdd; RaisePC("CanAdd"); }
 			if (!fromView && view.IsHandleCreated && !syncing && !viewDirty && FindForm() != null)
@@ -279,6 +280,8 @@ namespace TXTextControl
 		{
 			if (Active == p) return;
 			var old = Active; Active = p;
+			busy++;
+			try { foreach (var f in p.Of<PageNumberField>()) p.SetRangeText(f, PageNumberFieldCollection.Number(this, f.ShowNumberOfPages)); } finally { busy--; }
 			if (old.HF != null) RaiseHF(old.HF, false);
 			if (p.HF != null) RaiseHF(p.HF, true);
 			SyncView(); SelectionMoved();
@@ -554,8 +557,8 @@ namespace TXTextControl
 		}
 		public void FontDialog() { Dialog("Zeichen", new FontProps(this)); }
 		public void ParagraphFormatDialog() { Dialog("Absatz", Selection.ParagraphFormat); }
-		public void SectionFormatDialog(int page) { Dialog("Abschnitt", new SectionProps(this)); }
-		public void TableFormatDialog(int page) { var t = Tables.GetItem(); if (t != null) { var c = t.Cells.GetItem() ?? t.Cells.GetItem(1, 1); var f = c.CellFormat; if (Dialog("Tabelle", f)) c.CellFormat = f; } }
+		public void SectionFormatDialog(int page) { Dialog("Abschnitt", page == 2 ? new ColumnProps(this) : page == 3 ? new PageFrameProps(this) : (object)new SectionProps(this)); }
+		public void TableFormatDialog(int page) { var t = Tables.GetItem(); if (t != null) { var c = t.Cells.GetItem() ?? t.Cells.GetItem(1, 1); if (page == 1) { Dialog("Tabelle", new ColumnWidthProps(t.ColList[c.Column - 1])); return; } var f = c.CellFormat; if (Dialog("Tabelle", f)) c.CellFormat = f; } }
 		public void ImageAttributesDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Bild", f); }
 		public void TextFrameAttributesDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Textrahmen", f); }
 		public void ChartLayoutDialog(int page) { var f = Frames.GetItem(); if (f != null) Dialog("Diagramm", f); }

@@ -144,6 +144,36 @@ namespace TortaVo.Tests
         }
 
         [Fact]
+        public void ExerciseWithImageAndFrame_AcceptedAndEdited_KeepsTextAndFrames()
+        {
+            string file = RibbonInsertTests.TempImage();
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                ExerciseEditorHost.Answer = f =>
+                {
+                    var name = all(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name == null) return false;
+                    if (name.Text == file) return true;
+                    name.Text = file;
+                    all(f).OfType<Button>().First(b => new[] { "Open", "Öffnen" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+                    return true;
+                };
+                ecc.Editors.SelectedEditor.Selection.Text = "Aufgabe";
+                main.btnInsertImageDisplaceText.RaiseClick();
+                main.btnInsertTextFrameDisplaceText.RaiseClick();
+                main.btnExerciseClosingAccept.RaiseClick();
+                main.spgProject.FindEnumeratorByTagObjekt(MyVars.CurrentProject.Exercises.Single(), true);
+                main.btnProjectExerciseEdit.RaiseClick();
+
+                TextControl editor = ecc.Editors.GetEditor(MyVars.eEditorType.Exercise);
+                Assert.Equal("Aufgabe", editor.Text);
+                Assert.Single(editor.Images.Cast<TXTextControl.Image>());
+                Assert.Single(editor.TextFrames.Cast<TextFrame>());
+            });
+        }
+
+        [Fact]
         public void VariableField_InsertedAndShownWithItsValue()
         {
             ExerciseEditorHost.Run((main, ecc) =>

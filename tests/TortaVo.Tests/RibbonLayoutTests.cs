@@ -46,6 +46,102 @@ namespace TortaVo.Tests
             });
         }
 
+        /// <summary>Seite und Abschnitt der Eingabeposition, wie die Statusleiste sie zeigt.</summary>
+        static string status(TextControl editor) => string.Join("   ", editor.StatusBar.Text.Split(new[] { "   " }, StringSplitOptions.None).Take(2));
+
+        [Fact]
+        public void Breaks_NewPageAndColumnBreak_BelongToTheirParagraph()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                TextControl editor = ecc.Editors.SelectedEditor;
+                editor.Selection.Text = "eins";
+                main.btnPageBreakNewPage.RaiseClick();
+                editor.Selection.Text = "zwei\ndrei\nvier";
+                Assert.Equal("Seite 2/2   Abschnitt 1/1", status(editor));
+                main.btnPageBreakNextColumn.RaiseClick();
+                editor.Selection.Text = "fünf";
+                Assert.Equal("Seite 2/2   Abschnitt 1/1", status(editor));
+            });
+        }
+
+        [Fact]
+        public void SectionBreaks_AddSections()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                TextControl editor = ecc.Editors.SelectedEditor;
+                editor.Selection.Text = "eins";
+                main.btnPageBreakAddSectionNewPage.RaiseClick();
+                main.btnPageBreakAddSectionBeginAtNewLine.RaiseClick();
+                Assert.Equal("Seite 2/2   Abschnitt 3/3", status(editor));
+                editor.Select(0, 0);
+                Assert.Equal("Seite 1/2   Abschnitt 1/3", status(editor));
+            });
+        }
+
+        [Fact]
+        public void PageNumberField_OnPage2_Shows2()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                TextControl editor = ecc.Editors.SelectedEditor;
+                editor.Selection.Text = "eins";
+                main.btnPageBreakNewPage.RaiseClick();
+                main.btnInsertPageNumberHeaderLeft.RaiseClick();
+                Assert.Equal(new[] { "2", "2" }, editor.Text.Split('/').Select(t => t.Trim()));
+            });
+        }
+
+        [Fact]
+        public void NewProjectAndWorksheet_PageIsA4()
+        {
+            RibbonHost.RunMainView(f => f.DialogResult = DialogResult.No, main =>
+            {
+                double[] mm(TextControl e) { e.PageUnit = MeasuringUnit.Millimeter; return new[] { Math.Round(e.PageSize.Width), Math.Round(e.PageSize.Height) }; }
+                main.btnStartProjectNew.RaiseClick();
+                Assert.Equal(new[] { 210.0, 297 }, mm(MyVars.CurrentEditors.SelectedEditor));
+                main.btnStartExerciseNew.RaiseClick();
+                MyVars.CurrentEditors.SelectedEditor.Selection.Text = "Aufgabe";
+                main.btnExerciseClosingAccept.RaiseClick();
+                main.btnProjectExportToWorksheet.RaiseClick();
+                Assert.Equal(MyVars.eContextType.Worksheet, MyVars.CurrentContextType);
+                Assert.Equal(new[] { 210.0, 297 }, mm(MyVars.CurrentEditors.SelectedEditor));
+            }, () => { });
+        }
+
+        [Fact]
+        public void FormatDialogs_ShowAndApplyTheSettingsOfTheirTab()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var shown = new List<string>();
+                object value = null;
+                ExerciseEditorHost.Answer = f =>
+                {
+                    var grid = f.Controls.OfType<PropertyGrid>().Single();
+                    GridItem item = grid.SelectedGridItem;
+                    if (item == null) return true;
+                    if (value == null) return false;
+                    shown.AddRange(item.Parent.GridItems.Cast<GridItem>().Select(i => i.Label));
+                    item.PropertyDescriptor.SetValue(grid.SelectedObject, value);
+                    value = null;
+                    return false;
+                };
+                TextControl editor = ecc.Editors.SelectedEditor;
+                value = 2;
+                main.btnPageBreakColumnShowDialog.RaiseClick();
+                ExerciseEditorHost.Popup(main.btnInsertTable);
+                main.itemsTableCells.SubItems["btnInsertTableCell2x2"].RaiseClick();
+                value = 30.0;
+                main.btnTableResizeColumnFixWidth.RaiseClick();
+
+                Assert.Equal(new[] { "Columns", "Spaltenbreite (mm)" }, shown);
+                Assert.Equal(2, editor.Selection.SectionFormat.Columns);
+                Assert.Equal(1701, editor.Tables.GetItem().Columns.Cast<TableColumn>().First().Width);
+            });
+        }
+
         [Fact]
         public void View_Zoom200()
         {

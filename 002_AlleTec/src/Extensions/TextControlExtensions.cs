@@ -206,6 +206,8 @@ namespace AlleTec.Extensions
       // search the index of the selected item in the list
       TXTextControl.PaperSize[] availPaperSizes = editor.GetSupportedPaperSizes();
       TXTextControl.PaperSize txSize = null;
+      // The supported paper sizes and the A4 fallback below are in twips.
+      editor.PageUnit = MeasuringUnit.Twips;
 
       try
       {
