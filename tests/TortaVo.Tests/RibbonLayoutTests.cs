@@ -164,7 +164,7 @@ namespace TortaVo.Tests
                 value = 2;
                 main.btnPageBreakColumnShowDialog.RaiseClick();
                 ExerciseEditorHost.Popup(main.btnInsertTable);
-                main.itemsTableCells.SubItems["btnInsertTableCell2x2"].RaiseClick();
+                main.itemsTableCells.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Name == "btnInsertTableCell2x2").RaiseClick();
                 value = 30.0;
                 main.btnTableResizeColumnFixWidth.RaiseClick();
 
