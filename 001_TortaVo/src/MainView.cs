@@ -248,6 +248,7 @@ namespace TortaVo
                 // show it.
                 project = new Project();
                 Exercise exercise = BasicExercise.Load(MyVars.StartArg, "Exercise") as Exercise;
+                if (exercise == null) return;
                 project.AddExercise(exercise, false, false);
             }
 
@@ -257,6 +258,8 @@ namespace TortaVo
             ControlTools.PropertyGrid2.AddProject(MyVars.MainGUI.spgProject, MyVars.CurrentProject);
             // This loads the start file into the editors of the context that is now current.
             MyVars.CurrentEditors.LoadAllEditors(MyVars.CurrentProject);
+            // Wie beim Öffnen über das Ribbon bekommt eine Aufgabe die Projektausgabe (Aufgaben und Lösungen)
+            if (Path.GetExtension(MyVars.StartArg).IsLike(Exercise.FileExtension)) MainControler.MainHandler.refreshOutput(project);
 		}
 
 		private void COMMAND_Styletest_Executed(object sender, EventArgs e)

@@ -228,6 +228,98 @@ namespace TortaVo.Tests
             });
         }
 
+        // --- Aufgaben, die im Editor entstehen und wieder bearbeitet werden (Issue 20) ---
+
+        /// <summary>Neue Aufgabe "Ein Zug fährt 120 km in 2 h." mit "Variablen ermitteln" und "s1 / t1" → v berechnen und übernehmen.</summary>
+        internal static Exercise Zug(MainView main, ExerciseContextControl ecc)
+        {
+            ecc.Editors.SelectedEditor.Selection.Text = "Ein Zug fährt 120 km in 2 h.";
+            main.btnSearchVariables.RaiseClick();
+            ExerciseEditorHost.TypeCell(ecc, 0, 0, "s1 / t1");
+            ExerciseEditorHost.TypeCell(ecc, 0, 1, "v");
+            main.btnExerciseCalc.RaiseClick();
+            main.btnExerciseClosingAccept.RaiseClick();
+            return MyVars.CurrentProject.Exercises.Last();
+        }
+
+        internal static string Values(Exercise e) => $"{e.GetVariableByDisplayName("s1").Value} km in {e.GetVariableByDisplayName("t1").Value} h";
+
+        static void key(Control c, Keys k)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(k) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ExerciseRecalculated_Edited_ShowsCurrentValues()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                Exercise exercise = Zug(main, ecc);
+                main.btnProjectCalcFull.RaiseClick();
+                main.spgProject.FindEnumeratorByTagObjekt(exercise, true);
+                main.btnProjectExerciseEdit.RaiseClick();
+                Assert.Contains(Values(exercise), ecc.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
+            });
+        }
+
+        [Fact]
+        public void SecondNewExercise_IsAufgabe2()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                main.btnExerciseClosingAccept.RaiseClick();
+                main.btnStartExerciseNew.RaiseClick();
+                Assert.Equal("Aufgabe2", ExerciseEditorHost.Exercise(ecc).DisplayName);
+                main.btnExerciseClosingAccept.RaiseClick();
+                Assert.Equal(new[] { "Aufgabe1", "Aufgabe2" }, MyVars.CurrentProject.Exercises.Select(e => e.DisplayName));
+                Assert.DoesNotContain(ExerciseEditorHost.Messages, m => m.Contains("gleichnamige"));
+            });
+        }
+
+        [Fact]
+        public void ResultWithQuantityTimeOfDay_ShowsClockTime()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var editor = ecc.Editors.SelectedEditor;
+                editor.Selection.Text = "Er fährt um 14:30 Uhr los und ist 3 h unterwegs. Ankunft: ";
+                main.btnSearchVariables.RaiseClick();
+                ExerciseEditorHost.TypeCell(ecc, 0, 0, "Zeit + t1");
+                ExerciseEditorHost.TypeCell(ecc, 0, 1, "ankunft");
+                // Zeile "Physikalische Größe" der Variablen ankunft: "Uhrzeit" wählen
+                var grid = ExerciseEditorHost.Find<VisualHint.SmartPropertyGrid.PropertyGrid>(ecc, "spgExercise");
+                grid.FindEnumeratorByTagObjekt(ExerciseEditorHost.Exercise(ecc).GetVariableByDisplayName("ankunft"), true);
+                key(grid, Keys.Right);
+                for (int i = 0; i < 20 && grid.SelectedPropertyEnumerator.Property.Id != 1; i++) key(grid, Keys.Down);
+                key(grid, Keys.Enter);
+                var list = grid.Controls.OfType<ComboBox>().Single();
+                list.SelectedItem = "Uhrzeit";
+                key(list, Keys.Enter);
+                editor.Select(editor.Text.Length, 0);
+                ExerciseEditorHost.Popup(main.btnInsertExerciseVariable);
+                main.btnInsertExerciseVariable.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Text == "ankunft").RaiseClick();
+                main.btnExerciseCalc.RaiseClick();
+                Assert.Matches(@"Ankunft: \d\d:\d\d$", editor.Text.TrimEnd());
+            });
+        }
+
+        [Fact]
+        public void UserWordListCancelled_LeavesNothing()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                var editor = ecc.Editors.SelectedEditor;
+                RibbonHost.Type(editor, "Anna kauft 3 Äpfel.", 1, 0);
+                ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.Cancel; return true; };
+                main.btnInsertRandomTextNameUser.RaiseClick();
+                Assert.Empty(ExerciseEditorHost.Exercise(ecc).TextContents);
+                Assert.Empty(editor.ApplicationFields.Cast<ApplicationField>());
+            });
+        }
+
+        // --- Ende Issue 20 ---
+
         [Fact]
         public void ExportToHtml_GetsTheExerciseWithItsCurrentText()
         {

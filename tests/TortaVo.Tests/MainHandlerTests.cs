@@ -58,6 +58,40 @@ namespace TortaVo.Tests
 
         static bool inNavigator(MainView main, Basic tag) => main.spgProject.FindEnumeratorByTagObjekt(tag, false) != null;
 
+        // --- Projekt- und Aufgabenblatt-Jobs mit einer im Editor erstellten Aufgabe (Issue 20) ---
+
+        [Fact]
+        public void Recalculated_WorksheetAndProjectSheetsShowCurrentValues()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                Exercise exercise = ExerciseEditorTests.Zug(main, ecc);
+                main.btnProjectCalcFull.RaiseClick();
+                string values = ExerciseEditorTests.Values(exercise);
+                main.btnProjectExportToWorksheet.RaiseClick();
+                Assert.Contains(values, main.WorksheetContext.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
+                Assert.Contains(values, main.ProjectContext.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
+            });
+        }
+
+        [Fact]
+        public void ProjectClosed_NextProjectHasEmptySheets()
+        {
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                ExerciseEditorTests.Zug(main, ecc);
+                ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.No; return true; };
+                main.btnApplicationProjectClose.RaiseClick();
+                // "Öffnen" abgebrochen: das Programm zeigt ein neues, leeres Projekt
+                ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.Cancel; return true; };
+                main.btnMainElementOpen.RaiseClick();
+                Assert.Empty(MyVars.CurrentProject.Exercises);
+                Assert.All(main.ProjectContext.Editors.WorkEditors.Values, e => Assert.Equal("", e.Text));
+            });
+        }
+
+        // --- Ende Issue 20 ---
+
         [Fact]
         public void NewProject_FromWorksheetContext_AsksToSaveAndShowsEmptyProject()
         {

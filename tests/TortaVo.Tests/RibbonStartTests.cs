@@ -51,9 +51,9 @@ namespace TortaVo.Tests
                 try
                 {
                     main = MyVars.MainGUI = new MainView();
+                    timer.Start();
                     main.Show();
                     Application.DoEvents();
-                    timer.Start();
                     test(main);
                 }
                 catch (Exception ex) { error = ex; }

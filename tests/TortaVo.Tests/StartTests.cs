@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using AlleTec.Extensions;
+using TortaVo.Core;
+using TXTextControl;
 using Xunit;
 
 namespace TortaVo.Tests
@@ -41,5 +47,43 @@ namespace TortaVo.Tests
             Assert.Null(error);
             Assert.Equal(MyVars.eContextType.Splash, context);
         }
+
+        // --- Start mit einer Aufgabendatei als Argument (Issue 20) ---
+
+        /// <summary>Startet das Hauptfenster wie "TortaVo.exe <paramref name="file"/>"; Meldungen werden mit OK geschlossen und gesammelt.</summary>
+        static List<string> startWith(string file, Action<MainView> test)
+        {
+            var messages = new List<string>();
+            MyVars.StartArg = file;
+            RibbonHost.RunMainView(f => { messages.Add(string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text))); f.DialogResult = DialogResult.OK; },
+                test, () => MyVars.StartArg = null);
+            return messages;
+        }
+
+        [Fact]
+        public void StartArgument_MissingExercise_OnlyShowsMessage()
+        {
+            var messages = startWith(Path.Combine(Path.GetTempPath(), "fehlt" + Exercise.FileExtension),
+                main => Assert.Equal(MyVars.eContextType.Splash, MyVars.CurrentContextType));
+            Assert.Contains(messages, m => m.Contains("nicht gefunden"));
+        }
+
+        [Fact]
+        public void StartArgument_Exercise_FillsTheProjectSheets()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tortavo-zug" + Exercise.FileExtension);
+            var text = new TextControl();
+            text.Selection.Text = "Ein Zug fährt 120 km in 2 h.";
+            new Exercise(null) { Title = "Zugfahrt", Filename = file, StreamExercise = text.GetBytes() }.Save(false);
+            startWith(file, main =>
+            {
+                Assert.Equal("Zugfahrt", MyVars.CurrentProject.Exercises.Single().Title);
+                Assert.Contains("Ein Zug fährt 120 km in 2 h.", main.ProjectContext.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
+                Assert.Contains("Lösung(en)", main.ProjectContext.Editors.GetEditor(MyVars.eEditorType.Solution).Text);
+            });
+            File.Delete(file);
+        }
+
+        // --- Ende Issue 20 ---
     }
 }

@@ -408,9 +408,9 @@ namespace TortaVo.Core
             MyVars.CurrentContextType = MyVars.eContextType.Project;
             // The project output is rebuilt and saved before the worksheet is created, so the
             // worksheet starts from the current project sheets.
-            MyVars.MainGUI.ProjectContext.Editors.RefreshFields(MyVars.CurrentProject, false);
             // RefreshProjectOutput => Fehler können auftreten
             RefreshProjectOutput(MyVars.MainGUI.ProjectContext.Editors);
+            MyVars.MainGUI.ProjectContext.Editors.RefreshFields(MyVars.CurrentProject, false);
             MyVars.CurrentEditors.SaveAllEditors(MyVars.CurrentProject);
 
             Worksheet workSheet = new Worksheet(this);

@@ -177,6 +177,7 @@ namespace TortaVo.Core
                 _unit = value;
                 _unitQuantityType = value?.PhysicalQuantityType.ToString();
                 _unitSymbol = value?.Symbol;
+                if (value?.PhysicalQuantityType == UnitsOfMeasurement.ePhysicalQuantityType.Time) ContentType = eContentType.DateTime;
                 OnPropertyChanged("Unit");
             }
         }

@@ -66,6 +66,7 @@ namespace TortaVo
                         if (!askSaveProject()) return MyGlobals.eFunctionResult.Cancel;
                         MyVars.CurrentProject = null;
                         gui.spgProject.Clear();
+                        gui.ProjectContext.Editors.ResetAllEditorContents();
                         MyVars.CurrentContextType = MyVars.eContextType.Splash;
                         return MyGlobals.eFunctionResult.Successful;
 
@@ -335,7 +336,7 @@ namespace TortaVo
             }
 
             /// <summary>Aufgabenblätter des Projekts (Aufgaben und Lösungen) neu ausgeben.</summary>
-            private static void refreshOutput(Project project)
+            internal static void refreshOutput(Project project)
             {
                 if (MyVars.CurrentContextType != MyVars.eContextType.Project) MyVars.CurrentContextType = MyVars.eContextType.Project;
                 EditorTools editors = MyVars.MainGUI.ProjectContext.Editors;

@@ -988,9 +988,8 @@ namespace TortaVo.UserControls
 			// edited, and the original stays untouched until accept replaces it.
 			if (exercise == null)
 			{
-				currentExercise = new Exercise(null);
+				currentExercise = new Exercise(MyVars.CurrentProject);
 				originalExercise = null;
-				currentExercise.Parent = MyVars.CurrentProject;
 			}
 			else
 			{
@@ -1002,6 +1001,7 @@ namespace TortaVo.UserControls
 			}
 			PropertyGrid2.AddProject(MyVars.MainGUI.spgProject, MyVars.CurrentProject);
 			Editors.LoadAllEditors(currentExercise);
+			Editors.RefreshFields(currentExercise, false);
 			writeEquationGrid();
 			PropertyGrid2.AddExercise(spgExercise, currentExercise);
 		}
@@ -1080,7 +1080,11 @@ namespace TortaVo.UserControls
 				case "btnInsertRandomTextNameUser":
 
 					textContent = currentExercise.AddNewTextContent(TextContent.eTextContentType.UserDefined);
-					textContent.FillCorpora();
+					if (!textContent.FillCorpora())
+					{
+						currentExercise.RemoveTextContent(textContent);
+						return;
+					}
 					break;
 				default:
 					string message = (sender as ButtonItem).Name + " noch nicht implementiert";
