@@ -81,6 +81,19 @@ namespace TortaVo.Tests
             TypeProperty(grid, Exercise(ecc).GetVariableByDisplayName(variable), "Minimum", value);
             TypeProperty(grid, Exercise(ecc).GetVariableByDisplayName(variable), "Maximum", value);
         }
+
+        /// <summary>"Aufgabe erstellen", Text tippen, Titel im Eigenschaftenraster, <paramref name="edit"/>, "Aufgabe übernehmen".</summary>
+        public static Exercise Accept(MainView main, string title, string text = "", Action<ExerciseContextControl> edit = null)
+        {
+            main.btnStartExerciseNew.RaiseClick();
+            ExerciseContextControl ecc = main.ExerciseContext;
+            Exercise exercise = Exercise(ecc);
+            ecc.Editors.SelectedEditor.Selection.Text = text;
+            TypeProperty(Find<VisualHint.SmartPropertyGrid.PropertyGrid>(ecc, "spgExercise"), exercise, "Title", title);
+            edit?.Invoke(ecc);
+            main.btnExerciseClosingAccept.RaiseClick();
+            return exercise;
+        }
     }
 
     [Collection("Core")]
@@ -155,7 +168,9 @@ namespace TortaVo.Tests
                 Assert.NotSame(original, copy);
                 Assert.StartsWith("Wert: 3", ecc.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
                 Assert.Equal("a * 2", ((GridRow)ExerciseEditorHost.Find<SuperGridControl>(ecc, "gridEquations").PrimaryGrid.Rows[0]).Cells[0].Value);
-                copy.Variables.Clear();
+                ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.Yes; return true; };
+                main.btnExerciseReset.RaiseClick();
+                Assert.Empty(copy.Variables);
                 main.btnExerciseClosingCancel.RaiseClick();
                 Assert.Same(original, MyVars.CurrentProject.Exercises.Single());
                 Assert.Equal(2, original.Variables.Count);

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using AlleTec;
-using AlleTec.TXTextControl2;
 using TortaVo.ControlTools;
 using TortaVo.Core;
 using TXTextControl;
@@ -20,69 +19,36 @@ namespace TortaVo.Tests
         private static IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
         private static T find<T>(Form f, string name) where T : Control => all(f).OfType<T>().First(c => c.Name == name);
 
-        private static void ensureMainView()
-        {
-            if (MyVars.MainGUI != null) return;
-            MyVars.MainGUI = new MainView();
-            MyVars.MainGUI.Show();
-            Application.DoEvents();
-        }
+        /// <summary>Aufgabe "Titel: Strecke = [Lücke]" im Editor: Text tippen, "Variablen ermitteln", Lücke aus dem Feld, übernehmen.</summary>
+        private static Exercise newExercise(MainView main, string title, string value) =>
+            ExerciseEditorHost.Accept(main, title, title + ": Strecke = " + value, ecc =>
+            {
+                main.btnSearchVariables.RaiseClick();
+                TextControl editor = ecc.Editors.SelectedEditor;
+                editor.Select(editor.ApplicationFields.Cast<ApplicationField>().Single().Start - 1, 0);
+                main.btnCreateGapField.RaiseClick();
+            });
 
-        /// <summary>Aufgabe "Titel: Strecke = [Lücke]" mit der Lösung "Strecke = Wert"</summary>
-        private static Exercise newExercise(Project parent, string title, decimal value)
-        {
-            var exercise = new Exercise(parent) { Title = title };
-            Variable v = exercise.AddNewVariable("Strecke", value);
-            exercise.StreamExercise = text(title + ": Strecke = ", v, Basic.eDisplayFormats.ValueGap);
-            exercise.StreamSolution = text("Strecke = ", v, Basic.eDisplayFormats.Value);
-            return exercise;
-        }
-
-        private static byte[] text(string s, Variable v, Basic.eDisplayFormats format)
-        {
-            TextControl tc = MyVars.MainGUI.TempEditor;
-            tc.Text = s;
-            tc.Selection.Start = s.Length;
-            FieldObject.CreateVariableField(tc, v, format);
-            byte[] data = null;
-            TextControl2.Save(tc, ref data);
-            return data;
-        }
-
-        /// <summary>Exportiert über MainHandler: füllt den Exportdialog, bestätigt ihn und speichert über den Dateidialog.</summary>
-        private static string export(BasicExercise element, bool solution, string password, bool feedback, bool email)
+        /// <summary>Aufgabe im Projektmanager wählen, "In HTML ausgeben", den Exportdialog füllen und im Dateidialog speichern.</summary>
+        private static string export(MainView main, Exercise exercise, bool solution, string password, bool feedback, bool email)
         {
             string file = Path.Combine(Path.GetTempPath(), "tortavo_" + Guid.NewGuid().ToString("N") + ".html");
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            Func<Form, bool> fileDialog = RibbonInsertTests.FileDialog(file);
+            ExerciseEditorHost.Answer = f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                {
-                    if (f is Forms.frmExportToHTML)
-                    {
-                        find<CheckBox>(f, solution ? "optOutExerciseAndSolution" : "optOutExerciseOnly").Checked = true;
-                        find<TextBox>(f, "txtSolutionPassword").Text = password;
-                        find<CheckBox>(f, "chkFeedback").Checked = feedback;
-                        find<CheckBox>(f, "chkDisplayFormat").Checked = true;
-                        find<CheckBox>(f, email ? "optSendEmail" : "optSendLocal").Checked = true;
-                        find<TextBox>(f, "txtEmail").Text = "lehrer@schule.example";
-                        find<Button>(f, "btnOK").PerformClick();
-                    }
-                    else     //Dateidialog: Dateiname eintragen und speichern
-                    {
-                        all(f).OfType<ComboBox>().First(c => c.Text.EndsWith(".html")).Text = file;
-                        all(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                    }
-                }
+                if (!(f is Forms.frmExportToHTML)) return fileDialog(f);
+                find<CheckBox>(f, solution ? "optOutExerciseAndSolution" : "optOutExerciseOnly").Checked = true;
+                find<TextBox>(f, "txtSolutionPassword").Text = password;
+                find<CheckBox>(f, "chkFeedback").Checked = feedback;
+                find<CheckBox>(f, "chkDisplayFormat").Checked = true;
+                find<CheckBox>(f, email ? "optSendEmail" : "optSendLocal").Checked = true;
+                find<TextBox>(f, "txtEmail").Text = "lehrer@schule.example";
+                find<Button>(f, "btnOK").PerformClick();
+                return true;
             };
-            timer.Start();
+            main.spgProject.FindEnumeratorByTagObjekt(exercise, true);
             //die exportierte Seite geht an xdg-open
-            string opened = XdgOpen.Record(() =>
-            {
-                try { Assert.Equal(AlleTec.MyGlobals.eFunctionResult.Successful, MainControler.MainHandler.ExportElementToHTML(element)); }
-                finally { timer.Stop(); timer.Dispose(); }
-            });
-            Assert.Equal(file, opened);
+            Assert.Equal(file, XdgOpen.Record(() => main.btnProjectExerciseToHTML.RaiseClick()));
             string html = File.ReadAllText(file);
             File.Delete(file);
             return html;
@@ -93,45 +59,50 @@ namespace TortaVo.Tests
         [Fact]
         public void Exercise_ExportedWithSolutionPasswordFeedbackAndMail()
         {
-            ensureMainView();
-            Exercise exercise = newExercise(null, "Radtour", 12.5m);
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                Exercise exercise = newExercise(main, "Radtour", "12,5");
 
-            string html = export(exercise, true, "sesam", true, true);
+                string html = export(main, exercise, true, "sesam", true, true);
 
-            Assert.Contains("<h2>Radtour</h2>", html);
-            string input = inputs(html).Single();
-            Assert.Contains(@"data-ve=""" + exercise.Variables[0].ToString(Basic.eDisplayFormats.None).EncodeBase64() + @"""", input);
-            Assert.Matches(@"placeholder=""\(0[,.]0\)""", input);
-            Assert.Contains(@"data-p=""" + "sesam".EncodeBase64() + @"""", html);
-            Assert.Contains(@"<div name=""solution""", html);
-            Assert.Contains(@"action=""mailto:lehrer@schule.example""", html);
-            Assert.Contains(@"type=""submit""", html);
+                Assert.Contains("<h2>Radtour</h2>", html);
+                string input = inputs(html).Single();
+                Assert.Contains(@"data-ve=""" + exercise.Variables[0].ToString(Basic.eDisplayFormats.None).EncodeBase64() + @"""", input);
+                Assert.Matches(@"placeholder=""\(0[,.]0\)""", input);
+                Assert.Contains(@"data-p=""" + "sesam".EncodeBase64() + @"""", html);
+                Assert.Contains(@"<div name=""solution""", html);
+                Assert.Contains(@"action=""mailto:lehrer@schule.example""", html);
+                Assert.Contains(@"type=""submit""", html);
+            });
         }
 
         [Fact]
-        public void Project_ExportedLocal_BothExercisesWithInputs()
+        public void SecondExerciseOfProject_ExportedLocal_WithoutSolution()
         {
-            ensureMainView();
-            var project = new Project();
-            project.AddExercise(newExercise(project, "Erste Fahrt", 3m), true);
-            project.AddExercise(newExercise(project, "Zweite Fahrt", 7m), true);
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                newExercise(main, "Erste Fahrt", "3");
+                string html = export(main, newExercise(main, "Zweite Fahrt", "7"), false, "", true, false);
 
-            string html = export(project, false, "", true, false);
-
-            Assert.Contains("Erste Fahrt</h2>", html);
-            Assert.Contains("Zweite Fahrt</h2>", html);
-            Assert.Equal(2, inputs(html).Count(i => Regex.IsMatch(i, @"data-ve=""[^""]+""")));
-            Assert.DoesNotContain("action=\"mailto:", html);
-            Assert.DoesNotContain(@"type=""submit""", html);
-            Assert.DoesNotContain("data-p=", html);
+                Assert.DoesNotContain("Erste Fahrt</h2>", html);
+                Assert.Contains("Zweite Fahrt</h2>", html);
+                Assert.Matches(@"data-ve=""[^""]+""", inputs(html).Single());
+                Assert.DoesNotContain("action=\"mailto:", html);
+                Assert.DoesNotContain(@"type=""submit""", html);
+                Assert.DoesNotContain("data-p=", html);
+            });
         }
 
         [Fact]
         public void PageScript_AcceptsRightSolutionPasswordOnly_MarksEntries()
         {
-            ensureMainView();
-            Exercise exercise = newExercise(null, "Radtour", 12.5m);
-            string html = export(exercise, true, "Sesam öffne", true, false);
+            string html = null, value = null;
+            ExerciseEditorHost.Run((main, ecc) =>
+            {
+                Exercise exercise = newExercise(main, "Radtour", "12,5");
+                html = export(main, exercise, true, "Sesam öffne", true, false);
+                value = exercise.Variables[0].ToString(Basic.eDisplayFormats.None);
+            });
             string page = Path.GetTempFileName(), script = Path.GetTempFileName();
             File.WriteAllText(page, html);
             //das Skript der Seite in node ausführen (ohne DOM) und seine Prüfungen mit den Werten der Seite aufrufen
@@ -148,7 +119,7 @@ namespace TortaVo.Tests
                 using (var p = Process.Start(psi)) { string o = p.StandardOutput.ReadToEnd().Trim(); p.WaitForExit(); return o; }
             };
 
-            string right = run("Sesam öffne", " " + exercise.Variables[0].ToString(Basic.eDisplayFormats.None)), wrong = run("sesam", "12");
+            string right = run("Sesam öffne", " " + value), wrong = run("sesam", "12");
             File.Delete(page);
             File.Delete(script);
             Assert.Equal("true true", right);

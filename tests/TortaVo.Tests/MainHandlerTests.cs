@@ -50,10 +50,8 @@ namespace TortaVo.Tests
         static Project newProject(MainView main, params string[] titles)
         {
             main.btnStartProjectNew.RaiseClick();
-            Project project = MyVars.CurrentProject;
-            foreach (string title in titles) project.AddExercise(new Exercise(project) { Title = title }, true);
-            PropertyGrid2.AddProject(main.spgProject, project);
-            return project;
+            foreach (string title in titles) ExerciseEditorHost.Accept(main, title);
+            return MyVars.CurrentProject;
         }
 
         static bool inNavigator(MainView main, Basic tag) => main.spgProject.FindEnumeratorByTagObjekt(tag, false) != null;
@@ -89,7 +87,8 @@ namespace TortaVo.Tests
             RibbonHost.Run((main, editor) =>
             {
                 string file = temp("aufgabe" + Exercise.FileExtension);
-                new Exercise(null) { Title = "Zugfahrt", Filename = file }.Save(false);
+                answer(file, DialogResult.No);
+                ExerciseEditorHost.Accept(main, "Zugfahrt", "", ecc => main.btnApplicationProjektSaveAs.RaiseClick());
                 Project project = newProject(main, "Radtour");
 
                 answer(file);
@@ -157,14 +156,13 @@ namespace TortaVo.Tests
         [Fact]
         public void ProjectCalculated_ExerciseEquationsGetValues()
         {
-            RibbonHost.Run((main, editor) =>
+            ExerciseEditorHost.Run((main, ecc) =>
             {
-                Project project = newProject(main);
-                Exercise exercise = new Exercise(project) { Title = "Rechnung" };
-                exercise.AddNewVariable("a", 3, true);
-                exercise.AddNewVariable("b");
-                exercise.AddNewEquation("a*2", "b");
-                project.AddExercise(exercise, true);
+                Exercise exercise = ExerciseEditorHost.Exercise(ecc);
+                ExerciseEditorHost.TypeCell(ecc, 0, 0, "a*2");
+                ExerciseEditorHost.TypeCell(ecc, 0, 1, "b");
+                ExerciseEditorHost.FixValue(ecc, "a", "3");
+                main.btnExerciseClosingAccept.RaiseClick();
 
                 main.btnProjectCalcFull.RaiseClick();
 

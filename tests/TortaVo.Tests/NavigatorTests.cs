@@ -26,8 +26,8 @@ namespace TortaVo.Tests
         {
             main.btnStartProjectNew.RaiseClick();
             Project project = MyVars.CurrentProject;
-            project.AddExercise(new Exercise(project) { Title = "Radtour" }, true);
-            project.AddExercise(new Exercise(project) { Title = "Zugfahrt" }, true);
+            ExerciseEditorHost.Accept(main, "Radtour");
+            ExerciseEditorHost.Accept(main, "Zugfahrt");
             RibbonHost.Dialogs = f => { f.DialogResult = DialogResult.Yes; return true; };
             main.btnProjectExportToWorksheet.RaiseClick();
             RibbonHost.Dialogs = null;
