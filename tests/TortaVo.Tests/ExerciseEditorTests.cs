@@ -63,13 +63,17 @@ namespace TortaVo.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Wählt im Eigenschaftenraster die Zeile des Elements, geht mit Pfeil ab zur Eigenschaft und tippt den Wert (Enter, Text, Enter).</summary>
+        /// <summary>
+        /// Wählt im Eigenschaftenraster die Zeile des Elements, geht mit Pfeil ab (rechts klappt Gruppen auf) zur Eigenschaft und
+        /// tippt oder wählt den Wert (Enter, Text, Enter); ein Kontrollkästchen schaltet Enter allein um.
+        /// </summary>
         public static void TypeProperty(VisualHint.SmartPropertyGrid.PropertyGrid grid, Basic element, string property, string text)
         {
             grid.FindEnumeratorByTagObjekt(element, true, true);
-            for (int i = 0; i < 50 && grid.SelectedPropertyEnumerator.Property.Name != property; i++) NavigatorTests.Key(grid, Keys.Down);
+            for (int i = 0; i < 50 && grid.SelectedPropertyEnumerator.Property.Name != property; i++) { NavigatorTests.Key(grid, Keys.Right); NavigatorTests.Key(grid, Keys.Down); }
             NavigatorTests.Key(grid, Keys.Enter);
-            var box = grid.Controls.OfType<TextBox>().Single();
+            var box = grid.Controls.Cast<Control>().SingleOrDefault(c => c is TextBox || c is ComboBox);
+            if (box == null) return;
             box.Text = text;
             NavigatorTests.Key(box, Keys.Enter);
         }
