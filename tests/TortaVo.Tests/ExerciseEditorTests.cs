@@ -63,13 +63,17 @@ namespace TortaVo.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Wählt im Eigenschaftenraster die Zeile des Elements, geht mit Pfeil ab zur Eigenschaft und tippt den Wert (Enter, Text, Enter).</summary>
+        /// <summary>
+        /// Wählt im Eigenschaftenraster die Zeile des Elements, geht mit Pfeil ab (rechts klappt Gruppen auf) zur Eigenschaft und
+        /// tippt oder wählt den Wert (Enter, Text, Enter); ein Kontrollkästchen schaltet Enter allein um.
+        /// </summary>
         public static void TypeProperty(VisualHint.SmartPropertyGrid.PropertyGrid grid, Basic element, string property, string text)
         {
             grid.FindEnumeratorByTagObjekt(element, true, true);
-            for (int i = 0; i < 50 && grid.SelectedPropertyEnumerator.Property.Name != property; i++) NavigatorTests.Key(grid, Keys.Down);
+            for (int i = 0; i < 50 && grid.SelectedPropertyEnumerator.Property.Name != property; i++) { NavigatorTests.Key(grid, Keys.Right); NavigatorTests.Key(grid, Keys.Down); }
             NavigatorTests.Key(grid, Keys.Enter);
-            var box = grid.Controls.OfType<TextBox>().Single();
+            var box = grid.Controls.Cast<Control>().SingleOrDefault(c => c is TextBox || c is ComboBox);
+            if (box == null) return;
             box.Text = text;
             NavigatorTests.Key(box, Keys.Enter);
         }
@@ -80,6 +84,19 @@ namespace TortaVo.Tests
             var grid = Find<VisualHint.SmartPropertyGrid.PropertyGrid>(ecc, "spgExercise");
             TypeProperty(grid, Exercise(ecc).GetVariableByDisplayName(variable), "Minimum", value);
             TypeProperty(grid, Exercise(ecc).GetVariableByDisplayName(variable), "Maximum", value);
+        }
+
+        /// <summary>"Aufgabe erstellen", Text tippen, Titel im Eigenschaftenraster, <paramref name="edit"/>, "Aufgabe übernehmen".</summary>
+        public static Exercise Accept(MainView main, string title, string text = "", Action<ExerciseContextControl> edit = null)
+        {
+            main.btnStartExerciseNew.RaiseClick();
+            ExerciseContextControl ecc = main.ExerciseContext;
+            Exercise exercise = Exercise(ecc);
+            ecc.Editors.SelectedEditor.Selection.Text = text;
+            TypeProperty(Find<VisualHint.SmartPropertyGrid.PropertyGrid>(ecc, "spgExercise"), exercise, "Title", title);
+            edit?.Invoke(ecc);
+            main.btnExerciseClosingAccept.RaiseClick();
+            return exercise;
         }
     }
 
@@ -155,7 +172,9 @@ namespace TortaVo.Tests
                 Assert.NotSame(original, copy);
                 Assert.StartsWith("Wert: 3", ecc.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
                 Assert.Equal("a * 2", ((GridRow)ExerciseEditorHost.Find<SuperGridControl>(ecc, "gridEquations").PrimaryGrid.Rows[0]).Cells[0].Value);
-                copy.Variables.Clear();
+                ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.Yes; return true; };
+                main.btnExerciseReset.RaiseClick();
+                Assert.Empty(copy.Variables);
                 main.btnExerciseClosingCancel.RaiseClick();
                 Assert.Same(original, MyVars.CurrentProject.Exercises.Single());
                 Assert.Equal(2, original.Variables.Count);
