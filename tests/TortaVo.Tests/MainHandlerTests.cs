@@ -18,7 +18,7 @@ namespace TortaVo.Tests
         static IEnumerable<Control> all(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
 
         /// <summary>Beantwortet den Dateidialog mit <paramref name="file"/> (null = Abbrechen), Meldungen mit <paramref name="result"/>.</summary>
-        static void answer(string file, DialogResult result = DialogResult.Cancel)
+        internal static void answer(string file, DialogResult result = DialogResult.Cancel)
         {
             messages.Clear();
             RibbonHost.Dialogs = f =>

@@ -72,9 +72,12 @@ namespace TortaVo.Tests
         public void StartArgument_Exercise_FillsTheProjectSheets()
         {
             string file = Path.Combine(Path.GetTempPath(), "tortavo-zug" + Exercise.FileExtension);
-            var text = new TextControl();
-            text.Selection.Text = "Ein Zug fährt 120 km in 2 h.";
-            new Exercise(null) { Title = "Zugfahrt", Filename = file, StreamExercise = text.GetBytes() }.Save(false);
+            File.Delete(file);
+            RibbonHost.Run((main, editor) =>
+            {
+                MainHandlerTests.answer(file, DialogResult.No);
+                ExerciseEditorHost.Accept(main, "Zugfahrt", "Ein Zug fährt 120 km in 2 h.", ecc => main.btnApplicationProjektSaveAs.RaiseClick());
+            });
             startWith(file, main =>
             {
                 Assert.Equal("Zugfahrt", MyVars.CurrentProject.Exercises.Single().Title);
