@@ -384,7 +384,6 @@ namespace DevComponents.DotNetBar
     public class TabItem : Component
     {
         private bool visible = true;
-        public TabItem() { }
         public TabItem(IContainer container) { container?.Add(this); }
         public TabControlPanel AttachedControl { get; set; }
         public Image Image { get; set; }

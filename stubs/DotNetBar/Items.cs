@@ -121,7 +121,6 @@ namespace DevComponents.DotNetBar
 
     public class Command : Component
     {
-        public Command() { }
         public Command(IContainer container) { container?.Add(this); }
         public string Name { get; set; }
         public event EventHandler Executed;

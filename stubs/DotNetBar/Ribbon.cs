@@ -302,7 +302,6 @@ namespace DevComponents.DotNetBar
 
     public class StyleManager : Component
     {
-        public StyleManager() { }
         public StyleManager(IContainer container) { container?.Add(this); }
         public eStyle ManagerStyle { get; set; }
         public Metro.ColorTables.MetroColorGeneratorParameters MetroColorParameters { get; set; }

@@ -117,7 +117,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         internal GridRow Row;
         internal int Index;
         public GridCell() { }
-        public GridCell(object value) { this.value = value; }
         public object Value
         {
             get => value;
@@ -156,7 +155,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public string RowHeaderText { get => rowHeaderText; set { rowHeaderText = value; Panel?.Changed(); } }
         public bool RowDirty { get; set; }
         public int Index => Panel?.Rows.IndexOf(this) ?? -1;
-        public GridPanel GridPanel => Panel;
         public bool IsSelected => Panel?.Owner?.IsRowSelected(this) == true;
 
         internal void EnsureCells(int count)

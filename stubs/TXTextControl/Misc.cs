@@ -89,10 +89,7 @@ namespace TXTextControl
 		}
 	}
 
-	public class ButtonBar : Control
-	{
-		public ButtonBar() { Height = 28; BackColor = SystemColors.Control; }
-	}
+	public class ButtonBar : Control { }
 
 	/// <summary>Kleiner Dialog, der ein Formatobjekt in einem PropertyGrid zeigt (gemeinsam für alle Formatdialoge).</summary>
 	internal static class FormatDialog

@@ -12,7 +12,6 @@ namespace TXTextControl
 	public class Table : IRange
 	{
 		internal Part Part;
-		internal int S, L;
 		internal List<TableCell> CellList = new List<TableCell>();
 		internal List<TableColumn> ColList = new List<TableColumn>();
 		internal List<TableRow> RowList = new List<TableRow>();
