@@ -286,11 +286,5 @@ namespace TortaVo.Core
             if (refreshParents && copy is BasicExercise basicExercise) basicExercise.RefreshParents();
             return copy;
         }
-
-        public string ToString(eDisplayFormats displayFormats = eDisplayFormats.None)
-        {
-            if (displayFormats.HasFlag(eDisplayFormats.DisplayName)) return DisplayName.AddCurlyBrackets();
-            return DisplayName;
-        }
     }
 }
