@@ -220,17 +220,14 @@ namespace TortaVo.Tests
         {
             ExerciseEditorHost.Run((main, ecc) =>
             {
-                string file = Path.Combine(Path.GetTempPath(), "core_" + Guid.NewGuid().ToString("N") + Exercise.FileExtension);
-                string asProject = Path.ChangeExtension(file, Project.FileExtension);
+                string file = MainHandlerTests.temp("core" + Exercise.FileExtension), asProject = MainHandlerTests.temp("core" + Project.FileExtension);
                 ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(file);
                 main.btnApplicationProjektSaveAs.RaiseClick();
                 File.Copy(file, asProject);
                 main.btnExerciseClosingCancel.RaiseClick();
                 Project project = MyVars.CurrentProject;
 
-                //Dateidialog beantworten, die Meldung (ein einfaches Form) mit OK
-                var open = RibbonInsertTests.FileDialog(asProject);
-                ExerciseEditorHost.Answer = f => f.GetType() != typeof(Form) && open(f);
+                ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(asProject);
                 main.btnMainElementOpen.RaiseClick();
                 File.Delete(file);
                 File.Delete(asProject);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using AlleTec;
 using AlleTec.Extensions;
 using AlleTec.TXTextControl2;
-using TortaVo.ControlTools;
 using TortaVo.Core;
 using TXTextControl;
 using Xunit;
@@ -52,8 +51,7 @@ namespace TortaVo.Tests
                 editor.ActivateMainText();
                 string text = editor.Text;
 
-                string file = Path.Combine(Path.GetTempPath(), "tortavo-doc" + Exercise.FileExtension);
-                File.Delete(file);
+                string file = MainHandlerTests.temp("doc" + Exercise.FileExtension);
                 ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(file);
                 main.btnApplicationProjektSaveAs.RaiseClick();
                 ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(file);
@@ -78,7 +76,7 @@ namespace TortaVo.Tests
                 HeaderFooter header = editor.HeadersAndFooters.GetItem(HeaderFooterType.Header);
                 Assert.Equal(2, header.PageNumberFields.Count);
 
-                string html = Path.Combine(Path.GetTempPath(), "tortavo-doc.html"), rtf = Path.ChangeExtension(html, ".rtf");
+                string html = MainHandlerTests.temp("doc.html"), rtf = Path.ChangeExtension(html, ".rtf");
                 Assert.Equal(MyGlobals.eFunctionResult.OK, TextControl2.Save(editor, ref html));
                 Assert.Equal(MyGlobals.eFunctionResult.OK, TextControl2.Save(editor, ref rtf));
                 string h = File.ReadAllText(html), r = File.ReadAllText(rtf);

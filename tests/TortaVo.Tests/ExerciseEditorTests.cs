@@ -187,16 +187,7 @@ namespace TortaVo.Tests
             string file = RibbonInsertTests.TempImage();
             ExerciseEditorHost.Run((main, ecc) =>
             {
-                IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
-                ExerciseEditorHost.Answer = f =>
-                {
-                    var name = all(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (name == null) return false;
-                    if (name.Text == file) return true;
-                    name.Text = file;
-                    all(f).OfType<Button>().First(b => new[] { "Open", "Öffnen" }.Contains(b.Text.Replace("&", ""))).PerformClick();
-                    return true;
-                };
+                ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(file);
                 ecc.Editors.SelectedEditor.Selection.Text = "Aufgabe";
                 main.btnInsertImageDisplaceText.RaiseClick();
                 main.btnInsertTextFrameDisplaceText.RaiseClick();
@@ -299,12 +290,6 @@ namespace TortaVo.Tests
 
         internal static string Values(Exercise e) => $"{e.GetVariableByDisplayName("s1").Value} km in {e.GetVariableByDisplayName("t1").Value} h";
 
-        static void key(Control c, Keys k)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(k) });
-            Application.DoEvents();
-        }
-
         [Fact]
         public void ExerciseRecalculated_Edited_ShowsCurrentValues()
         {
@@ -345,12 +330,12 @@ namespace TortaVo.Tests
                 // Zeile "Physikalische Größe" der Variablen ankunft: "Uhrzeit" wählen
                 var grid = ExerciseEditorHost.Find<VisualHint.SmartPropertyGrid.PropertyGrid>(ecc, "spgExercise");
                 grid.FindEnumeratorByTagObjekt(ExerciseEditorHost.Exercise(ecc).GetVariableByDisplayName("ankunft"), true);
-                key(grid, Keys.Right);
-                for (int i = 0; i < 20 && grid.SelectedPropertyEnumerator.Property.Id != 1; i++) key(grid, Keys.Down);
-                key(grid, Keys.Enter);
+                NavigatorTests.Key(grid, Keys.Right);
+                for (int i = 0; i < 20 && grid.SelectedPropertyEnumerator.Property.Id != 1; i++) NavigatorTests.Key(grid, Keys.Down);
+                NavigatorTests.Key(grid, Keys.Enter);
                 var list = grid.Controls.OfType<ComboBox>().Single();
                 list.SelectedItem = "Uhrzeit";
-                key(list, Keys.Enter);
+                NavigatorTests.Key(list, Keys.Enter);
                 editor.Select(editor.Text.Length, 0);
                 ExerciseEditorHost.Popup(main.btnInsertExerciseVariable);
                 main.btnInsertExerciseVariable.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Text == "ankunft").RaiseClick();

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -16,8 +15,6 @@ namespace TortaVo.Tests
     [Collection("Core")]
     public class HtmlExportTests
     {
-        private static IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
-        private static T find<T>(Form f, string name) where T : Control => all(f).OfType<T>().First(c => c.Name == name);
 
         /// <summary>Aufgabe "Titel: Strecke = [Lücke]" im Editor: Text tippen, "Variablen ermitteln", Lücke aus dem Feld, übernehmen.</summary>
         private static Exercise newExercise(MainView main, string title, string value) =>
@@ -32,18 +29,18 @@ namespace TortaVo.Tests
         /// <summary>Aufgabe im Projektmanager wählen, "In HTML ausgeben", den Exportdialog füllen und im Dateidialog speichern.</summary>
         private static string export(MainView main, Exercise exercise, bool solution, string password, bool feedback, bool email)
         {
-            string file = Path.Combine(Path.GetTempPath(), "tortavo_" + Guid.NewGuid().ToString("N") + ".html");
+            string file = MainHandlerTests.temp("export.html");
             Func<Form, bool> fileDialog = RibbonInsertTests.FileDialog(file);
             ExerciseEditorHost.Answer = f =>
             {
                 if (!(f is Forms.frmExportToHTML)) return fileDialog(f);
-                find<CheckBox>(f, solution ? "optOutExerciseAndSolution" : "optOutExerciseOnly").Checked = true;
-                find<TextBox>(f, "txtSolutionPassword").Text = password;
-                find<CheckBox>(f, "chkFeedback").Checked = feedback;
-                find<CheckBox>(f, "chkDisplayFormat").Checked = true;
-                find<CheckBox>(f, email ? "optSendEmail" : "optSendLocal").Checked = true;
-                find<TextBox>(f, "txtEmail").Text = "lehrer@schule.example";
-                find<Button>(f, "btnOK").PerformClick();
+                ExerciseEditorHost.Find<CheckBox>(f, solution ? "optOutExerciseAndSolution" : "optOutExerciseOnly").Checked = true;
+                ExerciseEditorHost.Find<TextBox>(f, "txtSolutionPassword").Text = password;
+                ExerciseEditorHost.Find<CheckBox>(f, "chkFeedback").Checked = feedback;
+                ExerciseEditorHost.Find<CheckBox>(f, "chkDisplayFormat").Checked = true;
+                ExerciseEditorHost.Find<CheckBox>(f, email ? "optSendEmail" : "optSendLocal").Checked = true;
+                ExerciseEditorHost.Find<TextBox>(f, "txtEmail").Text = "lehrer@schule.example";
+                ExerciseEditorHost.Find<Button>(f, "btnOK").PerformClick();
                 return true;
             };
             main.spgProject.FindEnumeratorByTagObjekt(exercise, true);

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,34 +11,14 @@ namespace TortaVo.Tests
     [Collection("Core")]
     public class MainHandlerTests
     {
-        /// <summary>Texte der Meldungen, die <see cref="answer"/> gesehen hat.</summary>
-        static readonly List<string> messages = new List<string>();
-
-        static IEnumerable<Control> all(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
-
         /// <summary>Beantwortet den Dateidialog mit <paramref name="file"/> (null = Abbrechen), Meldungen mit <paramref name="result"/>.</summary>
         internal static void answer(string file, DialogResult result = DialogResult.Cancel)
         {
-            messages.Clear();
-            RibbonHost.Dialogs = f =>
-            {
-                var controls = all(f).ToList();
-                var name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (name == null)
-                {
-                    messages.Add(string.Join(" ", controls.OfType<Label>().Select(l => l.Text)));
-                    f.DialogResult = result;
-                    return true;
-                }
-                if (file == null) return false;
-                name.Text = file;
-                file = null;
-                controls.OfType<Button>().First(b => new[] { "Open", "Öffnen", "Save", "Speichern" }.Contains(b.Text.Replace("&", ""))).PerformClick();
-                return true;
-            };
+            var fileDialog = RibbonInsertTests.FileDialog(file);
+            ExerciseEditorHost.Answer = f => { if (file == null || !fileDialog(f)) f.DialogResult = result; return true; };
         }
 
-        static string temp(string name)
+        internal static string temp(string name)
         {
             string file = Path.Combine(Path.GetTempPath(), "tortavo-main-" + name);
             File.Delete(file);
@@ -103,7 +82,7 @@ namespace TortaVo.Tests
                 answer(null, DialogResult.No);
                 main.btnMainProjectNew.RaiseClick();
 
-                Assert.Contains(messages, m => m.Contains("vorher speichern"));
+                Assert.Contains(ExerciseEditorHost.Messages, m => m.Contains("vorher speichern"));
                 Project project = MyVars.CurrentProject;
                 Assert.NotSame(old, project);
                 Assert.Empty(project.Exercises);
@@ -179,7 +158,7 @@ namespace TortaVo.Tests
                 main.btnApplicationProjektOpen.RaiseClick();
                 File.Delete(file);
 
-                Assert.Contains(messages, m => m.Contains("notiz.txt") && m.Contains("keine Datei vom Typ"));
+                Assert.Contains(ExerciseEditorHost.Messages, m => m.Contains("notiz.txt") && m.Contains("keine Datei vom Typ"));
                 Assert.Same(project, MyVars.CurrentProject);
                 Assert.Equal("Radtour", project.Exercises.Single().Title);
                 Assert.True(project.DirtyFlag);

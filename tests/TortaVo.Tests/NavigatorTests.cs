@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -28,9 +27,9 @@ namespace TortaVo.Tests
             Project project = MyVars.CurrentProject;
             ExerciseEditorHost.Accept(main, "Radtour");
             ExerciseEditorHost.Accept(main, "Zugfahrt");
-            RibbonHost.Dialogs = f => { f.DialogResult = DialogResult.Yes; return true; };
+            ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.Yes; return true; };
             main.btnProjectExportToWorksheet.RaiseClick();
-            RibbonHost.Dialogs = null;
+            ExerciseEditorHost.Answer = null;
             main.spgProject.FindEnumeratorByTagObjekt(project, true);
             return project;
         }
@@ -91,11 +90,10 @@ namespace TortaVo.Tests
             RibbonHost.Run((main, editor) =>
             {
                 Project project = newProject(main);
-                string file = Path.Combine(Path.GetTempPath(), "tortavo-nav" + Project.FileExtension);
-                File.Delete(file);
-                RibbonHost.Dialogs = RibbonInsertTests.FileDialog(file);
+                string file = MainHandlerTests.temp("nav" + Project.FileExtension);
+                ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(file);
                 main.btnApplicationProjektSaveAs.RaiseClick();
-                RibbonHost.Dialogs = null;
+                ExerciseEditorHost.Answer = null;
                 File.Delete(file);
                 Assert.False(project.DirtyFlag);
                 PropertyGrid grid = main.spgProject;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
 using TortaVo.Forms;
 using TXTextControl;
 using Xunit;
@@ -55,7 +54,7 @@ namespace TortaVo.Tests
         {
             RibbonHost.Run((main, editor) =>
             {
-                RibbonHost.Dialogs = once<Form>(f =>
+                ExerciseEditorHost.Answer = once<Form>(f =>
                 {
                     all(f).OfType<ListBox>().Single().SelectedItem = "π";
                     f.DialogResult = DialogResult.OK;
@@ -71,7 +70,7 @@ namespace TortaVo.Tests
             string file = TempImage();
             RibbonHost.Run((main, editor) =>
             {
-                RibbonHost.Dialogs = FileDialog(file);
+                ExerciseEditorHost.Answer = FileDialog(file);
                 main.btnInsertImageDisplaceText.RaiseClick();
 
                 FrameBase frame = editor.Frames.GetItem();
@@ -102,29 +101,27 @@ namespace TortaVo.Tests
             });
         }
 
-        /// <summary>Beantwortet den Datei-Öffnen- oder -Speichern-Dialog einmal mit <paramref name="file"/>.</summary>
-        internal static Func<Form, bool> FileDialog(string file) => once<Form>(f =>
+        /// <summary>Beantwortet den Datei-Öffnen- oder -Speichern-Dialog einmal mit <paramref name="file"/>; andere Dialoge nicht.</summary>
+        internal static Func<Form, bool> FileDialog(string file)
         {
-            var controls = all(f).ToList();
-            controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-            controls.OfType<Button>().First(b => new[] { "Open", "Öffnen", "Save", "Speichern" }.Contains(b.Text.Replace("&", ""))).PerformClick();
-        });
-
-        static System.Collections.Generic.IEnumerable<Control> all(Control parent)
-        {
-            foreach (Control c in parent.Controls)
+            bool done = false;
+            return f =>
             {
-                yield return c;
-                foreach (Control d in all(c)) yield return d;
-            }
+                var name = all(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (name == null) return false;
+                if (!done) { done = true; name.Text = file; all(f).OfType<Button>().First(b => new[] { "Open", "Öffnen", "Save", "Speichern" }.Contains(b.Text.Replace("&", ""))).PerformClick(); }
+                return true;
+            };
         }
+
+        internal static System.Collections.Generic.IEnumerable<Control> all(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
 
         [Fact]
         public void Hyperlink_InternetLinkWithTarget()
         {
             RibbonHost.Run((main, editor) =>
             {
-                RibbonHost.Dialogs = once<ShowHypertextLink>(f =>
+                ExerciseEditorHost.Answer = once<ShowHypertextLink>(f =>
                 {
                     Field<TextBox>(f, "txtInternetDisplayText").Text = "Beispiel";
                     Field<TextBox>(f, "txtInternetTarget").Text = "http://example.org";
@@ -144,7 +141,7 @@ namespace TortaVo.Tests
             RibbonHost.Run((main, editor) =>
             {
                 RibbonHost.Type(editor, "Kapitel eins", 8, 0);
-                RibbonHost.Dialogs = once<ShowDocumentTarget>(f =>
+                ExerciseEditorHost.Answer = once<ShowDocumentTarget>(f =>
                 {
                     Field<TextBox>(f, "txtDocumentTargetName").Text = "Kapitel1";
                     Field<Button>(f, "btnDocumentTargetAdd").PerformClick();

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.ExceptionServices;
@@ -10,26 +9,10 @@ using Xunit;
 
 namespace TortaVo.Tests
 {
-    /// <summary>
-    /// Startet das Hauptfenster wie Program.cs auf einem STA-Thread, legt über "Aufgabe erstellen" eine neue Aufgabe an
-    /// und führt den Test mit dem gewählten Editor aus. Modale Dialoge beantwortet <see cref="Dialogs"/> (sonst: Abbrechen).
-    /// </summary>
+    /// <summary>Startet das Hauptfenster, legt über "Aufgabe erstellen" eine neue Aufgabe an und führt den Test mit dem gewählten Editor aus (<see cref="ExerciseEditorHost"/>).</summary>
     static class RibbonHost
     {
-        public static Func<Form, bool> Dialogs;
-        public static readonly List<string> Closed = new List<string>();
-
-        public static void Run(Action<MainView, TextControl> test)
-        {
-            RunMainView(f => { if (Dialogs == null || !Dialogs(f)) { Closed.Add(f.Text); f.DialogResult = DialogResult.Cancel; } },
-                main =>
-                {
-                    main.btnStartExerciseNew.RaiseClick();
-                    Application.DoEvents();
-                    test(main, MyVars.CurrentEditors.SelectedEditor);
-                },
-                () => Dialogs = null);
-        }
+        public static void Run(Action<MainView, TextControl> test) => ExerciseEditorHost.Run((main, ecc) => test(main, ecc.Editors.SelectedEditor));
 
         /// <summary>
         /// Startet das Hauptfenster auf einem STA-Thread, reicht jeden offenen modalen Dialog an <paramref name="onDialog"/>

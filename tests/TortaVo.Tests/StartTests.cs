@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using AlleTec.Extensions;
 using TortaVo.Core;
-using TXTextControl;
 using Xunit;
 
 namespace TortaVo.Tests
@@ -71,8 +70,7 @@ namespace TortaVo.Tests
         [Fact]
         public void StartArgument_Exercise_FillsTheProjectSheets()
         {
-            string file = Path.Combine(Path.GetTempPath(), "tortavo-zug" + Exercise.FileExtension);
-            File.Delete(file);
+            string file = MainHandlerTests.temp("zug" + Exercise.FileExtension);
             RibbonHost.Run((main, editor) =>
             {
                 MainHandlerTests.answer(file, DialogResult.No);
