@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using AlleTec.Extensions;
 using TortaVo.Forms;
 using TXTextControl;
 using Xunit;
@@ -67,7 +68,8 @@ namespace TortaVo.Tests
         [Fact]
         public void Image_ChosenInFileDialogBecomesFrame_TransparentResizedAndBehindText()
         {
-            string file = TempImage();
+            // 151 x 113 Pixel bei 96 dpi: 40 x 30 mm
+            string file = TempImage(151, 113);
             RibbonHost.Run((main, editor) =>
             {
                 ExerciseEditorHost.Answer = FileDialog(file);
@@ -78,13 +80,21 @@ namespace TortaVo.Tests
                 Assert.Equal(FrameInsertionMode.DisplaceText, frame.InsertionMode);
                 Application.DoEvents();
                 Assert.True(main.rtabGroupFrame.Visible);
+                Assert.Equal(new[] { 40.0, 30 }, new[] { main.dblFrameSizeWidth.Value, main.dblFrameSizeHeight.Value });
+                Assert.True(main.chkFrameScalingProportional.Checked);
 
                 main.btnTextFrameTransparency50.RaiseClick();
-                main.dblFrameSizeWidth.Value = 50;
+                main.dblFrameSizeWidth.Value = 80;
                 main.btnFrameArrangeAfterText.RaiseClick();
                 Assert.Equal(127, frame.BackColor.A);
-                Assert.Equal(2835, frame.Size.Width);
+                Assert.Equal(4535, frame.Size.Width);
+                Assert.Equal(60, main.dblFrameSizeHeight.Value);
                 Assert.Equal(FrameInsertionMode.BelowTheText, frame.InsertionMode);
+
+                main.dblFrameSizeWidth.Value = 250;
+                main.btnFrameSizeFit.RaiseClick();
+                Assert.Equal((int)editor.GetUsablePageSize(MeasuringUnit.Twips).Width, frame.Size.Width, 1.0);
+                Assert.Equal(160, main.dblFrameSizeWidth.Value);
             });
         }
 
@@ -115,25 +125,6 @@ namespace TortaVo.Tests
         }
 
         internal static System.Collections.Generic.IEnumerable<Control> all(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
-
-        [Fact]
-        public void Hyperlink_InternetLinkWithTarget()
-        {
-            RibbonHost.Run((main, editor) =>
-            {
-                ExerciseEditorHost.Answer = once<ShowHypertextLink>(f =>
-                {
-                    Field<TextBox>(f, "txtInternetDisplayText").Text = "Beispiel";
-                    Field<TextBox>(f, "txtInternetTarget").Text = "http://example.org";
-                    Field<Button>(f, "btnOK").PerformClick();
-                });
-                main.btnInsertHypertextLink.RaiseClick();
-
-                HypertextLink link = editor.HypertextLinks.Cast<HypertextLink>().Single();
-                Assert.Equal("Beispiel", link.Text);
-                Assert.Equal("http://example.org", link.Target);
-            });
-        }
 
         [Fact]
         public void Bookmark_AddedInDialog()

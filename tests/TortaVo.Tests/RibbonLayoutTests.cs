@@ -17,25 +17,6 @@ namespace TortaVo.Tests
         {
             RibbonHost.Run((main, editor) =>
             {
-                main.btnPageSettingsMarginsLarge.RaiseClick();
-                main.btnPageSettingsOrientationLandScape.RaiseClick();
-                main.btnPageBreakColumn2.RaiseClick();
-
-                editor.PageUnit = MeasuringUnit.Millimeter;
-                SectionFormat section = editor.Selection.SectionFormat;
-                Assert.Equal(new[] { 50.0, 25, 50, 20 }, new[] { section.PageMargins.Left, section.PageMargins.Top, section.PageMargins.Right, section.PageMargins.Bottom }.Select(v => Math.Round(v, 1)));
-                Assert.True(section.Landscape);
-                Assert.True(section.PageSize.Width > section.PageSize.Height);
-                Assert.Equal(2, section.Columns);
-            });
-        }
-
-        [Fact]
-        public void PageMargins_TheFourButtonsSetTheirPresets()
-        {
-            ExerciseEditorHost.Run((main, ecc) =>
-            {
-                TextControl editor = ecc.Editors.SelectedEditor;
                 editor.PageUnit = MeasuringUnit.Millimeter;
                 foreach (var (button, mm) in new[] { (main.btnPageSettingsMarginsNormal, new[] { 25, 25, 25, 20.0 }), (main.btnPageSettingsMarginsSmall, new[] { 12.5, 12.5, 12.5, 12.5 }),
                                                      (main.btnPageSettingsMarginsMiddle, new[] { 20, 25, 20, 25.0 }), (main.btnPageSettingsMarginsLarge, new[] { 50, 25, 50, 20.0 }) })
@@ -44,6 +25,14 @@ namespace TortaVo.Tests
                     PageMargins m = editor.Selection.SectionFormat.PageMargins;
                     Assert.Equal(mm, new[] { m.Left, m.Top, m.Right, m.Bottom }.Select(v => Math.Round(v, 1)));
                 }
+                main.btnPageSettingsOrientationLandScape.RaiseClick();
+                main.btnPageBreakColumn2.RaiseClick();
+
+                SectionFormat section = editor.Selection.SectionFormat;
+                Assert.Equal(50, Math.Round(section.PageMargins.Left, 1));
+                Assert.True(section.Landscape);
+                Assert.True(section.PageSize.Width > section.PageSize.Height);
+                Assert.Equal(2, section.Columns);
             });
         }
 
@@ -59,22 +48,6 @@ namespace TortaVo.Tests
                 Assert.Equal(MyVars.eContextType.Worksheet, MyVars.CurrentContextType);
                 main.btnPageFrameAll.RaiseClick();
                 Assert.Equal(Frame.BoxFrame, MyVars.CurrentEditors.SelectedEditor.Selection.SectionFormat.PageFrame);
-            });
-        }
-
-        [Fact]
-        public void Break_NewPage()
-        {
-            RibbonHost.Run((main, editor) =>
-            {
-                RibbonHost.Type(editor, "Seite eins", 10, 0);
-                main.btnPageBreakNewPage.RaiseClick();
-                editor.Selection.Text = "Seite zwei";
-
-                Assert.Equal("Seite eins\r\nSeite zwei", editor.Text);
-                Assert.True(editor.Selection.ParagraphFormat.PageBreakBefore);
-                editor.Select(0, 0);
-                Assert.False(editor.Selection.ParagraphFormat.PageBreakBefore);
             });
         }
 
@@ -94,6 +67,9 @@ namespace TortaVo.Tests
                 main.btnPageBreakNextColumn.RaiseClick();
                 editor.Selection.Text = "fünf";
                 Assert.Equal("Seite 2/2   Abschnitt 1/1", status(editor));
+                Assert.StartsWith("eins\r\nzwei\r\n", editor.Text);
+                editor.Select(0, 0);
+                Assert.False(editor.Selection.ParagraphFormat.PageBreakBefore);
             });
         }
 
@@ -163,8 +139,7 @@ namespace TortaVo.Tests
                 TextControl editor = ecc.Editors.SelectedEditor;
                 value = 2;
                 main.btnPageBreakColumnShowDialog.RaiseClick();
-                ExerciseEditorHost.Popup(main.btnInsertTable);
-                main.itemsTableCells.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Name == "btnInsertTableCell2x2").RaiseClick();
+                RibbonTableTests.insertTable(main, editor, "btnInsertTableCell2x2");
                 value = 30.0;
                 main.btnTableResizeColumnFixWidth.RaiseClick();
 

@@ -87,27 +87,6 @@ namespace TortaVo.Tests
     public class RibbonStartTests
     {
         [Fact]
-        public void Font_BoldAnd16ptFromTheRibbon()
-        {
-            RibbonHost.Run((main, editor) =>
-            {
-                RibbonHost.Type(editor, "Hallo Welt", 0, 5);
-                main.btnStartFontBold.RaiseClick();
-                RibbonInsertTests.Field<ComboBox>(main.cboStartFontSize, "Combo").SelectedItem = "16";
-                Application.DoEvents();
-
-                editor.Select(0, 5);
-                Assert.True(editor.Selection.Bold);
-                Assert.Equal(320, editor.Selection.FontSize);
-                editor.Select(6, 4);
-                Assert.False(editor.Selection.Bold);
-                // der Schalter folgt dem Caret
-                Application.DoEvents();
-                Assert.False(main.btnStartFontBold.Checked);
-            });
-        }
-
-        [Fact]
         public void Paragraph_NumberedListAndIndent()
         {
             RibbonHost.Run((main, editor) =>
@@ -149,6 +128,9 @@ namespace TortaVo.Tests
                 Assert.True(editor.Selection.Bold);
                 editor.Select(6, 4);
                 Assert.False(editor.Selection.Bold);
+                // der Schalter folgt dem Caret
+                Application.DoEvents();
+                Assert.False(main.btnStartFontBold.Checked);
                 editor.Select(11, 6);
                 Assert.Equal(ListType.None, editor.Selection.ListFormat.Type);
                 Assert.Equal(320, editor.Selection.FontSize);

@@ -15,11 +15,8 @@ namespace TortaVo.Tests
         {
             RibbonHost.Run((main, editor) =>
             {
-                ExerciseEditorHost.Popup(main.btnInsertTable);
-                main.itemsTableCells.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Name == "btnInsertTableCell4x3").RaiseClick();
-                Table table = editor.Tables.GetItem();
+                Table table = insertTable(main, editor, "btnInsertTableCell4x3");
                 Assert.Equal((4, 3), (table.Columns.Count, table.Rows.Count));
-                Application.DoEvents();
                 Assert.True(main.rtabGroupTable.Visible);
 
                 main.btnTableInsertRowBelow.RaiseClick();
@@ -40,14 +37,18 @@ namespace TortaVo.Tests
                 Assert.Equal(VerticalAlignment.Center, cell.CellFormat.VerticalAlignment);
                 Assert.Equal(TXTextControl.HorizontalAlignment.Center, editor.Selection.ParagraphFormat.Alignment);
                 Assert.True(main.btnTableAlignmentCC.Checked);
+
+                main.btnTableDeleteComplete.RaiseClick();
+                Assert.Null(editor.Tables.GetItem());
+                Assert.False(main.rtabGroupTable.Visible);
             });
         }
 
-        /// <summary>Neue Tabelle 2 x 1 über "Einfügen > Tabelle".</summary>
-        static Table insertTable(MainView main, TextControl editor)
+        /// <summary>Neue Tabelle über "Einfügen > Tabelle" und das Feld <paramref name="cells"/>.</summary>
+        internal static Table insertTable(MainView main, TextControl editor, string cells)
         {
             ExerciseEditorHost.Popup(main.btnInsertTable);
-            main.itemsTableCells.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Name == "btnInsertTableCell2x1").RaiseClick();
+            main.itemsTableCells.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Name == cells).RaiseClick();
             Application.DoEvents();
             return editor.Tables.GetItem();
         }
@@ -58,26 +59,13 @@ namespace TortaVo.Tests
             ExerciseEditorHost.Run((main, ecc) =>
             {
                 TextControl editor = ecc.Editors.SelectedEditor;
-                Table table = insertTable(main, editor);
+                Table table = insertTable(main, editor, "btnInsertTableCell2x1");
                 editor.Selection.Text = "Geschwindigkeit";
                 editor.Select(table.Cells.GetItem(1, 2).Start - 1, 0);
                 editor.Selection.Text = "v";
                 main.btnTableResizeColumnFitToContent.RaiseClick();
                 int[] widths = table.Columns.Cast<TableColumn>().Select(c => c.Width).ToArray();
                 Assert.True(widths[0] > widths[1], string.Join(" ", widths));
-            });
-        }
-
-        [Fact]
-        public void Table_DeletedHidesTheTableGroup()
-        {
-            ExerciseEditorHost.Run((main, ecc) =>
-            {
-                insertTable(main, ecc.Editors.SelectedEditor);
-                Assert.True(main.rtabGroupTable.Visible);
-                main.btnTableDeleteComplete.RaiseClick();
-                Assert.Null(ecc.Editors.SelectedEditor.Tables.GetItem());
-                Assert.False(main.rtabGroupTable.Visible);
             });
         }
 
@@ -99,43 +87,6 @@ namespace TortaVo.Tests
 
                 main.btnHeaderFooterClose.RaiseClick();
                 Assert.False(main.rtabGroupHeaderFooter.Visible);
-            });
-        }
-
-        /// <summary>Bild über "Einfügen > Bild" und den Dateidialog.</summary>
-        static FrameBase insertImage(MainView main, TextControl editor, int width, int height)
-        {
-            ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(RibbonInsertTests.TempImage(width, height));
-            main.btnInsertImageDisplaceText.RaiseClick();
-            Application.DoEvents();
-            return editor.Frames.GetItem();
-        }
-
-        [Fact]
-        public void Frame_LockedRatio_HeightFollowsWidth()
-        {
-            ExerciseEditorHost.Run((main, ecc) =>
-            {
-                // 151 x 113 Pixel bei 96 dpi: 40 x 30 mm
-                insertImage(main, ecc.Editors.SelectedEditor, 151, 113);
-                Assert.Equal(new[] { 40.0, 30 }, new[] { main.dblFrameSizeWidth.Value, main.dblFrameSizeHeight.Value });
-                Assert.True(main.chkFrameScalingProportional.Checked);
-                main.dblFrameSizeWidth.Value = 80;
-                Assert.Equal(new[] { 80.0, 60 }, new[] { main.dblFrameSizeWidth.Value, main.dblFrameSizeHeight.Value });
-            });
-        }
-
-        [Fact]
-        public void Frame_FitMakesAWideImageAsWideAsTheText()
-        {
-            ExerciseEditorHost.Run((main, ecc) =>
-            {
-                TextControl editor = ecc.Editors.SelectedEditor;
-                FrameBase frame = insertImage(main, editor, 302, 113);
-                main.dblFrameSizeWidth.Value = 250;
-                main.btnFrameSizeFit.RaiseClick();
-                Assert.Equal((int)editor.GetUsablePageSize(MeasuringUnit.Twips).Width, frame.Size.Width, 1.0);
-                Assert.Equal(160, main.dblFrameSizeWidth.Value);
             });
         }
     }
