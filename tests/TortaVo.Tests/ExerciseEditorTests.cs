@@ -148,6 +148,9 @@ namespace TortaVo.Tests
             ExerciseEditorHost.Run((main, ecc) =>
             {
                 var (exercise, editor) = withVariableField(main, ecc);
+                var field = editor.ApplicationFields.Cast<ApplicationField>().Single();
+                Assert.Equal(exercise.GetVariableByDisplayName("a").Name, FieldObject.GetFieldObject(field).ElementName);
+                Assert.StartsWith("Wert: 3", editor.Text);
                 editor.Selection.Text = ", b: ";
                 main.btnInsertExerciseVariable.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Text == "b").RaiseClick();
                 main.btnExerciseClosingAccept.RaiseClick();
@@ -160,9 +163,13 @@ namespace TortaVo.Tests
         [Fact]
         public void ExerciseFromNavigator_EditedAndCancelled()
         {
+            string file = RibbonInsertTests.TempImage();
             ExerciseEditorHost.Run((main, ecc) =>
             {
                 withVariableField(main, ecc);
+                ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(file);
+                main.btnInsertImageDisplaceText.RaiseClick();
+                main.btnInsertTextFrameDisplaceText.RaiseClick();
                 main.btnExerciseClosingAccept.RaiseClick();
                 var original = MyVars.CurrentProject.Exercises.Single();
                 main.spgProject.FindEnumeratorByTagObjekt(original, true);
@@ -170,7 +177,10 @@ namespace TortaVo.Tests
                 Assert.Equal(MyVars.eContextType.Exercise, MyVars.CurrentContextType);
                 var copy = ExerciseEditorHost.Exercise(ecc);
                 Assert.NotSame(original, copy);
-                Assert.StartsWith("Wert: 3", ecc.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
+                TextControl editor = ecc.Editors.GetEditor(MyVars.eEditorType.Exercise);
+                Assert.Equal("Wert: 3", editor.Text);
+                Assert.Single(editor.Images.Cast<TXTextControl.Image>());
+                Assert.Single(editor.TextFrames.Cast<TextFrame>());
                 Assert.Equal("a * 2", ((GridRow)ExerciseEditorHost.Find<SuperGridControl>(ecc, "gridEquations").PrimaryGrid.Rows[0]).Cells[0].Value);
                 ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.Yes; return true; };
                 main.btnExerciseReset.RaiseClick();
@@ -178,40 +188,6 @@ namespace TortaVo.Tests
                 main.btnExerciseClosingCancel.RaiseClick();
                 Assert.Same(original, MyVars.CurrentProject.Exercises.Single());
                 Assert.Equal(2, original.Variables.Count);
-            });
-        }
-
-        [Fact]
-        public void ExerciseWithImageAndFrame_AcceptedAndEdited_KeepsTextAndFrames()
-        {
-            string file = RibbonInsertTests.TempImage();
-            ExerciseEditorHost.Run((main, ecc) =>
-            {
-                ExerciseEditorHost.Answer = RibbonInsertTests.FileDialog(file);
-                ecc.Editors.SelectedEditor.Selection.Text = "Aufgabe";
-                main.btnInsertImageDisplaceText.RaiseClick();
-                main.btnInsertTextFrameDisplaceText.RaiseClick();
-                main.btnExerciseClosingAccept.RaiseClick();
-                main.spgProject.FindEnumeratorByTagObjekt(MyVars.CurrentProject.Exercises.Single(), true);
-                main.btnProjectExerciseEdit.RaiseClick();
-
-                TextControl editor = ecc.Editors.GetEditor(MyVars.eEditorType.Exercise);
-                Assert.Equal("Aufgabe", editor.Text);
-                Assert.Single(editor.Images.Cast<TXTextControl.Image>());
-                Assert.Single(editor.TextFrames.Cast<TextFrame>());
-            });
-        }
-
-        [Fact]
-        public void VariableField_InsertedAndShownWithItsValue()
-        {
-            ExerciseEditorHost.Run((main, ecc) =>
-            {
-                var (exercise, editor) = withVariableField(main, ecc);
-                var field = editor.ApplicationFields.Cast<ApplicationField>().Single();
-                Assert.Equal(exercise.GetVariableByDisplayName("a").Name, FieldObject.GetFieldObject(field).ElementName);
-                Assert.Contains("3", field.Text);
-                Assert.StartsWith("Wert: ", editor.Text);
             });
         }
 
@@ -286,21 +262,6 @@ namespace TortaVo.Tests
             main.btnExerciseCalc.RaiseClick();
             main.btnExerciseClosingAccept.RaiseClick();
             return MyVars.CurrentProject.Exercises.Last();
-        }
-
-        internal static string Values(Exercise e) => $"{e.GetVariableByDisplayName("s1").Value} km in {e.GetVariableByDisplayName("t1").Value} h";
-
-        [Fact]
-        public void ExerciseRecalculated_Edited_ShowsCurrentValues()
-        {
-            ExerciseEditorHost.Run((main, ecc) =>
-            {
-                Exercise exercise = Zug(main, ecc);
-                main.btnProjectCalcFull.RaiseClick();
-                main.spgProject.FindEnumeratorByTagObjekt(exercise, true);
-                main.btnProjectExerciseEdit.RaiseClick();
-                Assert.Contains(Values(exercise), ecc.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
-            });
         }
 
         [Fact]

@@ -54,26 +54,6 @@ namespace TortaVo.Tests
         private static string[] inputs(string html) => Regex.Matches(html, @"<input type=""text"" class=""inputVariable""[^>]*>").Cast<Match>().Select(m => m.Value).ToArray();
 
         [Fact]
-        public void Exercise_ExportedWithSolutionPasswordFeedbackAndMail()
-        {
-            ExerciseEditorHost.Run((main, ecc) =>
-            {
-                Exercise exercise = newExercise(main, "Radtour", "12,5");
-
-                string html = export(main, exercise, true, "sesam", true, true);
-
-                Assert.Contains("<h2>Radtour</h2>", html);
-                string input = inputs(html).Single();
-                Assert.Contains(@"data-ve=""" + exercise.Variables[0].ToString(Basic.eDisplayFormats.None).EncodeBase64() + @"""", input);
-                Assert.Matches(@"placeholder=""\(0[,.]0\)""", input);
-                Assert.Contains(@"data-p=""" + "sesam".EncodeBase64() + @"""", html);
-                Assert.Contains(@"<div name=""solution""", html);
-                Assert.Contains(@"action=""mailto:lehrer@schule.example""", html);
-                Assert.Contains(@"type=""submit""", html);
-            });
-        }
-
-        [Fact]
         public void SecondExerciseOfProject_ExportedLocal_WithoutSolution()
         {
             ExerciseEditorHost.Run((main, ecc) =>
@@ -97,9 +77,17 @@ namespace TortaVo.Tests
             ExerciseEditorHost.Run((main, ecc) =>
             {
                 Exercise exercise = newExercise(main, "Radtour", "12,5");
-                html = export(main, exercise, true, "Sesam öffne", true, false);
+                html = export(main, exercise, true, "Sesam öffne", true, true);
                 value = exercise.Variables[0].ToString(Basic.eDisplayFormats.None);
             });
+            Assert.Contains("<h2>Radtour</h2>", html);
+            string input = inputs(html).Single();
+            Assert.Contains(@"data-ve=""" + value.EncodeBase64() + @"""", input);
+            Assert.Matches(@"placeholder=""\(0[,.]0\)""", input);
+            Assert.Contains(@"data-p=""" + "Sesam öffne".EncodeBase64() + @"""", html);
+            Assert.Contains(@"<div name=""solution""", html);
+            Assert.Contains(@"action=""mailto:lehrer@schule.example""", html);
+            Assert.Contains(@"type=""submit""", html);
             string page = Path.GetTempFileName(), script = Path.GetTempFileName();
             File.WriteAllText(page, html);
             //das Skript der Seite in node ausführen (ohne DOM) und seine Prüfungen mit den Werten der Seite aufrufen

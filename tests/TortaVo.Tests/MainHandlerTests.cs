@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using AlleTec.TXTextControl2;
 using TortaVo.ControlTools;
 using TortaVo.Core;
+using TXTextControl;
 using Xunit;
 
 namespace TortaVo.Tests
@@ -44,10 +45,14 @@ namespace TortaVo.Tests
             {
                 Exercise exercise = ExerciseEditorTests.Zug(main, ecc);
                 main.btnProjectCalcFull.RaiseClick();
-                string values = ExerciseEditorTests.Values(exercise);
+                string values = $"{exercise.GetVariableByDisplayName("s1").Value} km in {exercise.GetVariableByDisplayName("t1").Value} h";
                 main.btnProjectExportToWorksheet.RaiseClick();
                 Assert.Contains(values, main.WorksheetContext.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
                 Assert.Contains(values, main.ProjectContext.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
+                // wieder bearbeitet zeigt auch der Aufgabeneditor die aktuellen Werte
+                main.spgProject.FindEnumeratorByTagObjekt(exercise, true);
+                main.btnProjectExerciseEdit.RaiseClick();
+                Assert.Contains(values, ecc.Editors.GetEditor(MyVars.eEditorType.Exercise).Text);
             });
         }
 
@@ -236,12 +241,20 @@ namespace TortaVo.Tests
             RibbonHost.Run((main, editor) =>
             {
                 newProject(main, "Radtour");
+                ExerciseEditorHost.TypeProperty(main.spgProject, MyVars.CurrentProject, "Title", "Bruchrechnen");
+                ExerciseEditorHost.TypeProperty(main.spgProject, MyVars.CurrentProject, "Author", "M. Muster");
                 Assert.True(main.btnTemplateDefault12.Checked);
 
                 main.btnTemplateDefault16.RaiseClick();
                 Assert.True(main.btnTemplateDefault16.Checked);
                 Assert.False(main.btnTemplateDefault12.Checked);
                 Assert.Equal(16f, InputFormat2.BasicSize);
+                // die Vorlage füllt Titel und Autor in Kopf- und Fußzeile der Ausgabe
+                TextControl output = main.ProjectContext.Editors.GetEditor(MyVars.eEditorType.Exercise);
+                string field(HeaderFooterType type, string name) => output.HeadersAndFooters.GetItem(type).ApplicationFields
+                    .Cast<ApplicationField>().Single(f => f.Parameters[0] == name).Text;
+                Assert.Equal("Bruchrechnen", field(HeaderFooterType.Header, "Title"));
+                Assert.Equal("M. Muster", field(HeaderFooterType.Footer, "Author"));
 
                 main.btnTemplateDefaultSerif12.RaiseClick();
                 Assert.Equal(12f, InputFormat2.BasicSize);

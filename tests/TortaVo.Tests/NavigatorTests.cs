@@ -62,17 +62,8 @@ namespace TortaVo.Tests
                 Assert.Equal(worksheet.Exercises.Select((e, i) => $"  {i + 1}. {e.DisplayName}"),
                     list.Where(r => ReferenceEquals(r.ParentTag, worksheet) && r.Tag is Exercise).Select(r => r.Name));
                 Assert.Equal(2, worksheet.Exercises.Count);
-            });
-        }
 
-        [Fact]
-        public void WorksheetAndExerciseSelected_SwitchContext()
-        {
-            RibbonHost.Run((main, editor) =>
-            {
-                Project project = newProject(main);
-                Worksheet worksheet = project.Worksheets.Single();
-
+                // Aufgabenblatt und Aufgabe gewählt: der Kontext wechselt
                 main.spgProject.FindEnumeratorByTagObjekt(worksheet, true);
                 Assert.Equal(MyVars.eContextType.Worksheet, MyVars.CurrentContextType);
                 Assert.Same(worksheet, MyVars.CurrentElement);
