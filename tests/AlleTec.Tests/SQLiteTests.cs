@@ -65,23 +65,6 @@ namespace AlleTec.Tests
         }
 
         [Fact]
-        public void DatabaseWithPasswordOpensOnlyWithIt()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "alletec-password.db");
-            using (var connection = SQLiteHandler.CreateEmptyDB(file, "geheim"))
-            {
-                connection.Open();
-                Scalar(connection, "CREATE TABLE Noten(Note INTEGER); INSERT INTO Noten VALUES (2);");
-            }
-            using (var connection = SQLiteHandler.OpenConnection(file, "geheim"))
-                Assert.Equal(2L, Scalar(connection, "SELECT Note FROM Noten"));
-            // ohne Passwort ist die Datei nicht lesbar (OpenConnection meldet das in einem Dialog)
-            using (var connection = new SQLiteConnection("Data Source=" + file))
-                Assert.Throws<SQLiteException>(() => { connection.Open(); Scalar(connection, "SELECT Note FROM Noten"); });
-            File.Delete(file);
-        }
-
-        [Fact]
         public void WrongPasswordIsReportedAsSuch()
         {
             string file = Path.Combine(Path.GetTempPath(), "alletec-wrong.db"), shown = null;

@@ -33,13 +33,8 @@ namespace AlleTec.Tests
                 Assert.Equal("Übung 1", copy.Name);
                 Assert.Equal(new[] { 3, 1, 4 }, copy.Values);
             }
-        }
-
-        [Fact]
-        public void EncryptedFileDoesNotLoadWithoutItsKey()
-        {
-            Serialisierer.Save(sample, Temp("secret.bin"), encrypt: true);
-            Assert.Null(Serialisierer.Load(Temp("secret.bin")));
+            // ohne den Schlüssel lädt die verschlüsselte Datei nicht
+            Assert.Null(Serialisierer.Load(Temp("crypted.bin")));
         }
 
         [Fact]
