@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TortaVo.ControlTools;
 using TortaVo.Core;
@@ -37,11 +36,9 @@ namespace TortaVo.Tests
 
         /// <summary>Schaltfläche der Leisten über Gleichungstabelle und Eigenschaftenraster</summary>
         static void click(ExerciseContextControl ecc, string name) =>
-            ((DevComponents.DotNetBar.BaseItem)typeof(ExerciseContextControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ecc)).RaiseClick();
+            RibbonInsertTests.Field<DevComponents.DotNetBar.BaseItem>(ecc, name).RaiseClick();
 
         static bool near(decimal a, double b) => Math.Abs((double)a - b) <= 1e-9 * Math.Max(1, Math.Abs(b));
-
-        static void answer(DialogResult result) => ExerciseEditorHost.Answer = f => { f.DialogResult = result; return true; };
 
         [Fact]
         public void Elements_UniqueNames_RenamedInEquations_DeletedOnlyUnused()
@@ -67,7 +64,7 @@ namespace TortaVo.Tests
                 Assert.Equal("x", b.DisplayName);
                 Assert.Equal("x + 1", exercise.Equations[1].EquationTextUserInput);
 
-                answer(DialogResult.Yes);
+                MainHandlerTests.answer(null, DialogResult.Yes);
                 grid(ecc).FindEnumeratorByTagObjekt(a, true);
                 NavigatorTests.Key(grid(ecc), Keys.Delete);
                 Assert.Contains(ExerciseEditorHost.Messages, m => m.Contains("wird noch in einer Gleichung verwendet"));
@@ -148,13 +145,13 @@ namespace TortaVo.Tests
                 set(ecc, r, "IsRangeChecked", "True", "Maximum", "1000");
                 decimal value = a.Value;
 
-                answer(DialogResult.No);
+                MainHandlerTests.answer(null, DialogResult.No);
                 click(ecc, "btnOptimzeEquationSelected");
                 Assert.Equal(value, a.Value);
                 Assert.Equal(1000m, r.Maximum);
                 Assert.Equal(10, equation.CalcCountMax);
 
-                answer(DialogResult.Yes);
+                MainHandlerTests.answer(null, DialogResult.Yes);
                 click(ecc, "btnOptimzeEquationSelected");
                 Assert.Equal(2m, r.Minimum);
                 Assert.Equal(20m, r.Maximum);

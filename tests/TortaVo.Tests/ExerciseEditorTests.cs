@@ -182,7 +182,7 @@ namespace TortaVo.Tests
                 Assert.Single(editor.Images.Cast<TXTextControl.Image>());
                 Assert.Single(editor.TextFrames.Cast<TextFrame>());
                 Assert.Equal("a * 2", ((GridRow)ExerciseEditorHost.Find<SuperGridControl>(ecc, "gridEquations").PrimaryGrid.Rows[0]).Cells[0].Value);
-                ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.Yes; return true; };
+                MainHandlerTests.answer(null, DialogResult.Yes);
                 main.btnExerciseReset.RaiseClick();
                 Assert.Empty(copy.Variables);
                 main.btnExerciseClosingCancel.RaiseClick();
@@ -312,7 +312,7 @@ namespace TortaVo.Tests
             {
                 var editor = ecc.Editors.SelectedEditor;
                 RibbonHost.Type(editor, "Anna kauft 3 Äpfel.", 1, 0);
-                ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.Cancel; return true; };
+                MainHandlerTests.answer(null);
                 main.btnInsertRandomTextNameUser.RaiseClick();
                 Assert.Empty(ExerciseEditorHost.Exercise(ecc).TextContents);
                 Assert.Empty(editor.ApplicationFields.Cast<ApplicationField>());

@@ -27,7 +27,7 @@ namespace TortaVo.Tests
         }
 
         /// <summary>Neues Projekt über das Ribbon mit den Aufgaben <paramref name="titles"/>.</summary>
-        static Project newProject(MainView main, params string[] titles)
+        internal static Project newProject(MainView main, params string[] titles)
         {
             main.btnStartProjectNew.RaiseClick();
             foreach (string title in titles) ExerciseEditorHost.Accept(main, title);
@@ -62,10 +62,10 @@ namespace TortaVo.Tests
             ExerciseEditorHost.Run((main, ecc) =>
             {
                 ExerciseEditorTests.Zug(main, ecc);
-                ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.No; return true; };
+                answer(null, DialogResult.No);
                 main.btnApplicationProjectClose.RaiseClick();
                 // "Öffnen" abgebrochen: das Programm zeigt ein neues, leeres Projekt
-                ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.Cancel; return true; };
+                answer(null);
                 main.btnMainElementOpen.RaiseClick();
                 Assert.Empty(MyVars.CurrentProject.Exercises);
                 Assert.All(main.ProjectContext.Editors.WorkEditors.Values, e => Assert.Equal("", e.Text));

@@ -23,11 +23,8 @@ namespace TortaVo.Tests
         /// <summary>Neues Projekt mit zwei Aufgaben und einem Aufgabenblatt.</summary>
         static Project newProject(MainView main)
         {
-            main.btnStartProjectNew.RaiseClick();
-            Project project = MyVars.CurrentProject;
-            ExerciseEditorHost.Accept(main, "Radtour");
-            ExerciseEditorHost.Accept(main, "Zugfahrt");
-            ExerciseEditorHost.Answer = f => { f.DialogResult = DialogResult.Yes; return true; };
+            Project project = MainHandlerTests.newProject(main, "Radtour", "Zugfahrt");
+            MainHandlerTests.answer(null, DialogResult.Yes);
             main.btnProjectExportToWorksheet.RaiseClick();
             ExerciseEditorHost.Answer = null;
             main.spgProject.FindEnumeratorByTagObjekt(project, true);
