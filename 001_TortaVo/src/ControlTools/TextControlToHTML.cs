@@ -355,8 +355,7 @@ namespace TortaVo.ControlTools
 
             System.IO.File.WriteAllText(filename, out_html);    //HTML-Datei mit gesetztem Filter exportieren
 
-            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + filename + "\"");   //Linux: Standardbrowser über xdg-open
-            else System.Diagnostics.Process.Start(filename);   //Standardbrowser öffnen und Formular anzeigen
+            AlleTec.System2.IO2.FileSystem.OpenWithShell(filename);   //Standardbrowser öffnen und Formular anzeigen
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using AlleTec;
@@ -28,10 +27,7 @@ namespace TortaVo
                     case "btnStartHelpForum":
                         try
                         {
-                            string url = sender.CommandParameter.ToString().Replace('\\', '/');
-                            // unter Linux öffnet xdg-open die Adresse im Standardbrowser
-                            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + url + "\"");
-                            else Process.Start(url);
+                            AlleTec.System2.IO2.FileSystem.OpenWithShell(sender.CommandParameter.ToString().Replace('\\', '/'));
                         }
                         catch (Exception ex)
                         {

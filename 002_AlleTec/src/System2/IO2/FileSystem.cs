@@ -45,6 +45,13 @@ namespace AlleTec.System2.IO2
 			}
 		}
 
+		/// <summary>Öffnet eine Datei oder Adresse mit dem Standardprogramm; unter Linux über xdg-open.</summary>
+		public static void OpenWithShell(string fileOrUrl)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + fileOrUrl + "\"");
+			else System.Diagnostics.Process.Start(fileOrUrl);
+		}
+
 		#endregion Methods 
 	}
 }
