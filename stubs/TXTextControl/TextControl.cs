@@ -230,6 +230,7 @@ namespace TXTextControl
 		void View_MouseClick(object sender, MouseEventArgs e)
 		{
 			OnMouseClick(e);
+			View_SelectionChanged(sender, e);   // Mono meldet MouseClick vor MouseUp: den Cursor des Klicks übernehmen
 			var f = Active.Of<TextField>().FirstOrDefault(x => x.S <= Active.SelStart && Active.SelStart < x.S + x.L);
 			if (f is HypertextLink h) HypertextLinkClicked?.Invoke(this, new HypertextLinkEventArgs { HypertextLink = h });
 			else if (f is DocumentLink d) DocumentLinkClicked?.Invoke(this, new DocumentLinkEventArgs { DocumentLink = d });

@@ -146,6 +146,59 @@ namespace TortaVo.Tests
             });
         }
 
+        /// <summary>
+        /// Strg+Klick mit echter X-Eingabe (xdotool) auf einen Webverweis gibt sein Ziel an xdg-open, ein Klick ohne Strg nichts;
+        /// Strg+Klick auf einen Dokumentverweis setzt den Cursor an seine Textmarke.
+        /// </summary>
+        [Fact]
+        public void Links_CtrlClickOpensTargetOrJumpsToBookmark()
+        {
+            RibbonHost.Run((main, editor) =>
+            {
+                RibbonHost.Type(editor, "Kapitel eins. Siehe Webseite und oben.", 8, 0);
+                ExerciseEditorHost.Answer = once<ShowDocumentTarget>(f =>
+                {
+                    Field<TextBox>(f, "txtDocumentTargetName").Text = "Kapitel1";
+                    Field<Button>(f, "btnDocumentTargetAdd").PerformClick();
+                    Field<Button>(f, "btnClose").PerformClick();
+                });
+                main.btnInsertDocumentTarget.RaiseClick();
+                editor.Select(20, 8);
+                ExerciseEditorHost.Answer = once<ShowHypertextLink>(f =>
+                {
+                    Field<TextBox>(f, "txtInternetTarget").Text = "https://example.org/seite";
+                    Field<Button>(f, "btnOK").PerformClick();
+                });
+                main.btnInsertHypertextLink.RaiseClick();
+                editor.Select(33, 4);
+                ExerciseEditorHost.Answer = once<ShowHypertextLink>(f =>
+                {
+                    var tabs = Field<DevComponents.DotNetBar.TabControl>(f, "tabTargets");
+                    tabs.SelectedTab = Field<DevComponents.DotNetBar.TabItem>(f, "tabDocumentLink");
+                    Field<ListBox>(f, "lstDocumentTargets").SelectedIndex = 0;
+                    Field<Button>(f, "btnOK").PerformClick();
+                });
+                main.btnInsertHypertextLink.RaiseClick();
+
+                Assert.Null(XdgOpen.Record(() => click(editor, 23, false)));
+                Assert.Equal("https://example.org/seite", XdgOpen.Record(() => click(editor, 23, true)));
+                click(editor, 35, true);
+                Assert.Equal(8, editor.Selection.Start);
+            });
+        }
+
+        /// <summary>Klickt mit xdotool auf das Zeichen an <paramref name="position"/>, mit oder ohne gedrückte Strg-Taste.</summary>
+        static void click(TextControl editor, int position, bool control)
+        {
+            Application.RaiseIdle(EventArgs.Empty);   // wie die Nachrichtenschleife des Programms: die Ansicht zeigt den Text
+            var view = editor.Controls.OfType<RichTextBox>().Single();
+            Point p = view.PointToScreen(view.GetPositionFromCharIndex(position) + new Size(2, 5));
+            string press = control ? "keydown Control_L click 1 keyup Control_L" : "click 1";
+            var xdotool = System.Diagnostics.Process.Start("xdotool", $"mousemove --sync {p.X} {p.Y} {press}");
+            while (!xdotool.HasExited) Application.DoEvents();
+            for (int i = 0; i < 20; i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
+        }
+
         [Fact]
         public void PageNumber_InFooterWithNumberOfPages_Deleted()
         {

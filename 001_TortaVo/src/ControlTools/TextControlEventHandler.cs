@@ -171,7 +171,7 @@ namespace TortaVo.ControlTools
                 if (System.Windows.Forms.Control.ModifierKeys != Keys.Control)
                     return;
                 AlleTec.ShowMessage.DesktopAlert(Path.GetFileName(e.HypertextLink.Target), "Datei öffnen ...");
-                System.Diagnostics.Process.Start(e.HypertextLink.Target);
+                AlleTec.System2.IO2.FileSystem.OpenWithShell(e.HypertextLink.Target);
             });
 
             editor.FormattingStyleListChanged += new EventHandler((sender, e) =>
