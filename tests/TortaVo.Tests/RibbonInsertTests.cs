@@ -126,27 +126,8 @@ namespace TortaVo.Tests
 
         internal static System.Collections.Generic.IEnumerable<Control> all(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
 
-        [Fact]
-        public void Bookmark_AddedInDialog()
-        {
-            RibbonHost.Run((main, editor) =>
-            {
-                RibbonHost.Type(editor, "Kapitel eins", 8, 0);
-                ExerciseEditorHost.Answer = once<ShowDocumentTarget>(f =>
-                {
-                    Field<TextBox>(f, "txtDocumentTargetName").Text = "Kapitel1";
-                    Field<Button>(f, "btnDocumentTargetAdd").PerformClick();
-                    Field<Button>(f, "btnClose").PerformClick();
-                });
-                main.btnInsertDocumentTarget.RaiseClick();
-
-                DocumentTarget target = editor.DocumentTargets.Cast<DocumentTarget>().Single();
-                Assert.Equal("Kapitel1", target.TargetName);
-                Assert.Equal(9, target.Start);
-            });
-        }
-
         /// <summary>
+        /// Textmarke aus ihrem Dialog, Web- und Dokumentverweis aus dem Hyperlink-Dialog.
         /// Strg+Klick mit echter X-Eingabe (xdotool) auf einen Webverweis gibt sein Ziel an xdg-open, ein Klick ohne Strg nichts;
         /// Strg+Klick auf einen Dokumentverweis setzt den Cursor an seine Textmarke.
         /// </summary>
@@ -163,6 +144,8 @@ namespace TortaVo.Tests
                     Field<Button>(f, "btnClose").PerformClick();
                 });
                 main.btnInsertDocumentTarget.RaiseClick();
+                DocumentTarget target = editor.DocumentTargets.Cast<DocumentTarget>().Single();
+                Assert.Equal(("Kapitel1", 9), (target.TargetName, target.Start));
                 editor.Select(20, 8);
                 ExerciseEditorHost.Answer = once<ShowHypertextLink>(f =>
                 {
