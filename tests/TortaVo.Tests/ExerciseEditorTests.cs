@@ -346,9 +346,8 @@ namespace TortaVo.Tests
         [Fact]
         public void TextCleaner_CleansTheText()
         {
-            ExerciseEditorHost.Run((main, ecc) =>
+            RibbonHost.Run((main, editor) =>
             {
-                var editor = ecc.Editors.SelectedEditor;
                 editor.Selection.Text = "Ein   Text ,mit Fehlern";
                 main.btnExerciseTextCleaner.RaiseClick();
                 Assert.Equal("Ein Text, mit Fehlern", editor.Text);

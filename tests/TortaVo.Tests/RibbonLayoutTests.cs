@@ -57,9 +57,8 @@ namespace TortaVo.Tests
         [Fact]
         public void Breaks_NewPageAndColumnBreak_BelongToTheirParagraph()
         {
-            ExerciseEditorHost.Run((main, ecc) =>
+            RibbonHost.Run((main, editor) =>
             {
-                TextControl editor = ecc.Editors.SelectedEditor;
                 editor.Selection.Text = "eins";
                 main.btnPageBreakNewPage.RaiseClick();
                 editor.Selection.Text = "zwei\ndrei\nvier";
@@ -76,9 +75,8 @@ namespace TortaVo.Tests
         [Fact]
         public void SectionBreaks_AddSections()
         {
-            ExerciseEditorHost.Run((main, ecc) =>
+            RibbonHost.Run((main, editor) =>
             {
-                TextControl editor = ecc.Editors.SelectedEditor;
                 editor.Selection.Text = "eins";
                 main.btnPageBreakAddSectionNewPage.RaiseClick();
                 main.btnPageBreakAddSectionBeginAtNewLine.RaiseClick();
@@ -91,9 +89,8 @@ namespace TortaVo.Tests
         [Fact]
         public void PageNumberField_OnPage2_Shows2()
         {
-            ExerciseEditorHost.Run((main, ecc) =>
+            RibbonHost.Run((main, editor) =>
             {
-                TextControl editor = ecc.Editors.SelectedEditor;
                 editor.Selection.Text = "eins";
                 main.btnPageBreakNewPage.RaiseClick();
                 main.btnInsertPageNumberHeaderLeft.RaiseClick();

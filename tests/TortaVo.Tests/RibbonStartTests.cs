@@ -112,9 +112,8 @@ namespace TortaVo.Tests
         [Fact]
         public void MixedSelection_KeepsBoldBulletsAndSizes()
         {
-            ExerciseEditorHost.Run((main, ecc) =>
+            RibbonHost.Run((main, editor) =>
             {
-                var editor = ecc.Editors.SelectedEditor;
                 RibbonHost.Type(editor, "Hallo Welt\nZweite Zeile\nDritte Zeile", 0, 5);
                 main.btnStartFontBold.RaiseClick();
                 editor.Select(0, 10);
@@ -143,9 +142,8 @@ namespace TortaVo.Tests
         [Fact]
         public void Underline_DoubledOnPlainWord()
         {
-            ExerciseEditorHost.Run((main, ecc) =>
+            RibbonHost.Run((main, editor) =>
             {
-                var editor = ecc.Editors.SelectedEditor;
                 RibbonHost.Type(editor, "Hallo Welt", 6, 4);
                 main.btnStartFontUnderlineDoubled.RaiseClick();
                 Assert.Equal(FontUnderlineStyle.Doubled, editor.Selection.Underline);
@@ -155,9 +153,8 @@ namespace TortaVo.Tests
         [Fact]
         public void Direction_RightToLeftButton()
         {
-            ExerciseEditorHost.Run((main, ecc) =>
+            RibbonHost.Run((main, editor) =>
             {
-                var editor = ecc.Editors.SelectedEditor;
                 RibbonHost.Type(editor, "Hallo Welt", 0, 0);
                 main.btnStartParagraphDirectionRightLeft.RaiseClick();
                 Assert.Equal(Direction.RightToLeft, editor.Selection.ParagraphFormat.Direction);
@@ -195,9 +192,8 @@ namespace TortaVo.Tests
         [Fact]
         public void FontDialog_CancelledAfter60Edits_LeavesText()
         {
-            ExerciseEditorHost.Run((main, ecc) =>
+            RibbonHost.Run((main, editor) =>
             {
-                var editor = ecc.Editors.SelectedEditor;
                 for (int i = 0; i < 60; i++) editor.Selection.Text = "a";
                 editor.SelectAll();
                 ExerciseEditorHost.Answer = f =>

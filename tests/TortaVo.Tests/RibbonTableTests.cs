@@ -56,9 +56,8 @@ namespace TortaVo.Tests
         [Fact]
         public void Table_ColumnWidthFollowsContent()
         {
-            ExerciseEditorHost.Run((main, ecc) =>
+            RibbonHost.Run((main, editor) =>
             {
-                TextControl editor = ecc.Editors.SelectedEditor;
                 Table table = insertTable(main, editor, "btnInsertTableCell2x1");
                 editor.Selection.Text = "Geschwindigkeit";
                 editor.Select(table.Cells.GetItem(1, 2).Start - 1, 0);
