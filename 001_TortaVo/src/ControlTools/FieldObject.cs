@@ -83,6 +83,7 @@ namespace TortaVo.ControlTools
             var fo = new FieldObject
             {
                 FieldText = variable.ToString(eDisplayFormat),
+                DisplayFormat = eDisplayFormat,
                 SolutionText = variable.ToString(variable.DisplayFormat),
                 IsGapField = eDisplayFormat.HasFlag(eDisplayFormats.ValueGap)
             };
@@ -261,6 +262,7 @@ namespace TortaVo.ControlTools
         {
             foreach (ApplicationField field in editor.ApplicationFields)
             {
+                if (field.Parameters == null || field.Parameters.Length < 2) continue;
                 var strings = new List<string>();
                 strings.Add(field.Parameters[0]);
                 strings.Add(field.Parameters[1]);
@@ -268,6 +270,7 @@ namespace TortaVo.ControlTools
                 string type = field.Parameters[0];
                 strings[0] = nameof(FieldObject);
                 var fo = field.Parameters[1].StringToObject() as FieldObject;
+                if (fo == null) continue;
                 fo.ElementType = type;
                 strings[1] = fo.ObjectToString();
                 field.Parameters = strings.ToArray();
