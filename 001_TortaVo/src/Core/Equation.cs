@@ -601,11 +601,12 @@ namespace TortaVo.Core
         
         private bool checkBoundarys()
         {
-            // Any variable with a default value passes the check at once, so range, increment and
-            // rounding are not tested in that mode.
+            // When every variable has a default value or is a constant, the check passes at once,
+            // so range, increment and rounding are not tested in that mode.
             if (Parent.UseDefaultValues)
             {
-                if (GetVariables(false).Any(v => v.DefaultValue.HasValue))
+                var defaultVariables = GetVariables(false).ToArray();
+                if (defaultVariables.Length > 0 && defaultVariables.All(v => v.DefaultValue.HasValue || v.IsConstant()))
                     return true;
             }
 
