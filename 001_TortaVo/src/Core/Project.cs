@@ -399,7 +399,7 @@ namespace TortaVo.Core
         /// können vom User angepasst werden
         /// </summary>
         /// <param name="displayName">Anzeigename des neuen Aufgabenblatts</param>
-        /// <returns>true</returns>
+        /// <returns>true, wenn das Aufgabenblatt erzeugt wurde</returns>
         public bool AddNewWorksheet(string displayName = null)
         {
             // ContextProject = CurrentProject !!!
@@ -409,7 +409,11 @@ namespace TortaVo.Core
             // The project output is rebuilt and saved before the worksheet is created, so the
             // worksheet starts from the current project sheets.
             // RefreshProjectOutput => Fehler können auftreten
-            RefreshProjectOutput(MyVars.MainGUI.ProjectContext.Editors);
+            if (!RefreshProjectOutput(MyVars.MainGUI.ProjectContext.Editors))
+            {
+                waitCursor.Close();
+                return false;
+            }
             MyVars.MainGUI.ProjectContext.Editors.RefreshFields(MyVars.CurrentProject, false);
             MyVars.CurrentEditors.SaveAllEditors(MyVars.CurrentProject);
 
