@@ -185,9 +185,9 @@ namespace TortaVo.Core
                         variable.DisplayName = variable.GetNextDisplayName("Dauer");
                         variable.ContentType = Variable.eContentType.DateTime;
                         variable.DisplayFormat = Basic.eDisplayFormats.Value;
-                        // Only the time of day carries the duration; the date is fixed, so e.g. 1
+                        // The duration is added to a fixed base date, so e.g. 1
                         // h 30 min becomes 30.12.1899 01:30:00.
-                        DateTime dt = new DateTime(1899, 12, 30, hour, minute, second, msecond);
+                        DateTime dt = new DateTime(1899, 12, 30).Add(new TimeSpan(0, hour, minute, second, msecond));
                         variable.ValueDateTime = dt;
                         break;
                     default:
