@@ -102,10 +102,10 @@ namespace TortaVo.Forms
                     // Annahme: Das Email ist im Format von Outlook z.B. "mailto:name@mail.example?subject=Hallo"
                     //      und darf mehr als einmal "?subject==" nicht enthalten!
 
-                    string[] z = ((HypertextLink)linkField).Target.ToLower().SplitExtended("?subject=", RegexOptions.IgnorePatternWhitespace);
-                    // The first part keeps its "mailto:" prefix, and getTargetText adds another
-                    // one when the link is saved.
-                    txtEmailTarget.Text = z[0];
+                    string[] z = ((HypertextLink)linkField).Target.ToLower().SplitExtended(@"\?subject=", RegexOptions.IgnorePatternWhitespace);
+                    // The "mailto:" prefix is removed from the first part, since getTargetText
+                    // adds it again when the link is saved.
+                    txtEmailTarget.Text = Regex.Replace(z[0], "^mailto:", "");
                     // A subject is read only when the marker occurs exactly once; with no marker
                     // or several markers the subject field stays empty.
                     if (z.Length == 2)
@@ -117,6 +117,7 @@ namespace TortaVo.Forms
                 case eHypertextLinkType.DocumentLink:
                     tabTargets.SelectedTab = tabDocumentLink;
                     tabInternet.Visible = false;
+                    tabFile.Visible = false;
                     tabEmail.Visible = false;
 
                     txtDocumentLinkDisplayText.Text = linkField.Text;
