@@ -198,8 +198,8 @@ namespace TortaVo
 
             if (!isSplash)
             {
-                MyVars.MainGUI.btnMainProjectUndo.Enabled = (editor.EditMode == EditMode.Edit);
-                MyVars.MainGUI.btnMainProjectRedo.Enabled = (editor.EditMode == EditMode.Edit);
+                MyVars.MainGUI.btnMainProjectUndo.Enabled = (editor?.EditMode == EditMode.Edit);
+                MyVars.MainGUI.btnMainProjectRedo.Enabled = (editor?.EditMode == EditMode.Edit);
             }
 
             this.splitProject.Visible = (!isSplash) && (!isInEditor);
