@@ -252,9 +252,11 @@ namespace TortaVo
                 project.AddExercise(exercise, false, false);
             }
 
+            if (project == null) return;
+
             MyVars.CurrentContextType = MyVars.eContextType.Project;
-            MyVars.CurrentElement = MyVars.CurrentProject;
             MyVars.CurrentProject = project;
+            MyVars.CurrentElement = MyVars.CurrentProject;
             ControlTools.PropertyGrid2.AddProject(MyVars.MainGUI.spgProject, MyVars.CurrentProject);
             // This loads the start file into the editors of the context that is now current.
             MyVars.CurrentEditors.LoadAllEditors(MyVars.CurrentProject);
