@@ -339,13 +339,12 @@ namespace AlleTec.DevComponents2
                     }
                 }
 
-            // Reading Value throws when style, Bold or Italic is null, so style and both flags
-            // must be set. Underline is read the same way below.
-            if ((style?.Bold).Value)
+            // An unset Bold, Italic or Underline flag adds no markup for that flag.
+            if (style?.Bold == true)
                 text = "<b>" + text + "</b>";
-            if ((style?.Italic).Value)
+            if (style?.Italic == true)
                 text = "<i>" + text + "</i>";
-            if (style.Underline.Value != TXTextControl.FontUnderlineStyle.None)
+            if (style.Underline != null && style.Underline.Value != TXTextControl.FontUnderlineStyle.None)
                 text = "<u>" + text + "</u>";
 
             var fontAttributes = "";
