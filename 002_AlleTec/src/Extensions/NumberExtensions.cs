@@ -406,9 +406,9 @@ namespace AlleTec.Extensions
             var time = days > 0 ? days + "d " : string.Empty;
             time += hours > 0 ? hours + "h " : string.Empty;
             time += minutes > 0 ? minutes + "min " : string.Empty;
-            // Milliseconds are printed without zero padding, so 5 s and 50 ms reads as "5.50s".
+            // Milliseconds are printed with three digits, so 5 s and 50 ms reads as "5.050s".
             if (milliseconds > 0 & hasMilliseconds)
-                time += seconds + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + milliseconds + "s ";
+                time += seconds + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + milliseconds.ToString("000") + "s ";
             else
                 time += seconds > 0 ? seconds + "s " : string.Empty;
 
