@@ -54,6 +54,7 @@ namespace AlleTec.Extensions
           break;
         case eTextRange.Header:
           HeaderFooter header = editor.HeadersAndFooters.GetItem(HeaderFooterType.Header);
+          if (header == null) break;
           // The header is activated so that saving "All" captures only the header text. It is then
           // deactivated to return to the main text.
           header.Activate();
@@ -256,17 +257,18 @@ namespace AlleTec.Extensions
     /// </summary>
     public static void SetPageMargins(this TextControl editor, double? left, double? top, double? right, double? bottom)
     {
-      // A null argument keeps that margin. The current values are read in the editor's current
-      // unit, before the switch to millimetres.
+      // The unit is switched to millimetres only for the reading and assignment and then restored,
+      // so the caller's unit is kept. A rejected margin set is ignored.
+      MeasuringUnit oldUnit = editor.PageUnit;
+      editor.PageUnit = MeasuringUnit.Millimeter;
+
+      // A null argument keeps that margin. The current values are read in millimetres, after the
+      // switch.
       double? l = left ?? editor.PageMargins.Left;
       double? t = top ?? editor.PageMargins.Top;
       double? r = right ?? editor.PageMargins.Right;
       double? b = bottom ?? editor.PageMargins.Bottom;
 
-      // The unit is switched to millimetres only for the assignment and then restored, so the
-      // caller's unit is kept. A rejected margin set is ignored.
-      MeasuringUnit oldUnit = editor.PageUnit;
-      editor.PageUnit = MeasuringUnit.Millimeter;
       try
       {
         editor.PageMargins = new PageMargins(l.Value, t.Value, r.Value, b.Value);
