@@ -191,13 +191,15 @@ namespace AlleTec
             {
                   try
                   {
-                        if (File.Exists(fileName))
-                              File.Delete(fileName);
-
                         byte[] bytes = ObjektToBytesZipped(obj);
+                        if (bytes == null)
+                              return false;
 
                         if (encrypt)
                               bytes = Cryptor.Encrypt(bytes, Sesam);
+
+                        if (File.Exists(fileName))
+                              File.Delete(fileName);
 
                         using (FileStream dstStream = new FileStream(fileName, FileMode.OpenOrCreate))
                         {
