@@ -52,6 +52,7 @@ namespace AlleTec.System2.Text2
                 // "tel" or "te". The extra non-word lookahead would contradict it, because the
                 // suffix letters are word characters.
                 if (
+                    patternType == RegularExpressions2.Pattern.eType.NumberFactor || 
                     patternType == RegularExpressions2.Pattern.eType.TextFactor || 
                     patternType == RegularExpressions2.Pattern.eType.TextOrdinal || 
                     patternType == RegularExpressions2.Pattern.eType.TextQuotient) lookAhead = string.Empty;
@@ -129,10 +130,10 @@ namespace AlleTec.System2.Text2
                 {
                     string text = Math2.Converter.NumberToWord(i);
 
-                    // Fraction stems differ from the cardinal word: "drei" becomes "drit" and
+                    // Fraction and ordinal stems differ from the cardinal word: "drei" becomes "drit" and
                     // "sieben" becomes "sieb" (Drittel, Siebtel), and words ending in "ig" take an
                     // "s" (zwanzigstel).
-                    if (patternType == Pattern.eType.TextQuotient)
+                    if (patternType == Pattern.eType.TextQuotient || patternType == Pattern.eType.TextOrdinal)
                     {
                         if (i == 3)
                             text = "drit";
@@ -272,7 +273,7 @@ namespace AlleTec.System2.Text2
                         return @"(http|https|ftp|)\://[a-zA-Z0-9\-\.]+\.[a-zA-Z](:[a-zA-Z0-9]*)?/?([a-zA-Z0-9\-\._\?\,\'/\\\+&amp;%\$#\=~])*[^\.\,\)\(\s]";
 
                     case Pattern.eType.StringHtml:
-                        return @"<([a-z]+)([^<]+)*(?:>(.*)<\/\1>|\s+\/>)";
+                        return @"<([a-z]+)([^<]*)(?:>(.*)<\/\1>|\s+\/>)";
 
                     default:
                         // Unhandled types fall back to matching anything on a line.
