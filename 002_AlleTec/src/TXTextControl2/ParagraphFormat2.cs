@@ -59,9 +59,9 @@ namespace AlleTec.TXTextControl2
 				result.KeepWithNext = selection.IsCommonValueSelected(ParagraphFormat.Attribute.KeepWithNext) ? selection.ParagraphFormat.KeepWithNext : (bool?)null;
 				result.LeftIndent = selection.IsCommonValueSelected(ParagraphFormat.Attribute.LeftIndent) ? selection.ParagraphFormat.LeftIndent : (int?)null;
 				// The LineSpacing setter clears AbsoluteLineSpacing even when it is given null.
-				// Because this line runs after the AbsoluteLineSpacing line, the result never
-				// keeps an absolute spacing read earlier in this method.
-				result.LineSpacing = selection.IsCommonValueSelected(ParagraphFormat.Attribute.LineSpacing) ? selection.ParagraphFormat.LineSpacing : (int?)null;
+				// It is therefore only set when no absolute spacing was read earlier in this
+				// method, so that an absolute spacing read above is kept.
+				if (result.AbsoluteLineSpacing == null) result.LineSpacing = selection.IsCommonValueSelected(ParagraphFormat.Attribute.LineSpacing) ? selection.ParagraphFormat.LineSpacing : (int?)null;
 				result.PageBreakBefore = selection.IsCommonValueSelected(ParagraphFormat.Attribute.PageBreakBefore) ? selection.ParagraphFormat.PageBreakBefore : (bool?)null;
 				result.RightIndent = selection.IsCommonValueSelected(ParagraphFormat.Attribute.RightIndent) ? selection.ParagraphFormat.RightIndent : (int?)null;
 				result.TabPositions = selection.IsCommonValueSelected(ParagraphFormat.Attribute.TabPositions) ? selection.ParagraphFormat.TabPositions : null;
