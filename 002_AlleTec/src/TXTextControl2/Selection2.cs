@@ -70,9 +70,10 @@ namespace AlleTec.TXTextControl2
             foreach (Paragraph item in editor.Paragraphs)
             {
                 // A paragraph counts if either its start or its end falls inside the saved
-                // selection bounds.
+                // selection bounds, or if it encloses the whole selection.
                 if (((int)item.Start).IsBetween(copy.Start, copy.End) ||
-                    ((int)(item.Start + item.Length)).IsBetween(copy.Start, copy.End))
+                    ((int)(item.Start + item.Length)).IsBetween(copy.Start, copy.End) ||
+                    ((int)item.Start <= copy.Start && (int)(item.Start + item.Length) >= copy.End))
                 {
                     selectionStart = ((int)item.Start).GetMinimum(selectionStart);
                     selectionEnd = ((int)(item.Start + item.Length)).GetMaximum(selectionEnd);
@@ -81,7 +82,8 @@ namespace AlleTec.TXTextControl2
             }
             //If a new paragraph is created as a result of enter being pressed at the end of the line, that paragraph needs
             //to be included - hence the -1 here
-            editor.Select(selectionStart - 1, selectionEnd - selectionStart);
+            if (selectionStart != int.MaxValue)
+                editor.Select(selectionStart - 1, selectionEnd - selectionStart);
         }
 
         public static IEnumerable<ApplicationField> GetApplicationFieldsInsideSelection(TextControl editor)
