@@ -81,6 +81,7 @@ namespace AlleTec.TXTextControl2
         public StyleSpyRTF(TextControl editor)
         {
             Editor = editor;
+            Editor.Changed += (sender, e) => DirtyFlag = true;
         }
 
 
@@ -190,8 +191,8 @@ namespace AlleTec.TXTextControl2
 
             // Sorting those styles by "character styles" then "paragraph styles" and alphabetically
             Styles = Styles.OrderBy(s => s.InlineStyle != null ? "a" : "b").ThenBy(s => s.DisplayName).ToList();
-            // Only a full pass clears the flag; nothing shown sets it back, so later calls return
-            // this cached list.
+            // Only a full pass clears the flag; a change in the editor sets it back, until then
+            // later calls return this cached list.
             DirtyFlag = false;
 
             
@@ -258,7 +259,7 @@ namespace AlleTec.TXTextControl2
         /// </summary>
         public List<RtfStyle> GetFormattingStyles()
         {
-            // Returns the cached list while not dirty, even if the document changed since.
+            // Returns the cached list while not dirty, that is until the editor reports a change.
             if (!DirtyFlag) return Styles;
             analyseDocument();
             return Styles;
