@@ -498,10 +498,10 @@ namespace AlleTec.TXTextControl2
 			this.Bold = false;
 			this.Italic = false;
 			this.Strikeout = false;
-			this.Baseline = 100;
-			// Underline is built by OR-ing two FontUnderlineStyle members, so the stored value is
-			// the combination of both flags.
-			this.Underline = TXTextControl.FontUnderlineStyle.DashHeavyWave | TXTextControl.FontUnderlineStyle.DoubleWave;
+			this.Baseline = 0;
+			// Underline is set to a single FontUnderlineStyle member, so the stored value is
+			// no underline.
+			this.Underline = TXTextControl.FontUnderlineStyle.None;
 			this.Culture = MyGlobals.Culture;
 			this.ForeColor = System.Drawing.SystemColors.WindowText;
 			this.TextBackColor = System.Drawing.SystemColors.Window;
