@@ -193,15 +193,17 @@ namespace TortaVo.Tests
             ExerciseEditorHost.Run((main, ecc) =>
             {
                 var editor = ecc.Editors.SelectedEditor;
-                editor.Selection.Text = "Ein Zug fährt um 14:30 Uhr ab und legt 2,5 km zurück.";
+                editor.Selection.Text = "Ein Zug fährt um 14:30 Uhr ab, hält nach 25h 10min und legt 2,5 km zurück.";
                 main.btnSearchVariables.RaiseClick();
                 Exercise exercise = ExerciseEditorHost.Exercise(ecc);
                 Variable s = exercise.Variables.Single(v => v.ContentType == Variable.eContentType.Number);
                 Assert.Equal(2.5m, s.Value);
                 Assert.Equal("km", s.Unit.Symbol);
-                Variable time = exercise.Variables.Single(v => v.ContentType == Variable.eContentType.DateTime);
+                Variable time = exercise.Variables.Single(v => v.DisplayName == "Zeit");
                 Assert.Equal(new TimeSpan(14, 30, 0), time.ValueDateTime.TimeOfDay);
-                Assert.Equal(2, editor.ApplicationFields.Cast<TXTextControl.ApplicationField>().Count());
+                Variable duration = exercise.Variables.Single(v => v.DisplayName.StartsWith("Dauer"));
+                Assert.Equal(new TimeSpan(25, 10, 0), duration.ValueDateTime - new DateTime(1899, 12, 30));
+                Assert.Equal(3, editor.ApplicationFields.Cast<TXTextControl.ApplicationField>().Count());
 
                 set(ecc, s, "IsRounded", "True", "DecimalPlaces", "2");
                 Assert.Equal("2,50", s.ToString(Basic.eDisplayFormats.Value));
