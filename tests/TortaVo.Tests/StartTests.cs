@@ -60,11 +60,16 @@ namespace TortaVo.Tests
         }
 
         [Fact]
-        public void StartArgument_MissingExercise_OnlyShowsMessage()
+        public void StartArgument_MissingExerciseOrOtherFile_StaysOnSplash()
         {
             var messages = startWith(Path.Combine(Path.GetTempPath(), "fehlt" + Exercise.FileExtension),
                 main => Assert.Equal(MyVars.eContextType.Splash, MyVars.CurrentContextType));
             Assert.Contains(messages, m => m.Contains("nicht gefunden"));
+
+            string note = MainHandlerTests.temp("notiz.txt");
+            File.WriteAllText(note, "Notiz");
+            startWith(note, main => Assert.Equal(MyVars.eContextType.Splash, MyVars.CurrentContextType));
+            File.Delete(note);
         }
 
         [Fact]
