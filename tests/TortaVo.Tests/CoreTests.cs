@@ -20,16 +20,16 @@ namespace TortaVo.Tests
     {
         static PropertyGrid grid(ExerciseContextControl ecc) => ExerciseEditorHost.Find<PropertyGrid>(ecc, "spgExercise");
 
-        static Variable variable(ExerciseContextControl ecc, string name) => ExerciseEditorHost.Exercise(ecc).GetVariableByDisplayName(name);
+        internal static Variable variable(ExerciseContextControl ecc, string name) => ExerciseEditorHost.Exercise(ecc).GetVariableByDisplayName(name);
 
         /// <summary>Gleichungen in die Tabelle tippen: Text, Ergebnis, Text, Ergebnis …</summary>
-        static void equations(ExerciseContextControl ecc, params string[] cells)
+        internal static void equations(ExerciseContextControl ecc, params string[] cells)
         {
             for (int i = 0; i < cells.Length; i++) ExerciseEditorHost.TypeCell(ecc, i / 2, i % 2, cells[i]);
         }
 
         /// <summary>Eigenschaften eines Elements im Eigenschaftenraster: Name, Wert, Name, Wert …</summary>
-        static void set(ExerciseContextControl ecc, Basic element, params string[] values)
+        internal static void set(ExerciseContextControl ecc, Basic element, params string[] values)
         {
             for (int i = 0; i < values.Length; i += 2) ExerciseEditorHost.TypeProperty(grid(ecc), element, values[i], values[i + 1]);
         }

@@ -210,6 +210,18 @@ namespace TortaVo.Tests
                 Assert.False(inNavigator(main, worksheet));
                 Assert.Equal(MyVars.eContextType.Project, MyVars.CurrentContextType);
                 Assert.Same(project, MyVars.CurrentElement);
+
+                // "Nein" auf die Frage nach Gleichungen, die die Randbedingungen verfehlten: kein Aufgabenblatt
+                ExerciseEditorHost.Accept(main, "Grenze", "", ecc =>
+                {
+                    CoreTests.equations(ecc, "a+1", "r");
+                    CoreTests.set(ecc, CoreTests.variable(ecc, "a"), "Minimum", "1", "Maximum", "3");
+                    CoreTests.set(ecc, CoreTests.variable(ecc, "r"), "IsRangeChecked", "True", "Minimum", "100", "Maximum", "200");
+                    main.btnExerciseCalc.RaiseClick();
+                });
+                answer(null, DialogResult.No);
+                main.btnProjectExportToWorksheet.RaiseClick();
+                Assert.Empty(project.Worksheets);
             });
         }
 
