@@ -167,6 +167,21 @@ namespace TortaVo.Tests
                 Assert.Equal("https://example.org/seite", XdgOpen.Record(() => click(editor, 23, true)));
                 click(editor, 35, true);
                 Assert.Equal(8, editor.Selection.Start);
+
+                // ein Mailverweis, im Dialog erneut mit OK bestätigt, behält sein Ziel
+                editor.Select(29, 3);
+                ExerciseEditorHost.Answer = once<ShowHypertextLink>(f =>
+                {
+                    Field<DevComponents.DotNetBar.TabControl>(f, "tabTargets").SelectedTab = Field<DevComponents.DotNetBar.TabItem>(f, "tabEmail");
+                    Field<TextBox>(f, "txtEmailTarget").Text = "lehrer@example.org";
+                    Field<TextBox>(f, "txtEmailSubject").Text = "Frage";
+                    Field<Button>(f, "btnOK").PerformClick();
+                });
+                main.btnInsertHypertextLink.RaiseClick();
+                editor.Select(30, 0);
+                ExerciseEditorHost.Answer = once<ShowHypertextLink>(f => f.BeginInvoke(new Action(() => { Field<Button>(f, "btnOK").PerformClick(); f.Close(); })));
+                main.btnInsertHypertextLink.RaiseClick();
+                Assert.Equal("mailto:lehrer@example.org?subject=frage", editor.HypertextLinks.Cast<HypertextLink>().Single(l => l.Text == "und").Target);
             });
         }
 
