@@ -184,6 +184,16 @@ namespace TortaVo.Tests
                 set(ecc, v, "DefaultValue", "4,5");
                 main.btnExerciseRandomize.RaiseClick();
                 Assert.Equal(4.5m, v.Value);
+
+                // eine Zufallsvariable neben der mit Standardwert: der Bereich des Ergebnisses wird weiter geprüft
+                equations(ecc, "v*2", "w", "v+u", "r");
+                set(ecc, variable(ecc, "u"), "IsIncremented", "True", "ValueIncrement", "1", "Minimum", "0", "Maximum", "10");
+                set(ecc, variable(ecc, "r"), "IsRangeChecked", "True", "Minimum", "5", "Maximum", "6");
+                for (int i = 0; i < 5; i++)
+                {
+                    main.btnExerciseCalc.RaiseClick();
+                    Assert.Equal(5.5m, variable(ecc, "r").Value);
+                }
             });
         }
 
