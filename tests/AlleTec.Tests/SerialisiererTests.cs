@@ -35,6 +35,9 @@ namespace AlleTec.Tests
             }
             // ohne den Schlüssel lädt die verschlüsselte Datei nicht
             Assert.Null(Serialisierer.Load(Temp("crypted.bin")));
+            // ein nicht serialisierbares Objekt überschreibt die bestehende Datei nicht
+            Assert.False(Serialisierer.Save(new SerialisiererTests(), Temp("zipped.bin")));
+            Assert.Equal("Übung 1", ((Sample)Serialisierer.Load(Temp("zipped.bin"))).Name);
         }
 
         [Fact]
