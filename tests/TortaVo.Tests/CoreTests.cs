@@ -20,16 +20,16 @@ namespace TortaVo.Tests
     {
         static PropertyGrid grid(ExerciseContextControl ecc) => ExerciseEditorHost.Find<PropertyGrid>(ecc, "spgExercise");
 
-        static Variable variable(ExerciseContextControl ecc, string name) => ExerciseEditorHost.Exercise(ecc).GetVariableByDisplayName(name);
+        internal static Variable variable(ExerciseContextControl ecc, string name) => ExerciseEditorHost.Exercise(ecc).GetVariableByDisplayName(name);
 
         /// <summary>Gleichungen in die Tabelle tippen: Text, Ergebnis, Text, Ergebnis …</summary>
-        static void equations(ExerciseContextControl ecc, params string[] cells)
+        internal static void equations(ExerciseContextControl ecc, params string[] cells)
         {
             for (int i = 0; i < cells.Length; i++) ExerciseEditorHost.TypeCell(ecc, i / 2, i % 2, cells[i]);
         }
 
         /// <summary>Eigenschaften eines Elements im Eigenschaftenraster: Name, Wert, Name, Wert …</summary>
-        static void set(ExerciseContextControl ecc, Basic element, params string[] values)
+        internal static void set(ExerciseContextControl ecc, Basic element, params string[] values)
         {
             for (int i = 0; i < values.Length; i += 2) ExerciseEditorHost.TypeProperty(grid(ecc), element, values[i], values[i + 1]);
         }
@@ -184,6 +184,16 @@ namespace TortaVo.Tests
                 set(ecc, v, "DefaultValue", "4,5");
                 main.btnExerciseRandomize.RaiseClick();
                 Assert.Equal(4.5m, v.Value);
+
+                // eine Zufallsvariable neben der mit Standardwert: der Bereich des Ergebnisses wird weiter geprüft
+                equations(ecc, "v*2", "w", "v+u", "r");
+                set(ecc, variable(ecc, "u"), "IsIncremented", "True", "ValueIncrement", "1", "Minimum", "0", "Maximum", "10");
+                set(ecc, variable(ecc, "r"), "IsRangeChecked", "True", "Minimum", "5", "Maximum", "6");
+                for (int i = 0; i < 5; i++)
+                {
+                    main.btnExerciseCalc.RaiseClick();
+                    Assert.Equal(5.5m, variable(ecc, "r").Value);
+                }
             });
         }
 
@@ -193,15 +203,17 @@ namespace TortaVo.Tests
             ExerciseEditorHost.Run((main, ecc) =>
             {
                 var editor = ecc.Editors.SelectedEditor;
-                editor.Selection.Text = "Ein Zug fährt um 14:30 Uhr ab und legt 2,5 km zurück.";
+                editor.Selection.Text = "Ein Zug fährt um 14:30 Uhr ab, hält nach 25h 10min und legt 2,5 km zurück.";
                 main.btnSearchVariables.RaiseClick();
                 Exercise exercise = ExerciseEditorHost.Exercise(ecc);
                 Variable s = exercise.Variables.Single(v => v.ContentType == Variable.eContentType.Number);
                 Assert.Equal(2.5m, s.Value);
                 Assert.Equal("km", s.Unit.Symbol);
-                Variable time = exercise.Variables.Single(v => v.ContentType == Variable.eContentType.DateTime);
+                Variable time = exercise.Variables.Single(v => v.DisplayName == "Zeit");
                 Assert.Equal(new TimeSpan(14, 30, 0), time.ValueDateTime.TimeOfDay);
-                Assert.Equal(2, editor.ApplicationFields.Cast<TXTextControl.ApplicationField>().Count());
+                Variable duration = exercise.Variables.Single(v => v.DisplayName.StartsWith("Dauer"));
+                Assert.Equal(new TimeSpan(25, 10, 0), duration.ValueDateTime - new DateTime(1899, 12, 30));
+                Assert.Equal(3, editor.ApplicationFields.Cast<TXTextControl.ApplicationField>().Count());
 
                 set(ecc, s, "IsRounded", "True", "DecimalPlaces", "2");
                 Assert.Equal("2,50", s.ToString(Basic.eDisplayFormats.Value));
