@@ -250,7 +250,7 @@ namespace TortaVo.Tests
             });
         }
 
-        // --- Aufgaben, die im Editor entstehen und wieder bearbeitet werden (Issue 20) ---
+        // --- Aufgaben, die im Editor entstehen und wieder bearbeitet werden ---
 
         /// <summary>Neue Aufgabe "Ein Zug fährt 120 km in 2 h." mit "Variablen ermitteln" und "s1 / t1" → v berechnen und übernehmen.</summary>
         internal static Exercise Zug(MainView main, ExerciseContextControl ecc)
@@ -318,8 +318,6 @@ namespace TortaVo.Tests
                 Assert.Empty(editor.ApplicationFields.Cast<ApplicationField>());
             });
         }
-
-        // --- Ende Issue 20 ---
 
         [Fact]
         public void ExportToHtml_GetsTheExerciseWithItsCurrentText()

@@ -36,7 +36,7 @@ namespace TortaVo.Tests
 
         static bool inNavigator(MainView main, Basic tag) => main.spgProject.FindEnumeratorByTagObjekt(tag, false) != null;
 
-        // --- Projekt- und Aufgabenblatt-Jobs mit einer im Editor erstellten Aufgabe (Issue 20) ---
+        // --- Projekt- und Aufgabenblatt-Jobs mit einer im Editor erstellten Aufgabe ---
 
         [Fact]
         public void Recalculated_WorksheetAndProjectSheetsShowCurrentValues()
@@ -71,8 +71,6 @@ namespace TortaVo.Tests
                 Assert.All(main.ProjectContext.Editors.WorkEditors.Values, e => Assert.Equal("", e.Text));
             });
         }
-
-        // --- Ende Issue 20 ---
 
         [Fact]
         public void NewProject_FromWorksheetContext_AsksToSaveAndShowsEmptyProject()

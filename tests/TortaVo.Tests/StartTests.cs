@@ -47,7 +47,7 @@ namespace TortaVo.Tests
             Assert.Equal(MyVars.eContextType.Splash, context);
         }
 
-        // --- Start mit einer Aufgabendatei als Argument (Issue 20) ---
+        // --- Start mit einer Aufgabendatei als Argument ---
 
         /// <summary>Startet das Hauptfenster wie "TortaVo.exe <paramref name="file"/>"; Meldungen werden mit OK geschlossen und gesammelt.</summary>
         static List<string> startWith(string file, Action<MainView> test)
@@ -89,7 +89,5 @@ namespace TortaVo.Tests
             });
             File.Delete(file);
         }
-
-        // --- Ende Issue 20 ---
     }
 }
