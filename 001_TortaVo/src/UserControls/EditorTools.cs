@@ -199,7 +199,7 @@ namespace TortaVo.UserControls
         }
 
         /// <summary>
-        /// The editor is selected first because dd() works on the selected editor; for Note, dd()
+        /// The editor is selected first because writeFieldTexts() works on the selected editor; for Note, writeFieldTexts()
         /// runs before the switch, so it acts on whichever editor was selected beforehand.
         /// </summary>
         private void saveEditor(IFileHandler editor, MyVars.eEditorType editorType)
@@ -208,7 +208,7 @@ namespace TortaVo.UserControls
             {
                 case MyVars.eEditorType.Exercise:
                     SelectedEditorType = MyVars.eEditorType.Exercise;
-                    dd();
+                    writeFieldTexts();
                     editor.StreamExercise = editorExercise.GetBytes(eTextRange.All);
                     // Only Exercise documents keep plain-text copies next to the binary streams.
                     if (editor is Exercise)
@@ -218,7 +218,7 @@ namespace TortaVo.UserControls
                     break;
                 case MyVars.eEditorType.Solution:
                     SelectedEditorType = MyVars.eEditorType.Solution;
-                    dd();
+                    writeFieldTexts();
                     editor.StreamSolution = editorSolution.GetBytes(eTextRange.All);
                     if (editor is Exercise)
                     {
@@ -226,7 +226,7 @@ namespace TortaVo.UserControls
                     }
                     break;
                 case MyVars.eEditorType.Note:
-                    dd();
+                    writeFieldTexts();
                     SelectedEditorType = MyVars.eEditorType.Note;
                     editor.StreamNote = editorNote.GetBytes(eTextRange.All);
                     break;
@@ -348,7 +348,7 @@ namespace TortaVo.UserControls
         /// bytes contain it. Undo is suspended during the rewrite, and the method always returns
         /// true.
         /// </summary>
-        private bool dd()
+        private bool writeFieldTexts()
         {
             var fields = FieldObject.GetAllFieldObjects(SelectedEditor);
             SelectedEditor.AllowUndo = false;
