@@ -28,8 +28,7 @@ namespace TortaVo.UserControls
 	{
 		/// <summary>
 		/// These indices must match the order in which createStructureEquationGrid adds the
-		/// columns. readEquationGridInput and checkForNewVariables use the literals 0 and 1 for the
-		/// first two. colCount is the fifth column ("Zähler"), not the number of columns.
+		/// columns. colCount is the fifth column ("Zähler"), not the number of columns.
 		/// </summary>
 		private const int colEquationText = 0;
 		private const int colResultDisplayName = 1;
@@ -314,7 +313,7 @@ namespace TortaVo.UserControls
 		private void checkLastEmptyRow(GridPanel grid)
 		{
 			GridRow lastRow = (GridRow)grid.Rows.Last();
-			if (string.IsNullOrEmpty(lastRow.Cells[0].Value?.ToString()) && string.IsNullOrEmpty(lastRow.Cells[1].Value?.ToString())) return;
+			if (string.IsNullOrEmpty(lastRow.Cells[colEquationText].Value?.ToString()) && string.IsNullOrEmpty(lastRow.Cells[colResultDisplayName].Value?.ToString())) return;
 
 			GridRow newRow = grid.NewRow();
 			newRow.RowHeaderText = (grid.Rows.Count + 1).ToString();
@@ -640,12 +639,10 @@ namespace TortaVo.UserControls
 						frm.ShowDialog(MyVars.MainGUI);
 						if (frm.DialogResult == DialogResult.Cancel) return MyGlobals.eFunctionResult.Cancel;
 
-						var edit = (TextControl)editor;
-						edit.BeginUndoAction("Clean");
-						TextCleaner.eCleanUpTypes cleanUpTypes = frm.CleanUpTypes;
+						editor.BeginUndoAction("Clean");
 
-						TextCleaner.CleanUpEditor(edit, frm.CleanUpTypes);
-						edit.EndUndoAction();
+						TextCleaner.CleanUpEditor(editor, frm.CleanUpTypes);
+						editor.EndUndoAction();
 						return MyGlobals.eFunctionResult.Proceed;
 					}
 				case "btnExerciseFormatStandard":
@@ -838,8 +835,8 @@ namespace TortaVo.UserControls
 			var eq = (TortaVo.Core.Equation)row.Tag;
 
 			// Rows with neither an equation text nor a result name are ignored.
-			var eqText = row[0].Value?.ToString() ?? string.Empty;
-			var resultName = row[1].Value?.ToString() ?? string.Empty;
+			var eqText = row[colEquationText].Value?.ToString() ?? string.Empty;
+			var resultName = row[colResultDisplayName].Value?.ToString() ?? string.Empty;
 			if (string.IsNullOrWhiteSpace(eqText + resultName)) return;
 
 			if (eq == null)
@@ -879,10 +876,10 @@ namespace TortaVo.UserControls
 			// The normalised text and result name are written back, so the cell shows what the
 			// equation actually holds.
 			eq.EquationTextUserInput = eqText;
-			row[0].Value = eq.EquationTextUserInput;
+			row[colEquationText].Value = eq.EquationTextUserInput;
 			checkForNewVariables(row, eq, eqText);
 			if (eq.Result == null) eq.Result = currentExercise.GetVariableByDisplayName(resultName);
-			row[1].Value = eq.Result?.DisplayName ?? string.Empty;
+			row[colResultDisplayName].Value = eq.Result?.DisplayName ?? string.Empty;
 			row.RowDirty = false;
 			if (isGridRowRefresh) writeEquationGrid	();
 
@@ -900,8 +897,8 @@ namespace TortaVo.UserControls
 			// The result name is appended, so it is checked like the variables in the equation
 			// text. A declined prompt leaves that name undefined.
 			List<string> variableNameList = MathParser.Parser.GetVariables(equationText).ToList();
-			var isResultVariable = !string.IsNullOrWhiteSpace(row[1].Value?.ToString());
-			if (isResultVariable) variableNameList.Add(row[1].Value?.ToString());
+			var isResultVariable = !string.IsNullOrWhiteSpace(row[colResultDisplayName].Value?.ToString());
+			if (isResultVariable) variableNameList.Add(row[colResultDisplayName].Value?.ToString());
 			foreach (string varName in variableNameList)
 			{
 				//Variable der aktuellen Gleichung
@@ -914,7 +911,7 @@ namespace TortaVo.UserControls
 					{
 						variable = currentExercise.AddNewVariable(varName);
 						PropertyGrid2.AddExercise(spgExercise, currentExercise);
-						var enumX = spgExercise.FindEnumeratorByTagObjekt(variable, select: true, expand: true);
+						spgExercise.FindEnumeratorByTagObjekt(variable, select: true, expand: true);
 					}
 				}
 				else
@@ -922,7 +919,7 @@ namespace TortaVo.UserControls
 					// The text is normalised once per known variable, and the cell is updated each
 					// time.
 					equation.NormaliseVariableDisplayNames();
-					row[0].Value = equation.EquationTextUserInput;
+					row[colEquationText].Value = equation.EquationTextUserInput;
 				}
 			}
 		}
@@ -1158,8 +1155,7 @@ namespace TortaVo.UserControls
 						// The fields of the variable are collected first and then removed from
 						// each editor.
 						var fields = FieldObject.GetAllFieldObjects(textEditor, null, deleteElement);
-						var fieldCollection = (TextFieldCollectionBase)textEditor.ApplicationFields;
-						foreach (ApplicationField field in fieldCollection) if (fields.Select(f => f.Field).Contains(field)) textEditor.ApplicationFields.Remove(field, true);
+						foreach (ApplicationField field in textEditor.ApplicationFields) if (fields.Select(f => f.Field).Contains(field)) textEditor.ApplicationFields.Remove(field, true);
 					}
 					retVal = currentExercise.RemoveVariable(variable);
 					break;
@@ -1168,11 +1164,11 @@ namespace TortaVo.UserControls
 					break;
 				case "Equation":
 					TortaVo.Core.Equation equation = deleteElement as Core.Equation;
-					Exercise eq = equation.Parent;
+					Exercise exercise = equation.Parent;
 
 					// An equation stays as long as a later equation (higher ID) uses its result
 					// variable.
-					if (eq.Equations.Any(e => e.ID > equation.ID && e.GetVariables(false).Contains(equation.Result)))
+					if (exercise.Equations.Any(e => e.ID > equation.ID && e.GetVariables(false).Contains(equation.Result)))
 					{
 						string message = "Die Ergebnisvariable " + equation.Result.DisplayName + " der "
 							+ ("Gleichung " + equation.DisplayName).AddLF()
@@ -1197,19 +1193,19 @@ namespace TortaVo.UserControls
 			parentButton.SubItems.Clear();
 			// Functions are grouped by first letter. A name starting with a digit or another
 			// character gets no menu entry.
-			var ItemAc = new ButtonItem("AtoJ", "A bis J");
-			var ItemKm = new ButtonItem("KtoR", "K bis R");
-			var ItemRz = new ButtonItem("StoZ", "S bis T");
-			parentButton.SubItems.Add(ItemAc);
-			parentButton.SubItems.Add(ItemKm);
-			parentButton.SubItems.Add(ItemRz);
+			var itemAtoJ = new ButtonItem("AtoJ", "A bis J");
+			var itemKtoR = new ButtonItem("KtoR", "K bis R");
+			var itemStoZ = new ButtonItem("StoZ", "S bis T");
+			parentButton.SubItems.Add(itemAtoJ);
+			parentButton.SubItems.Add(itemKtoR);
+			parentButton.SubItems.Add(itemStoZ);
 			IEnumerable<string> functionsList = MathParser.GetParser().GetFunctions();
 			foreach (string function in functionsList)
 			{
 				var button = new ButtonItem(function, function);
-				if (Regex.IsMatch(function, @"\A[a-j]", RegexOptions.IgnoreCase)) ItemAc.SubItems.Add(button);
-				else if (Regex.IsMatch(function, @"\A[k-r]", RegexOptions.IgnoreCase)) ItemKm.SubItems.Add(button);
-				else if (Regex.IsMatch(function, @"\A[s-z]", RegexOptions.IgnoreCase)) ItemRz.SubItems.Add(button);
+				if (Regex.IsMatch(function, @"\A[a-j]", RegexOptions.IgnoreCase)) itemAtoJ.SubItems.Add(button);
+				else if (Regex.IsMatch(function, @"\A[k-r]", RegexOptions.IgnoreCase)) itemKtoR.SubItems.Add(button);
+				else if (Regex.IsMatch(function, @"\A[s-z]", RegexOptions.IgnoreCase)) itemStoZ.SubItems.Add(button);
 				button.Click += (a, c) =>
 				{
 					var grid = getCurrentGridEditor();
@@ -1363,7 +1359,7 @@ namespace TortaVo.UserControls
 							+ resultName.AddHtmlTag("b") + " überprüfen und ggfls. anpassen.";
 						ShowMessage.Information(message);
 						PropertyGrid2.AddExercise(spgExercise, currentExercise);
-						var xy = spgExercise.FindEnumeratorByTagObjekt(variable, select: true, expand: true);
+						spgExercise.FindEnumeratorByTagObjekt(variable, select: true, expand: true);
 					};
 					break;
 			}
