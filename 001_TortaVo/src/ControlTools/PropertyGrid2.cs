@@ -204,7 +204,7 @@ namespace TortaVo.ControlTools
                                 }
                                 break;
                             case MyVars.eContextType.Exercise:
-                                var　variable = grid.SelectedPropertyEnumerator.GetVariable();
+                                var variable = grid.SelectedPropertyEnumerator.GetVariable();
                                 var textcontent = grid.SelectedPropertyEnumerator.GetTextContent();
                                 var equation = grid.SelectedPropertyEnumerator.GetEquation();
                                 // Only variables, random texts and equations are deleted in an
@@ -344,8 +344,8 @@ namespace TortaVo.ControlTools
                     grid.ShowProperty(enuCurrent, variable.IsRounded && variable.IsRoundTolerable);
                     break;
                 case "IsRoundTolerable":
-                    PropertyEnumerator decPlaces = e.PropertyEnum.FindEnumeratorByProperty("MaxRoundTolerance");
-                    grid.ShowProperty(decPlaces, variable.IsRoundTolerable);
+                    PropertyEnumerator enuMaxRoundTolerance = e.PropertyEnum.FindEnumeratorByProperty("MaxRoundTolerance");
+                    grid.ShowProperty(enuMaxRoundTolerance, variable.IsRoundTolerable);
                     break;
                 case "Minimum":
                 case "Maximum":
@@ -571,8 +571,8 @@ namespace TortaVo.ControlTools
         {
             foreach (BasicExercise.eLevel item in Enum.GetValues(typeof(BasicExercise.eLevel)))
             {
-                // Level 0 is shown as "-" so that an unset level has a neutral label.
-                yield return (int)item == 0 ? "-" : item.ToString();
+                // An unset level is shown as "-" so that it has a neutral label.
+                yield return item == BasicExercise.eLevel.None ? "-" : item.ToString();
             }
         }
 
@@ -880,9 +880,8 @@ namespace TortaVo.ControlTools
             // PhysicalQuantity
             Localization.ReadProperty<Unit>("PhysicalQuantityType", ref categoryName, ref displayName, ref comment);
             enuCurrent = grid.AppendManagedProperty(enuResult, 0, displayName, typeof(string), string.Empty, comment); 
-            // Id 1 is read back as eID.VariableUnitPhysicalQuantityType in grid_PropertyChanged;
-            // it must stay in step with the enum order.
-            enuCurrent.Property.Id = 1;
+            // The Id is read back as eID in grid_PropertyChanged.
+            enuCurrent.Property.Id = (int)eID.VariableUnitPhysicalQuantityType;
             enuCurrent.Property.Tag = variable.Unit;
             enuCurrent.Property.Feel = grid.GetRegisteredFeel("list");
             enuCurrent.Property.Value.ResetDisplayedValues(true, phNames);
@@ -891,9 +890,8 @@ namespace TortaVo.ControlTools
             // Symbol
             Localization.ReadProperty<Unit>("Symbol", ref categoryName, ref displayName, ref comment);
             enuCurrent = grid.AppendManagedProperty(enuResult, 0, displayName, typeof(string), string.Empty, comment); 
-            // Id 2 is read back as eID.VariableUnitSymbol in grid_PropertyChanged; it must stay in
-            // step with the enum order.
-            enuCurrent.Property.Id = 2;
+            // The Id is read back as eID in grid_PropertyChanged.
+            enuCurrent.Property.Id = (int)eID.VariableUnitSymbol;
             enuCurrent.Property.Tag = variable.Unit;
             enuCurrent.Property.Feel = grid.GetRegisteredFeel("list");
             enuCurrent.Property.Value.ResetDisplayedValues(true, symbols);
@@ -1049,7 +1047,7 @@ namespace TortaVo.ControlTools
                     {
                         n++;
                         // Exercises are numbered from 1 in worksheet order.
-                        var enu2 = addSubCategory<Exercise>(enu, e, "DisplayName", string.Format("  {0}. {1}", n, e.DisplayName));
+                        addSubCategory<Exercise>(enu, e, "DisplayName", string.Format("  {0}. {1}", n, e.DisplayName));
                     }
                     addProperty<BasicExercise>(enu, w, "PointsMax", false);
                 }
@@ -1112,7 +1110,7 @@ namespace TortaVo.ControlTools
             {
                 // Searches the rebuilt grid for the requested name; the result is not used further
                 // here.
-                PropertyEnumerator tmp = grid.FindEnumeratorByPropertyName(selectName, true, true);
+                grid.FindEnumeratorByPropertyName(selectName, true, true);
             }
             grid.EndUpdate();
             return enuExercise;
