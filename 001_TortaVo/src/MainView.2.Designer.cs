@@ -52,7 +52,7 @@ namespace TortaVo
             this.cboStartFontSize.Items.AddRange(editor.InputFormat.GetFontSizes());
             if (editor.Selection.IsCommonValueSelected(TXTextControl.Selection.Attribute.FontSize))
             {
-                this.cboStartFontSize.Text = Convert.ToInt32(editor.Selection.FontSize / 20).ToString();
+                this.cboStartFontSize.Text = (editor.Selection.FontSize / 20).ToString();
             }
             Binding b = renewDataBindings(this.cboStartFontSize, nameof(this.cboStartFontSize.Text), editor.InputFormat, nameof(editor.InputFormat.FontSize));
             b.Format += (sender, e) =>
@@ -293,7 +293,7 @@ namespace TortaVo
                     break;
                 case nameof(cmdExerciseEditor) :
                 case nameof(cmdTemplateExersices):
-                    functionResult = MyVars.MainGUI.ExerciseContext.HandleAction((DevComponents.DotNetBar.BaseItem)sender);
+                    functionResult = MyVars.MainGUI.ExerciseContext.HandleAction(btn);
                     break;
                 default:
                     functionResult = MyGlobals.eFunctionResult.NotHandled;

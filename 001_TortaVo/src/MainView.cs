@@ -619,7 +619,7 @@ namespace TortaVo
 
         private MyGlobals.eFunctionResult setSize(BaseItem sender)
         {
-            switch (((BaseItem)sender).Name)
+            switch (sender.Name)
             {
                 // Maximize and normal return early, so the centering below applies only to
                 // explicit sizes.

@@ -45,8 +45,6 @@ namespace TortaVo.ControlTools
             get
             {
                 Enum.TryParse(_displayFormat, true, out eDisplayFormats eFormat);
-                int tmp = (int)eFormat;
-                eFormat = (eDisplayFormats)tmp;
                 _displayFormat = eFormat.ToString();
                 return eFormat;
             }
@@ -88,8 +86,7 @@ namespace TortaVo.ControlTools
                 IsGapField = eDisplayFormat.HasFlag(eDisplayFormats.ValueGap)
             };
             fo = createFieldObject(editor, fo, variable);
-            bool result = fo.Field != null;
-            return result;
+            return fo.Field != null;
         }
 
         public static ApplicationField CreateTextContentField(TextControl editor, TextContent textContent)
@@ -102,9 +99,7 @@ namespace TortaVo.ControlTools
 
             fo = createFieldObject(editor, fo, textContent);
 
-            var result = fo.Field;
-
-            return result;
+            return fo.Field;
         }
 
         public static FieldObject GetFieldObject(ApplicationField field, string type = null)

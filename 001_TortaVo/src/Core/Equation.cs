@@ -738,9 +738,7 @@ namespace TortaVo.Core
             var variablesActual = GetVariables(false);
             var variablesReference = variablesPre.Union(variablesActual);
 
-            var result = Parent.Variables.Except(variablesReference).OrderBy(v => v.DisplayName);
-
-            return result;
+            return Parent.Variables.Except(variablesReference).OrderBy(v => v.DisplayName);
         }
         #endregion
 

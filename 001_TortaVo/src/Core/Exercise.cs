@@ -690,7 +690,7 @@ namespace TortaVo.Core
         {
             foreach (Equation equation in Equations)
             {
-                equation.DisplayName = Basic.GetDisplayNamePrefix(equation).ToString() + equation.ID.ToString();
+                equation.DisplayName = Basic.GetDisplayNamePrefix(equation) + equation.ID.ToString();
             }
         }
 

@@ -614,8 +614,8 @@ namespace TortaVo.Core
                 if (item.Key == MyVars.eEditorType.Note) continue;
 
                 // One shared temporary editor is used for every editor type. It is reloaded from
-                // the template on each pass, and the result is copied into the target editor at
-                // line 610.
+                // the template on each pass, and the result is copied into the target editor at the
+                // end of the pass.
                 TextControl tempEditor = MyVars.MainGUI.TempEditor;
 
                 #region HF
@@ -624,7 +624,7 @@ namespace TortaVo.Core
                 #endregion
 
                 // Project instructions appear only on the exercise sheet, before the first
-                // exercise. Project remarks appear at the end, at line 599.
+                // exercise. Project remarks appear at the end.
                 if (item.Key == MyVars.eEditorType.Exercise) outputInstructions(tempEditor, this);
 
                 #region Schleife durch alle Aufgaben

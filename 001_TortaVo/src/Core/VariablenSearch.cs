@@ -269,7 +269,7 @@ namespace TortaVo.Core
                 // name with spaces and brackets removed.
                 if (patternType == Pattern.eType.TextNumberDuration)
                 {
-                    variable.Unit = m.Groups["Unit"].Value.ToString().GetUnitsBySymbol().FirstOrDefault();
+                    variable.Unit = m.Groups["Unit"].Value.GetUnitsBySymbol().FirstOrDefault();
                     variable.CheckDisplayName(Regex.Replace(variable.Unit.PhysicalQuantity().DisplayName, @"[\s()]", string.Empty), true);
                 }
             }
@@ -325,10 +325,10 @@ namespace TortaVo.Core
             {
                 editor.SelectMatch(item.match);
                 // Text equal after removing spaces maps to one variable; the first such variable
-                // gets the field and test removes the others.
+                // gets the field and removeDuplicateVariables removes the others.
                 var rvbl = currentExercise.Variables.Where(v => v.Tag != null && (v.Tag as Match).Value.RemoveSpaces() == item.match.Value.RemoveSpaces()).First();
                 FieldObject.CreateVariableField(editor, rvbl, rvbl.DisplayFormat);
-                test(rvbl, currentExercise);
+                removeDuplicateVariables(rvbl, currentExercise);
                 // Clearing the tag marks the variable as done and keeps it out of later duplicate
                 // searches.
                 item.variable.Tag = null;
@@ -339,7 +339,7 @@ namespace TortaVo.Core
         /// Removes every other variable whose tagged match text equals the reference's, ignoring
         /// spaces; always returns true.
         /// </summary>
-        private static bool test(Variable referenz, Exercise currentExercise)
+        private static bool removeDuplicateVariables(Variable referenz, Exercise currentExercise)
         {
             var rList = currentExercise.Variables.Where(v => v != referenz
                 && v.Tag is Match && (v.Tag as Match).Value.RemoveSpaces() == (referenz.Tag as Match).Value.RemoveSpaces()).ToArray();
