@@ -35,7 +35,7 @@ namespace TortaVo.Tests
         static List<(string Name, object Tag, object ParentTag)> rows(PropertyGrid grid)
         {
             var list = new List<(string, object, object)>();
-            PropertyEnumerator enu = ((PropertyEnumerator)grid.FirstProperty.GetDeepEnumerator()).MoveFirst();
+            PropertyEnumerator enu = grid.FirstProperty.GetDeepEnumerator().MoveFirst();
             for (; enu != enu.RightBound; enu.MoveNext())
                 list.Add((enu.Property.DisplayName, enu.Property.Tag, enu.Parent?.Property?.Tag));
             return list;
