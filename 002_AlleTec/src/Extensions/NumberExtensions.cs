@@ -126,8 +126,7 @@ namespace AlleTec.Extensions
             {
                 // Goes through decimal so the remainder checks stay exact; a double out of decimal
                 // range throws and falls back to a step of 1.
-                var newValue = Convert.ToDouble(Convert.ToDecimal(value).GetIncrement());
-                return newValue;
+                return Convert.ToDouble(Convert.ToDecimal(value).GetIncrement());
             }
             catch (Exception)
             {
@@ -138,10 +137,9 @@ namespace AlleTec.Extensions
         public static decimal GetIncrement(this decimal value)
         {
             value = Math.Abs(value);
-            // Despite the name, this holds the fractional part; a whole number skips the loop and
-            // gets a step of 1.
-            var wholePart = value.GetFractionalPart();
-            if (wholePart > 0)
+            // A whole number skips the loop and gets a step of 1.
+            var fractionalPart = value.GetFractionalPart();
+            if (fractionalPart > 0)
             {
 
 
@@ -151,7 +149,7 @@ namespace AlleTec.Extensions
                 foreach (var potentialIncrement in
                     Increments.Where(i => i < 1).OrderByDescending(i => i))
                 {
-                    var result = Decimal.Remainder(wholePart, potentialIncrement);
+                    var result = Decimal.Remainder(fractionalPart, potentialIncrement);
                     if (Math.Round(result, 26) == 0) return potentialIncrement;
                 }
                 // Used when no listed step divides the fraction, e.g. for 0.123.
