@@ -233,8 +233,7 @@ namespace AlleTec
                               if (encrypt)
                                     bytes = Cryptor.Decrypt(bytes, Sesam);
 
-                              object result = BytesToObjectZipped(bytes);
-                              return result;
+                              return BytesToObjectZipped(bytes);
                         }
                   }
                   catch (Exception ex)
@@ -378,8 +377,8 @@ namespace AlleTec
                               {
                                     if (!string.IsNullOrWhiteSpace(password))
                                           s.Password = password;
-                                    var streamSize = Convert.ToInt32(s.Read(buffer, 0, buffer.Length));
-                                    sw.Write(Encoding.Default.GetString(buffer, 0, streamSize).ToString());
+                                    var streamSize = s.Read(buffer, 0, buffer.Length);
+                                    sw.Write(Encoding.Default.GetString(buffer, 0, streamSize));
                                     sw.Close();
                               }
                         }

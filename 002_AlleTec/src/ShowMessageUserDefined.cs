@@ -15,9 +15,7 @@ namespace AlleTec
 
         private static void userString(object sender, LocalizeEventArgs e)
         {
-            var result = getUserString(e);
-
-            e.LocalizedValue = result;
+            e.LocalizedValue = getUserString(e);
             e.Handled = true;
         }
 
@@ -67,7 +65,6 @@ namespace AlleTec
             LocalizationKeys.LocalizeString -= new DotNetBarManager.LocalizeStringEventHandler(DotNetBar2.LocalizeString);
             LocalizationKeys.LocalizeString += new DotNetBarManager.LocalizeStringEventHandler(userString);
 
-            var ownerForm = MyGlobals.MainForm;
             var messageBoxButtons = string.IsNullOrWhiteSpace(cancelText) ? MessageBoxButtons.YesNo : MessageBoxButtons.YesNoCancel;
             result = MessageBoxEx.Show(text, MyGlobals.Name, messageBoxButtons, MessageBoxIcon.Question, defaultButton);
 

@@ -141,7 +141,7 @@ namespace AlleTec.Extensions
         {
             // Both ends use U+202F so the text stays joined to its neighbours without a line
             // break.
-            return '\u202F'.ToString() + text + "\u202F";
+            return MyStrings.NNBSP + text + MyStrings.NNBSP;
         }
 
         #region AddOthers

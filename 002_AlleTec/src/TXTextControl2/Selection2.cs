@@ -71,12 +71,12 @@ namespace AlleTec.TXTextControl2
             {
                 // A paragraph counts if either its start or its end falls inside the saved
                 // selection bounds, or if it encloses the whole selection.
-                if (((int)item.Start).IsBetween(copy.Start, copy.End) ||
-                    ((int)(item.Start + item.Length)).IsBetween(copy.Start, copy.End) ||
-                    ((int)item.Start <= copy.Start && (int)(item.Start + item.Length) >= copy.End))
+                if (item.Start.IsBetween(copy.Start, copy.End) ||
+                    (item.Start + item.Length).IsBetween(copy.Start, copy.End) ||
+                    (item.Start <= copy.Start && item.Start + item.Length >= copy.End))
                 {
-                    selectionStart = ((int)item.Start).GetMinimum(selectionStart);
-                    selectionEnd = ((int)(item.Start + item.Length)).GetMaximum(selectionEnd);
+                    selectionStart = item.Start.GetMinimum(selectionStart);
+                    selectionEnd = (item.Start + item.Length).GetMaximum(selectionEnd);
                     yield return item;
                 }
             }
@@ -93,7 +93,7 @@ namespace AlleTec.TXTextControl2
             {
                 // Only the field's start is tested, so a field that begins before the selection is
                 // never listed.
-                if(((int)item.Start).IsBetween(copy.Start, copy.End))
+                if(item.Start.IsBetween(copy.Start, copy.End))
                 {
                     yield return item;
                 }

@@ -170,7 +170,7 @@ namespace AlleTec.TXTextControl2
 			var lstFormat = new ListFormat2
 			{
 				BulletCharacter = sel.IsCommonValueSelected(TXTextControl.ListFormat.Attribute.BulletCharacter)
-				? (char)sel.ListFormat.BulletCharacter : default(char?),
+				? sel.ListFormat.BulletCharacter : default(char?),
 
 				BulletSize = sel.IsCommonValueSelected(TXTextControl.ListFormat.Attribute.BulletSize)
 			   ? (int?)sel.ListFormat.BulletSize : null,

@@ -1936,7 +1936,6 @@ namespace AlleTec.TXTextControl2
         if (table == null) return;
         SetTableCellsBasicFormat(editor, table, 0, 0.25f, HorizontalAlignment.Center, VerticalAlignment.Center);
         editor.Selection.Length = 0;
-        int? fontsize = editor.InputFormat.FontSize;
         table.Select();
         // 120 twips is a 6 pt font, so the text stays inside the small grid cells.
         editor.Selection.FontSize = 120;
@@ -1964,8 +1963,7 @@ namespace AlleTec.TXTextControl2
         sort = paragraphs.Select(p => Regex.Replace(p.Text, @"\r?\n", string.Empty)).Where(p => !string.IsNullOrWhiteSpace(p))
                   .OrderByDescending(p => p);
       
-      var sortString = string.Join(Environment.NewLine, sort);
-      editor.Selection.Text = sortString;
+      editor.Selection.Text = string.Join(Environment.NewLine, sort);
     }
     
     #region "Selections"
@@ -2655,8 +2653,8 @@ namespace AlleTec.TXTextControl2
       int twipsPerPixelY = Convert.ToInt32(1440.0f / g.DpiY);
       // The caret location is made relative to the scrolled view before it is converted from twips
       // to pixels and then to screen coordinates.
-      int x = Convert.ToInt32((editor.InputPosition.Location.X - editor.ScrollLocation.X) / twipsPerPixelX);
-      int y = Convert.ToInt32((editor.InputPosition.Location.Y - editor.ScrollLocation.Y) / twipsPerPixelY);
+      int x = (editor.InputPosition.Location.X - editor.ScrollLocation.X) / twipsPerPixelX;
+      int y = (editor.InputPosition.Location.Y - editor.ScrollLocation.Y) / twipsPerPixelY;
       var screenLocation = editor.PointToScreen(new Point(x, y));
       return new Point(screenLocation.X, screenLocation.Y);
     }

@@ -22,7 +22,7 @@ namespace AlleTec.System2.Net2
             try
             {
                 Uri uri = new Uri(adress);
-                string host = string.Format("{0}", uri.Host);
+                string host = uri.Host;
 
                 Ping ping = new Ping();
                 PingReply pingReply = ping.Send(host, 3000);

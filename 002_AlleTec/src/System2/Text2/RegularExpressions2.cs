@@ -367,9 +367,9 @@ namespace AlleTec.System2.Text2
         {
             string number = "";
 
-            for (int i = 0; i <= exponent.ToString().Length - 1; i++)
+            for (int i = 0; i <= exponent.Length - 1; i++)
             {
-                switch (exponent.ToString()[i])
+                switch (exponent[i])
                 {
                     case '⁰':
                         number += '0';
