@@ -546,7 +546,7 @@ namespace TortaVo.Core
                     // With default values in use and every variable having a default or being a
                     // constant, the loop stops without setting OK. LastType stays None even though
                     // the boundary check failed.
-                    bool useDefaultValue = Parent.UseDefaultValues && variables.All(v => v.DefaultValue.HasValue || v.IsConstant());
+                    bool useDefaultValue = Parent.UseDefaultValues && allDefaultOrConstant(variables);
                     if (useDefaultValue)
                     {
                         break;
@@ -599,14 +599,18 @@ namespace TortaVo.Core
             catch (Exception) { return false; }
         }
         
+        /// <summary>Jede Variable hat einen Standardwert oder ist konstant.</summary>
+        private static bool allDefaultOrConstant(Variable[] variables) =>
+            variables.All(v => v.DefaultValue.HasValue || v.IsConstant());
+
         private bool checkBoundarys()
         {
             // When every variable has a default value or is a constant, the check passes at once,
             // so range, increment and rounding are not tested in that mode.
             if (Parent.UseDefaultValues)
             {
-                var defaultVariables = GetVariables(false).ToArray();
-                if (defaultVariables.Length > 0 && defaultVariables.All(v => v.DefaultValue.HasValue || v.IsConstant()))
+                var variables = GetVariables(false).ToArray();
+                if (variables.Length > 0 && allDefaultOrConstant(variables))
                     return true;
             }
 
