@@ -251,8 +251,7 @@ namespace TortaVo
                 if (exercise == null) return;
                 project.AddExercise(exercise, false, false);
             }
-
-            if (project == null) return;
+            else return;
 
             MyVars.CurrentContextType = MyVars.eContextType.Project;
             MyVars.CurrentProject = project;
