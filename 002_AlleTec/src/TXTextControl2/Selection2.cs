@@ -69,11 +69,9 @@ namespace AlleTec.TXTextControl2
             int selectionStart = int.MaxValue, selectionEnd = int.MinValue;
             foreach (Paragraph item in editor.Paragraphs)
             {
-                // A paragraph counts if either its start or its end falls inside the saved
-                // selection bounds, or if it encloses the whole selection.
-                if (item.Start.IsBetween(copy.Start, copy.End) ||
-                    (item.Start + item.Length).IsBetween(copy.Start, copy.End) ||
-                    (item.Start <= copy.Start && item.Start + item.Length >= copy.End))
+                // A paragraph counts if it overlaps the saved selection bounds: its start or end
+                // falls inside them, or it encloses the whole selection.
+                if (item.Start <= copy.End && item.Start + item.Length >= copy.Start)
                 {
                     selectionStart = item.Start.GetMinimum(selectionStart);
                     selectionEnd = (item.Start + item.Length).GetMaximum(selectionEnd);
