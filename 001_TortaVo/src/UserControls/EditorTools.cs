@@ -199,8 +199,9 @@ namespace TortaVo.UserControls
         }
 
         /// <summary>
-        /// The editor is selected first because writeFieldTexts() works on the selected editor; for Note, writeFieldTexts()
-        /// runs before the switch, so it acts on whichever editor was selected beforehand.
+        /// The editor is selected first because writeFieldTexts() works on the selected editor;
+        /// for Note, writeFieldTexts() runs before the switch, so it acts on whichever editor was
+        /// selected beforehand.
         /// </summary>
         private void saveEditor(IFileHandler editor, MyVars.eEditorType editorType)
         {
