@@ -333,11 +333,27 @@ namespace TortaVo.Tests
                     return true;
                 };
                 ecc.Editors.SelectedEditor.Selection.Text = "Aufgabentext";
+                // in der Notiz ein Feld, in das getippt wird: gespeichert wird der Feldtext
+                var tabs = ExerciseEditorHost.Find<DevComponents.DotNetBar.SuperTabControl>(ecc, "tabsEditors");
+                tabs.SelectedTab = tabs.Tabs.OfType<DevComponents.DotNetBar.SuperTabItem>().Single(t => t.Name == "tabNote");
+                ExerciseEditorHost.TypeCell(ecc, 0, 0, "a*2");
+                ExerciseEditorHost.TypeCell(ecc, 0, 1, "b");
+                ExerciseEditorHost.FixValue(ecc, "a", "30");
+                main.btnExerciseCalc.RaiseClick();
+                var note = ecc.Editors.SelectedEditor;
+                ExerciseEditorHost.Popup(main.btnInsertExerciseVariable);
+                main.btnInsertExerciseVariable.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().First(b => b.Text == "a").RaiseClick();
+                note.Select(1, 0);
+                note.Selection.Text = "9";
+                Assert.Equal("390", note.Text);
+                tabs.SelectedTab = tabs.Tabs.OfType<DevComponents.DotNetBar.SuperTabItem>().Single(t => t.Name == "tabExercise");
                 main.btnExerciseToHTML.RaiseClick();
                 Assert.Same(ExerciseEditorHost.Exercise(ecc), exported);
                 var text = new TextControl();
                 AlleTec.TXTextControl2.TextControl2.Load(text, exported.StreamExercise);
                 Assert.Equal("Aufgabentext", text.Text);
+                AlleTec.TXTextControl2.TextControl2.Load(text, exported.StreamNote);
+                Assert.Equal("30", text.Text);
             });
         }
 

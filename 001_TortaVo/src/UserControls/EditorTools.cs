@@ -199,9 +199,7 @@ namespace TortaVo.UserControls
         }
 
         /// <summary>
-        /// The editor is selected first because writeFieldTexts() works on the selected editor;
-        /// for Note, writeFieldTexts() runs before the switch, so it acts on whichever editor was
-        /// selected beforehand.
+        /// The editor is selected first because writeFieldTexts() works on the selected editor.
         /// </summary>
         private void saveEditor(IFileHandler editor, MyVars.eEditorType editorType)
         {
@@ -227,8 +225,8 @@ namespace TortaVo.UserControls
                     }
                     break;
                 case MyVars.eEditorType.Note:
-                    writeFieldTexts();
                     SelectedEditorType = MyVars.eEditorType.Note;
+                    writeFieldTexts();
                     editor.StreamNote = editorNote.GetBytes(eTextRange.All);
                     break;
             }
