@@ -92,6 +92,24 @@ namespace AlleTec.Tests
         }
 
         [Fact]
+        public void DeletesAllHeadersAndFooters()
+        {
+            var editor = NewEditor("Text");
+            editor.HeadersAndFooters.Add(HeaderFooterType.Header | HeaderFooterType.Footer);
+            TextControl2.DeleteHeaderFooter(editor);
+            Assert.Empty(editor.HeadersAndFooters.Cast<HeaderFooter>());
+        }
+
+        [Fact]
+        public void ReadsNumberedListOfSelection()
+        {
+            var editor = NewEditor("Eins");
+            editor.InputFormat.NumberedList = true;
+            editor.SelectAll();
+            Assert.True(InputFormat2.ReadCurrentSelection(editor).NumberedList);
+        }
+
+        [Fact]
         public void RecognisesPageMarginsSuggestions()
         {
             var editor = NewEditor();

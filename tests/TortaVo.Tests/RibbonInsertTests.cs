@@ -202,6 +202,8 @@ namespace TortaVo.Tests
         {
             RibbonHost.Run((main, editor) =>
             {
+                main.btnInsertFooterEdit.RaiseClick();
+                editor.Selection.Text = "Klasse 7/8 ";
                 main.btnInsertPageNumberFooterCenter.RaiseClick();
 
                 var footer = editor.HeadersAndFooters.GetItem(HeaderFooterType.Footer);
@@ -210,6 +212,8 @@ namespace TortaVo.Tests
                 Assert.Contains(footer.PageNumberFields.Cast<PageNumberField>(), f => f.ShowNumberOfPages);
                 main.btnInsertPageNumberDelete.RaiseClick();
                 Assert.Equal(0, footer.PageNumberFields.Count);
+                Assert.Equal(-1, footer.Find("/".Frames(AlleTec.MyStrings.NBS), 0, FindOptions.NoMessageBox));
+                Assert.Equal(0, footer.Find("Klasse 7/8 ", 0, FindOptions.NoMessageBox));
             });
         }
     }

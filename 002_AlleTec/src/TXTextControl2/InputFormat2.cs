@@ -409,14 +409,14 @@ namespace AlleTec.TXTextControl2
                 if (selection1.IsCommonValueSelected(ParagraphFormat.Attribute.TopDistance))
                     iff.TopDistance = editor.InputFormat.TopDistance;
 
-                // Copying both list kinds here sets StructuredList after NumberedList. Because of
-                // the mutual reset, only the structured value survives when it is non-null.
+                // Because of the mutual reset, StructuredList is copied only when it is on, so that
+                // it does not discard the numbered list state just read.
                 if (selection1.IsCommonValueSelected(TXTextControl.ListFormat.Attribute.List))
                 {
                     iff.NumberedList = editor.InputFormat.NumberedList;
                     iff.NumberedListFormat = editor.InputFormat.NumberedListFormat;
                     
-                    iff.StructuredList = editor.InputFormat.StructuredList;
+                    if (editor.InputFormat.StructuredList == true) iff.StructuredList = editor.InputFormat.StructuredList;
                     iff.StructuredListFormat = editor.InputFormat.StructuredListFormat;
                     
                     iff.BulletCharacter = editor.InputFormat.BulletCharacter;

@@ -1004,14 +1004,13 @@ namespace AlleTec.TXTextControl2
         {
           case "TXTextControl.HeaderFooter":
             var headerFooter = (HeaderFooter)fieldText;
-            // Page number fields are removed while the same collection is being enumerated.
-            foreach (PageNumberField field in headerFooter.PageNumberFields)
+            // A copy is enumerated, since each removal changes the collection.
+            foreach (PageNumberField field in headerFooter.PageNumberFields.Cast<PageNumberField>().ToList())
             {
               headerFooter.PageNumberFields.Remove(field);
             }
-            // Every slash in each header and footer is deleted, not only the separators this code
-            // inserted.
-            while (headerFooter.Find("/", 0, FindOptions.NoMessageBox) >= 0)
+            // The separators "n / m" that InsertPageNumberFields wrote are deleted; other slashes stay.
+            while (headerFooter.Find("/".Frames(MyStrings.NBS), 0, FindOptions.NoMessageBox) >= 0)
             {
               headerFooter.Selection.Text = "";
             }
@@ -2560,10 +2559,10 @@ namespace AlleTec.TXTextControl2
       editor.BeginUndoAction("Delete Header and Footer");
       foreach (Section section in editor.Sections)
       {
-        foreach (HeaderFooter headers in section.HeadersAndFooters)
+        foreach (HeaderFooter headers in section.HeadersAndFooters.Cast<HeaderFooter>().ToList())
         {
           if (headers.Type == type
-            || headers.Type == HeaderFooterType.All)
+            || type == HeaderFooterType.All)
           {
             // Removes the requested type, not the item found in the loop, and does so once for
             // each matching item in the section.
