@@ -200,8 +200,15 @@ namespace TortaVo.Tests
         [Fact]
         public void PageNumber_InFooterWithNumberOfPages_Deleted()
         {
-            RibbonHost.Run((main, editor) =>
+            RibbonHost.Run((main, exerciseEditor) =>
             {
+                // Kopf- und Fußzeilen gibt es nicht in Aufgaben, wohl aber in den Notizen des Projekts
+                Assert.False(main.rbarInsertHeaderFooter.Enabled);
+                main.btnStartProjectNew.RaiseClick();
+                var tabs = ExerciseEditorHost.Find<DevComponents.DotNetBar.SuperTabControl>(main.ProjectContext, "tabsEditors");
+                tabs.SelectedTab = tabs.Tabs.OfType<DevComponents.DotNetBar.SuperTabItem>().Single(t => t.Name == "tabNote");
+                Assert.True(main.rbarInsertHeaderFooter.Enabled);
+                var editor = main.ProjectContext.Editors.SelectedEditor;
                 main.btnInsertFooterEdit.RaiseClick();
                 editor.Selection.Text = "Klasse 7/8 ";
                 main.btnInsertPageNumberFooterCenter.RaiseClick();
