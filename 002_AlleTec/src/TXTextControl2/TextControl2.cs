@@ -929,6 +929,9 @@ namespace AlleTec.TXTextControl2
 
     #region "zusätzliche HeaderFooter Geschichten"
 
+    /// <summary>Trenner zwischen Seitennummer und Seitenzahl, den DeletePageNumberFields wieder entfernt</summary>
+    private static readonly string pageNumberSeparator = "/".Frames(MyStrings.NBS);
+
     /// <summary>erzeugt ein Seitenzahlfeld im Kopf / Fuß(links, mitte, rechts) und zeigt ggf. die Seiten"/"Seitenuzahl an</summary>
     /// <param name="editor"></param>
     /// <param name="position"></param>
@@ -982,7 +985,7 @@ namespace AlleTec.TXTextControl2
       if (pageNumbers)
       {
         // The separator is a slash framed by non-breaking spaces, so "n / m" stays on one line.
-        editor.Selection.Text = "/".Frames(MyStrings.NBS);
+        editor.Selection.Text = pageNumberSeparator;
         pageNumberField = new PageNumberField();
         pageNumberField.ShowNumberOfPages = true;
         headerFooter.PageNumberFields.Add(pageNumberField);
@@ -1010,7 +1013,7 @@ namespace AlleTec.TXTextControl2
               headerFooter.PageNumberFields.Remove(field);
             }
             // The separators "n / m" that InsertPageNumberFields wrote are deleted; other slashes stay.
-            while (headerFooter.Find("/".Frames(MyStrings.NBS), 0, FindOptions.NoMessageBox) >= 0)
+            while (headerFooter.Find(pageNumberSeparator, 0, FindOptions.NoMessageBox) >= 0)
             {
               headerFooter.Selection.Text = "";
             }
