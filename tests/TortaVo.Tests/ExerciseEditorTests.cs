@@ -48,6 +48,13 @@ namespace TortaVo.Tests
 
         public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
 
+        /// <summary>Klickt in den Editor-Reitern von <paramref name="parent"/> den Reiter <paramref name="tab"/> an.</summary>
+        public static void SelectTab(Control parent, string tab)
+        {
+            var tabs = Find<DevComponents.DotNetBar.SuperTabControl>(parent, "tabsEditors");
+            tabs.SelectedTab = tabs.Tabs.OfType<DevComponents.DotNetBar.SuperTabItem>().Single(t => t.Name == tab);
+        }
+
         /// <summary>Klickt eine Zelle der Gleichungstabelle an, tippt den Text und verlässt die Zelle.</summary>
         public static void TypeCell(ExerciseContextControl ecc, int row, int column, string text)
         {
@@ -334,8 +341,7 @@ namespace TortaVo.Tests
                 };
                 ecc.Editors.SelectedEditor.Selection.Text = "Aufgabentext";
                 // in der Notiz ein Feld, in das getippt wird: gespeichert wird der Feldtext
-                var tabs = ExerciseEditorHost.Find<DevComponents.DotNetBar.SuperTabControl>(ecc, "tabsEditors");
-                tabs.SelectedTab = tabs.Tabs.OfType<DevComponents.DotNetBar.SuperTabItem>().Single(t => t.Name == "tabNote");
+                ExerciseEditorHost.SelectTab(ecc, "tabNote");
                 ExerciseEditorHost.TypeCell(ecc, 0, 0, "a*2");
                 ExerciseEditorHost.TypeCell(ecc, 0, 1, "b");
                 ExerciseEditorHost.FixValue(ecc, "a", "30");
@@ -346,7 +352,7 @@ namespace TortaVo.Tests
                 note.Select(1, 0);
                 note.Selection.Text = "9";
                 Assert.Equal("390", note.Text);
-                tabs.SelectedTab = tabs.Tabs.OfType<DevComponents.DotNetBar.SuperTabItem>().Single(t => t.Name == "tabExercise");
+                ExerciseEditorHost.SelectTab(ecc, "tabExercise");
                 main.btnExerciseToHTML.RaiseClick();
                 Assert.Same(ExerciseEditorHost.Exercise(ecc), exported);
                 var text = new TextControl();

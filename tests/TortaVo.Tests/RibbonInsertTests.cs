@@ -205,8 +205,7 @@ namespace TortaVo.Tests
                 // Kopf- und Fußzeilen gibt es nicht in Aufgaben, wohl aber in den Notizen des Projekts
                 Assert.False(main.rbarInsertHeaderFooter.Enabled);
                 main.btnStartProjectNew.RaiseClick();
-                var tabs = ExerciseEditorHost.Find<DevComponents.DotNetBar.SuperTabControl>(main.ProjectContext, "tabsEditors");
-                tabs.SelectedTab = tabs.Tabs.OfType<DevComponents.DotNetBar.SuperTabItem>().Single(t => t.Name == "tabNote");
+                ExerciseEditorHost.SelectTab(main.ProjectContext, "tabNote");
                 Assert.True(main.rbarInsertHeaderFooter.Enabled);
                 var editor = main.ProjectContext.Editors.SelectedEditor;
                 main.btnInsertFooterEdit.RaiseClick();
